@@ -1,0 +1,8 @@
+using System.ComponentModel;
+
+namespace ALRIRIO
+{
+    public class CustomizableLogicCompareInfoList : BindingList<CustomizableLogicCompareInfo>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace ALRIRIO
+{
+    public abstract class CustomizableLogicUndoSnapshot
+    {
+        public abstract CustomizableLogicUndoSnapshot CreateCopy();
+    }
+}

@@ -1,0 +1,804 @@
+using System;
+using System.Windows.Forms;
+using AxGRPVGLDRLib;
+using ALRIRIO.Properties;
+using Wrap.MyCurve;
+
+namespace ALRIRIO
+{
+	public partial class RealTimeTraceForm : Form
+	{
+		private bool dspGageData(int lXIndex, bool bDsp, bool tracestop)
+		{
+			if (this.gstSTraceTbl.Count <= 0u)
+			{
+				this.dspGagePositionEdit(0.0);
+				return false;
+			}
+			for (int j = 0; j < 4; j++)
+			{
+				this.A_ChMonSetting[j].GraphDataA.Text = "";
+				this.A_ChMonSetting[j].GraphDataB.Text = "";
+				this.A_ChMonSetting[j].GraphDataAB.Text = "";
+			}
+			for (int k = 0; k < 8; k++)
+			{
+				this.D_ChMonSetting[k].GraphDataA.Text = "";
+				this.D_ChMonSetting[k].GraphDataB.Text = "";
+				this.D_ChMonSetting[k].GraphDataAB.Text = "";
+			}
+			if (this.dest == RealTimeTraceForm.GRP_DEST.VERTICAL)
+			{
+				if (lXIndex < 0 || (long)((ulong)lXIndex) >= (long)((ulong)this.gstSTraceTbl.Count))
+				{
+					return false;
+				}
+				int num = 0;
+				float num2 = 0f;
+				if (this.traceMode == RealTimeTraceForm.TRACE_MODE.TBM)
+				{
+					num = this.rtm.m_stRtmWaveInf.nNumOfPreTrig - 1;
+					for (int l = 0; l < this.rtm.m_stRtmWaveInf.nNumOfAnalogCh; l++)
+					{
+						if (this.rtm.m_stRtmWaveInf.astAnalogCh[l].isHighSampling == 0)
+						{
+							num = this.rtm.m_stRtmWaveInf.nNumOfHighPreTrig - 1;
+							break;
+						}
+					}
+					num2 = (float)(num * this.getSamplingTime());
+				}
+				else
+				{
+					num = 0;
+					num2 = 0f;
+				}
+				double value = 0.0;
+				value = (double)(lXIndex - num) * this.getSamplingTime();
+				switch (this.cursl)
+				{
+				case RealTimeTraceForm.GRP_CURSOR.A:
+					this.textBox_Time_A.Text = this.ToRoundDown(value, 3).ToString();
+					this.textBox_Time_B.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - num2, 3).ToString();
+					this.textBox_Time_AB.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - num2 - value, 3).ToString();
+					break;
+				case RealTimeTraceForm.GRP_CURSOR.B:
+					this.textBox_Time_B.Text = this.ToRoundDown(value, 3).ToString();
+					this.textBox_Time_A.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime() - num2, 3).ToString();
+					this.textBox_Time_AB.Text = this.ToRoundDown(value - (double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime() + num2, 3).ToString();
+					break;
+				case RealTimeTraceForm.GRP_CURSOR.AB:
+					this.textBox_Time_A.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime() - num2, 3).ToString();
+					this.textBox_Time_B.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - num2, 3).ToString();
+					this.textBox_Time_AB.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - (double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime(), 3).ToString();
+					break;
+				}
+				for (short num3 = 0; num3 < 4; num3 += 1)
+				{
+					if (this.analog[(int)num3].bDispFlg != 0)
+					{
+						string text = "";
+						string text2 = "";
+						switch (this.cursl)
+						{
+						case RealTimeTraceForm.GRP_CURSOR.A:
+							if (this.getMonitorGageData(num3, lXIndex, out text) && bDsp)
+							{
+								this.A_ChMonSetting[(int)num3].GraphDataA.Text = text;
+							}
+							if (this.getMonitorGageData(num3, this.axGrpVGLdr1.CursolXdatB, out text2) && bDsp)
+							{
+								this.A_ChMonSetting[(int)num3].GraphDataB.Text = text2;
+							}
+							break;
+						case RealTimeTraceForm.GRP_CURSOR.B:
+							if (this.getMonitorGageData(num3, lXIndex, out text2) && bDsp)
+							{
+								this.A_ChMonSetting[(int)num3].GraphDataB.Text = text2;
+							}
+							if (this.getMonitorGageData(num3, this.axGrpVGLdr1.CursolXdat, out text) && bDsp)
+							{
+								this.A_ChMonSetting[(int)num3].GraphDataA.Text = text;
+							}
+							break;
+						case RealTimeTraceForm.GRP_CURSOR.AB:
+							if (this.getMonitorGageData(num3, this.axGrpVGLdr1.CursolXdat, out text) && bDsp)
+							{
+								this.A_ChMonSetting[(int)num3].GraphDataA.Text = text;
+							}
+							if (this.getMonitorGageData(num3, this.axGrpVGLdr1.CursolXdatB, out text2) && bDsp)
+							{
+								this.A_ChMonSetting[(int)num3].GraphDataB.Text = text2;
+							}
+							break;
+						}
+						float num5 = 0f;
+						float num6 = 0f;
+						float.TryParse(text2, out num5);
+						float.TryParse(text, out num6);
+						float num7 = num5 - num6;
+						string text4 = num7.ToString();
+						this.A_ChMonSetting[(int)num3].GraphDataAB.Text = text4;
+					}
+				}
+				for (short num8 = 0; num8 < 8; num8 += 1)
+				{
+					if (this.digital[(int)num8].bDispFlg != 0)
+					{
+						switch (this.cursl)
+						{
+						case RealTimeTraceForm.GRP_CURSOR.A:
+						{
+							string text5;
+							if (this.getDigitalDataStrings(num8, lXIndex, out text5) && bDsp)
+							{
+								this.D_ChMonSetting[(int)num8].GraphDataA.Text = text5;
+							}
+							if (this.getDigitalDataStrings(num8, this.axGrpVGLdr1.CursolXdatB, out text5) && bDsp)
+							{
+								this.D_ChMonSetting[(int)num8].GraphDataB.Text = text5;
+							}
+							break;
+						}
+						case RealTimeTraceForm.GRP_CURSOR.B:
+						{
+							string text5;
+							if (this.getDigitalDataStrings(num8, lXIndex, out text5) && bDsp)
+							{
+								this.D_ChMonSetting[(int)num8].GraphDataB.Text = text5;
+							}
+							if (this.getDigitalDataStrings(num8, this.axGrpVGLdr1.CursolXdat, out text5) && bDsp)
+							{
+								this.D_ChMonSetting[(int)num8].GraphDataA.Text = text5;
+							}
+							break;
+						}
+						case RealTimeTraceForm.GRP_CURSOR.AB:
+						{
+							string text5;
+							if (this.getDigitalDataStrings(num8, this.axGrpVGLdr1.CursolXdat, out text5) && bDsp)
+							{
+								this.D_ChMonSetting[(int)num8].GraphDataA.Text = text5;
+							}
+							if (this.getDigitalDataStrings(num8, this.axGrpVGLdr1.CursolXdatB, out text5) && bDsp)
+							{
+								this.D_ChMonSetting[(int)num8].GraphDataB.Text = text5;
+							}
+							break;
+						}
+						}
+					}
+				}
+				this.dspGagePositionEdit(value);
+			}
+			else if (this.dest == RealTimeTraceForm.GRP_DEST.HORIZONTAL)
+			{
+				if (lXIndex < 0 || lXIndex >= this.vScrollBar_GageH.Maximum)
+				{
+					return false;
+				}
+				this.textBox_Time_A.Text = "";
+				this.textBox_Time_B.Text = "";
+				this.textBox_Time_AB.Text = "";
+				for (short num9 = 0; num9 < 4; num9 += 1)
+				{
+					if (this.analog[(int)num9].bDispFlg != 0)
+					{
+						float num10;
+						float num11;
+						float num12;
+						float num13;
+						switch (num9)
+						{
+						case 0:
+							num10 = this.axGrpVGLdr1.YkY1CsYDat;
+							num11 = this.axGrpVGLdr1.YkY1CsYDatB;
+							num12 = this.axGrpVGLdr1.Ch1DataMax;
+							num13 = this.axGrpVGLdr1.Ch1DataMin;
+							break;
+						case 1:
+							num10 = this.axGrpVGLdr1.YkY2CsYDat;
+							num11 = this.axGrpVGLdr1.YkY2CsYDatB;
+							num12 = this.axGrpVGLdr1.Ch2DataMax;
+							num13 = this.axGrpVGLdr1.Ch2DataMin;
+							break;
+						case 2:
+							num10 = this.axGrpVGLdr1.YkY3CsYDat;
+							num11 = this.axGrpVGLdr1.YkY3CsYDatB;
+							num12 = this.axGrpVGLdr1.Ch3DataMax;
+							num13 = this.axGrpVGLdr1.Ch3DataMin;
+							break;
+						case 3:
+							num10 = this.axGrpVGLdr1.YkY4CsYDat;
+							num11 = this.axGrpVGLdr1.YkY4CsYDatB;
+							num12 = this.axGrpVGLdr1.Ch4DataMax;
+							num13 = this.axGrpVGLdr1.Ch4DataMin;
+							break;
+						case 4:
+							num10 = this.axGrpVGLdr1.YkY5CsYDat;
+							num11 = this.axGrpVGLdr1.YkY5CsYDatB;
+							num12 = this.axGrpVGLdr1.Ch5DataMax;
+							num13 = this.axGrpVGLdr1.Ch5DataMin;
+							break;
+						case 5:
+							num10 = this.axGrpVGLdr1.YkY6CsYDat;
+							num11 = this.axGrpVGLdr1.YkY6CsYDatB;
+							num12 = this.axGrpVGLdr1.Ch6DataMax;
+							num13 = this.axGrpVGLdr1.Ch6DataMin;
+							break;
+						case 6:
+							num10 = this.axGrpVGLdr1.YkY7CsYDat;
+							num11 = this.axGrpVGLdr1.YkY7CsYDatB;
+							num12 = this.axGrpVGLdr1.Ch7DataMax;
+							num13 = this.axGrpVGLdr1.Ch7DataMin;
+							break;
+						case 7:
+							num10 = this.axGrpVGLdr1.YkY8CsYDat;
+							num11 = this.axGrpVGLdr1.YkY8CsYDatB;
+							num12 = this.axGrpVGLdr1.Ch8DataMax;
+							num13 = this.axGrpVGLdr1.Ch8DataMin;
+							break;
+						default:
+							num10 = 0f;
+							num11 = 0f;
+							num12 = 0f;
+							num13 = 0f;
+							break;
+						}
+						string text6;
+						if (this.getYMonitorGageData(num9, num10, out text6))
+						{
+							if ((double)num13 <= (double)num10 && (double)num10 <= (double)num12)
+							{
+								if (bDsp)
+								{
+									this.A_ChMonSetting[(int)num9].GraphDataA.Text = text6;
+								}
+							}
+							else if (bDsp)
+							{
+								this.A_ChMonSetting[(int)num9].GraphDataA.Text = "over";
+							}
+						}
+						if (this.getYMonitorGageData(num9, num11, out text6))
+						{
+							if ((double)num13 <= (double)num11 && (double)num11 <= (double)num12)
+							{
+								if (bDsp)
+								{
+									this.A_ChMonSetting[(int)num9].GraphDataB.Text = text6;
+								}
+							}
+							else if (bDsp)
+							{
+								this.A_ChMonSetting[(int)num9].GraphDataB.Text = "over";
+							}
+						}
+						if (this.getYMonitorGageData(num9, num11 - num10, out text6))
+						{
+							if ((double)num13 <= (double)num10 && (double)num10 <= (double)num12 && (double)num13 <= (double)num11 && (double)num11 <= (double)num12)
+							{
+								if (bDsp)
+								{
+									this.A_ChMonSetting[(int)num9].GraphDataAB.Text = text6;
+								}
+							}
+							else if (bDsp)
+							{
+								this.A_ChMonSetting[(int)num9].GraphDataAB.Text = "over";
+							}
+						}
+					}
+				}
+				this.dspGagePositionEdit((double)lXIndex);
+			}
+			return true;
+		}
+		private bool getMonitorGageData(short nCh, int ulXindex, out string pszDspVal)
+		{
+			pszDspVal = "";
+			ulXindex -= (int)this.graphPos.nChXBias[(int)nCh];
+			if (ulXindex < 0)
+			{
+				return false;
+			}
+			if (ulXindex >= (long)((ulong)this.gstSTraceTbl.Count))
+			{
+				return false;
+			}
+			int value = 0;
+			switch (nCh)
+			{
+			case 0:
+				value = this.gstSTraceTbl.get_Ch1ViewData(ulXindex);
+				break;
+			case 1:
+				value = this.gstSTraceTbl.get_Ch2ViewData(ulXindex);
+				break;
+			case 2:
+				value = this.gstSTraceTbl.get_Ch3ViewData(ulXindex);
+				break;
+			case 3:
+				value = this.gstSTraceTbl.get_Ch4ViewData(ulXindex);
+				break;
+			case 4:
+				value = this.gstSTraceTbl.get_Ch5ViewData(ulXindex);
+				break;
+			case 5:
+				value = this.gstSTraceTbl.get_Ch6ViewData(ulXindex);
+				break;
+			case 6:
+				value = this.gstSTraceTbl.get_Ch7ViewData(ulXindex);
+				break;
+			case 7:
+				value = this.gstSTraceTbl.get_Ch8ViewData(ulXindex);
+				break;
+			default:
+				return false;
+			}
+			pszDspVal = this.analog[(int)nCh].conversionFormula.ToDisp((double)value);
+			return true;
+		}
+		private bool getYMonitorGageData(short nCh, float fData, out string pszDspVal)
+		{
+			pszDspVal = this.analog[(int)nCh].conversionFormula.ToDisp((double)fData);
+			return true;
+		}
+		private bool getDigitalDataStrings(short nCh, int ulXIndex, out string pszDspVal)
+		{
+			pszDspVal = "";
+			ulXIndex -= (int)this.graphPos.nChXBias[8 + (int)nCh];
+			if (ulXIndex < 0 || (long)((ulong)ulXIndex) > (long)((ulong)this.gstSTraceTbl.Count))
+			{
+				return false;
+			}
+			sbyte b = -1;
+			switch (nCh)
+			{
+			case 0:
+				if (this.gstDigitalData.Ch1Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch1ViewBitData(ulXIndex);
+				}
+				break;
+			case 1:
+				if (this.gstDigitalData.Ch2Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch2ViewBitData(ulXIndex);
+				}
+				break;
+			case 2:
+				if (this.gstDigitalData.Ch3Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch3ViewBitData(ulXIndex);
+				}
+				break;
+			case 3:
+				if (this.gstDigitalData.Ch4Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch4ViewBitData(ulXIndex);
+				}
+				break;
+			case 4:
+				if (this.gstDigitalData.Ch5Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch5ViewBitData(ulXIndex);
+				}
+				break;
+			case 5:
+				if (this.gstDigitalData.Ch6Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch6ViewBitData(ulXIndex);
+				}
+				break;
+			case 6:
+				if (this.gstDigitalData.Ch7Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch7ViewBitData(ulXIndex);
+				}
+				break;
+			case 7:
+				if (this.gstDigitalData.Ch8Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch8ViewBitData(ulXIndex);
+				}
+				break;
+			case 8:
+				if (this.gstDigitalData.Ch9Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch9ViewBitData(ulXIndex);
+				}
+				break;
+			case 9:
+				if (this.gstDigitalData.Ch10Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch10ViewBitData(ulXIndex);
+				}
+				break;
+			case 10:
+				if (this.gstDigitalData.Ch11Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch11ViewBitData(ulXIndex);
+				}
+				break;
+			case 11:
+				if (this.gstDigitalData.Ch12Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch12ViewBitData(ulXIndex);
+				}
+				break;
+			case 12:
+				if (this.gstDigitalData.Ch13Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch13ViewBitData(ulXIndex);
+				}
+				break;
+			case 13:
+				if (this.gstDigitalData.Ch14Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch14ViewBitData(ulXIndex);
+				}
+				break;
+			case 14:
+				if (this.gstDigitalData.Ch15Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch15ViewBitData(ulXIndex);
+				}
+				break;
+			case 15:
+				if (this.gstDigitalData.Ch16Reference != 0)
+				{
+					b = (sbyte)this.gstDigitalData.get_Ch16ViewBitData(ulXIndex);
+				}
+				break;
+			default:
+				return false;
+			}
+			if (b == -1)
+			{
+				return false;
+			}
+			if ((int)b == 1)
+			{
+				pszDspVal = Resources.Str_ILM_MNT_DIGITAL_ON;
+			}
+			else
+			{
+				pszDspVal = Resources.Str_ILM_MNT_DIGITAL_OFF;
+			}
+			return true;
+		}
+		private void MoveScrollBar(uint nBase, uint nPos, uint unScPos, uint unRight)
+		{
+			if (nBase > unRight || nBase < unScPos)
+			{
+				return;
+			}
+			if (nPos - 1u < unScPos || nPos == 0u)
+			{
+				int scrollPos;
+				if (nPos == 0u)
+				{
+					scrollPos = 0;
+				}
+				else
+				{
+					scrollPos = (int)(nPos - 1u);
+				}
+				ScrollEventArgs e = new ScrollEventArgs(ScrollEventType.ThumbPosition, scrollPos);
+				this.hScrollBar_GrphMove_Scroll(null, e);
+				return;
+			}
+			if (nPos + 1u > unRight)
+			{
+				int num = (int)(nPos - this.getGrpRightIndex(this.logfont));
+				if (num + 1 > this.hScrollBar_GrphMove.Maximum)
+				{
+					return;
+				}
+				ScrollEventArgs e2 = new ScrollEventArgs(ScrollEventType.ThumbPosition, num + 1);
+				this.hScrollBar_GrphMove_Scroll(null, e2);
+			}
+		}
+		private void MoveVScrollBar(uint nBase, uint nPos, uint unScPos, uint unBottom)
+		{
+			if (nBase > unBottom || nBase < unScPos)
+			{
+				return;
+			}
+			if (nPos - 1u < unScPos || nPos == 0u)
+			{
+				int num;
+				if (nPos == 0u)
+				{
+					num = 0;
+				}
+				else
+				{
+					num = (int)(nPos - 50u);
+				}
+				if (num < 0)
+				{
+					num = 0;
+				}
+				ScrollEventArgs e = new ScrollEventArgs(ScrollEventType.ThumbPosition, num);
+				this.vScrollBar_GrphMove_Scroll(null, e);
+				return;
+			}
+			if (nPos + 1u > unBottom)
+			{
+				int num2 = (int)(((long)nPos - ((long)this.axGrpVGLdr1.Height - (long)Math.Abs(this.logfont.lfHeight) - 9L)) / 50L) * 50;
+				if (num2 + 1 > this.vScrollBar_GrphMove.Maximum)
+				{
+					return;
+				}
+				ScrollEventArgs e2 = new ScrollEventArgs(ScrollEventType.ThumbPosition, num2 + 50);
+				this.vScrollBar_GrphMove_Scroll(null, e2);
+			}
+		}
+		private void setGraphLeftPosition()
+		{
+			uint num = (uint)this.axGrpVGLdr1.AxisXOffset;
+			this.nSampleTime = this.getSamplingTime();
+			this.getGrpLeftPosition((uint)((double)num / this.nSampleTime), 0);
+		}
+		private uint getGrpLeftPosition(uint uNow, int lMove)
+		{
+			uint num;
+			if (this.rtm.m_stRtmWaveInf.nNumOfDigitalCh >= 1)
+			{
+				num = this.gstSTraceTbl.Count - 1u;
+			}
+			else
+			{
+				num = this.gstSTraceTbl.Count - 1u;
+			}
+			int num2 = (int)(uNow + lMove);
+			if (num2 < 0)
+			{
+				num2 = 0;
+			}
+			else if (num2 > (int)num)
+			{
+				num2 = (int)num;
+			}
+			this.m_unScPos = (uint)num2;
+			this.label_TraceTime.Text = this.axGrpVGLdr1.DispStartTime + " - " + this.axGrpVGLdr1.DispEndTime;
+			return (uint)num2;
+		}
+		private void GageYkSetScrollPos(int nPos)
+		{
+			if (this.vScrollBar_GageH.Maximum < nPos)
+			{
+				nPos = this.vScrollBar_GageH.Maximum;
+			}
+			else if (this.vScrollBar_GageH.Minimum > nPos)
+			{
+				nPos = this.vScrollBar_GageH.Minimum;
+			}
+			this.vScrollBar_GageH.Value = nPos;
+		}
+		private void GageSetScrollPos(int nPos)
+		{
+			if (this.hScrollBar_GageG.Maximum < nPos)
+			{
+				nPos = this.hScrollBar_GageG.Maximum;
+			}
+			else if (this.hScrollBar_GageG.Minimum > nPos)
+			{
+				nPos = this.hScrollBar_GageG.Minimum;
+			}
+			this.hScrollBar_GageG.Value = nPos;
+		}
+		private void dspGagePosition(int ulXIndex)
+		{
+			int num = 0;
+			int value = 0;
+			if (this.dest == RealTimeTraceForm.GRP_DEST.VERTICAL)
+			{
+				value = this.hScrollBar_GageG.Value;
+				num = ulXIndex - value;
+				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.A)
+				{
+					this.axGrpVGLdr1.CursolXdat = ulXIndex;
+					return;
+				}
+				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.B)
+				{
+					this.axGrpVGLdr1.CursolXdatB = ulXIndex;
+					return;
+				}
+				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.AB)
+				{
+					int num2;
+					if (this.rtm.m_stRtmWaveInf.nNumOfDigitalCh >= 1)
+					{
+						num2 = (int)this.gstSTraceTbl.Count;
+					}
+					else
+					{
+						num2 = (int)this.gstSTraceTbl.Count;
+					}
+					if (num + this.axGrpVGLdr1.CursolXdat < 0)
+					{
+						this.axGrpVGLdr1.CursolXdatB -= this.axGrpVGLdr1.CursolXdat;
+						this.axGrpVGLdr1.CursolXdat = 0;
+						return;
+					}
+					if (num + this.axGrpVGLdr1.CursolXdatB < 0)
+					{
+						this.axGrpVGLdr1.CursolXdat -= this.axGrpVGLdr1.CursolXdatB;
+						this.axGrpVGLdr1.CursolXdatB = 0;
+						return;
+					}
+					if (num + this.axGrpVGLdr1.CursolXdat >= num2)
+					{
+						this.axGrpVGLdr1.CursolXdatB = num2 - 1 + this.axGrpVGLdr1.CursolXdatB - this.axGrpVGLdr1.CursolXdat;
+						this.axGrpVGLdr1.CursolXdat = num2 - 1;
+						return;
+					}
+					if (num + this.axGrpVGLdr1.CursolXdatB >= num2)
+					{
+						this.axGrpVGLdr1.CursolXdat = num2 + this.axGrpVGLdr1.CursolXdat - this.axGrpVGLdr1.CursolXdatB - 1;
+						this.axGrpVGLdr1.CursolXdatB = num2 - 1;
+						return;
+					}
+					this.axGrpVGLdr1.CursolXdat += num;
+					this.axGrpVGLdr1.CursolXdatB += num;
+				}
+				return;
+			}
+			if (this.dest == RealTimeTraceForm.GRP_DEST.HORIZONTAL)
+			{
+				value = this.vScrollBar_GageH.Value;
+				num = ulXIndex - value;
+				int maximum = this.vScrollBar_GageH.Maximum;
+				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.A)
+				{
+					this.axGrpVGLdr1.YkCursolYDat = (float)ulXIndex;
+					this.axGrpVGLdr1.YkCursolYDatB = this.axGrpVGLdr1.YkCursolYDatB;
+					return;
+				}
+				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.B)
+				{
+					this.axGrpVGLdr1.YkCursolYDat = this.axGrpVGLdr1.YkCursolYDat;
+					this.axGrpVGLdr1.YkCursolYDatB = (float)ulXIndex;
+					return;
+				}
+				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.AB)
+				{
+					if ((float)num + this.axGrpVGLdr1.YkCursolYDat < 0f)
+					{
+						this.axGrpVGLdr1.YkCursolYDatB -= this.axGrpVGLdr1.YkCursolYDat;
+						this.axGrpVGLdr1.YkCursolYDat = 0f;
+						return;
+					}
+					if ((float)num + this.axGrpVGLdr1.YkCursolYDatB < 0f)
+					{
+						this.axGrpVGLdr1.YkCursolYDat -= this.axGrpVGLdr1.YkCursolYDatB;
+						this.axGrpVGLdr1.YkCursolYDatB = 0f;
+						return;
+					}
+					if ((float)num + this.axGrpVGLdr1.YkCursolYDat >= (float)maximum)
+					{
+						this.axGrpVGLdr1.YkCursolYDatB = maximum - 1 + this.axGrpVGLdr1.YkCursolYDatB - this.axGrpVGLdr1.YkCursolYDat;
+						this.axGrpVGLdr1.YkCursolYDat = (float)(maximum - 1);
+						return;
+					}
+					if ((float)num + this.axGrpVGLdr1.YkCursolYDatB >= (float)maximum)
+					{
+						this.axGrpVGLdr1.YkCursolYDat = maximum - 1 + this.axGrpVGLdr1.YkCursolYDat - this.axGrpVGLdr1.YkCursolYDatB;
+						this.axGrpVGLdr1.YkCursolYDatB = (float)(maximum - 1);
+						return;
+					}
+					this.axGrpVGLdr1.YkCursolYDat = (float)num + this.axGrpVGLdr1.YkCursolYDat;
+					this.axGrpVGLdr1.YkCursolYDatB = (float)num + this.axGrpVGLdr1.YkCursolYDatB;
+				}
+			}
+		}
+		private int getXTime()
+		{
+			int result = 0;
+			double num = 0.0;
+			double num2 = 0.0;
+			num = this.GetDoubleTime(this.axGrpVGLdr1.DispEndTime);
+			num2 = this.GetDoubleTime(this.axGrpVGLdr1.DispStartTime);
+			result = (int)(num - num2);
+			return result;
+		}
+		private double GetDoubleTime(string sTime)
+		{
+			double num = 0.0;
+			int length = sTime.Length;
+			if (sTime.Substring(length - "s".Length - 1, "ms".Length) == "ms")
+			{
+				num = double.Parse(sTime.Substring(0, length - "ms".Length));
+			}
+			else if (sTime.Substring(length - "s".Length, "s".Length) == "s")
+			{
+				num = double.Parse(sTime.Substring(0, length - "s".Length));
+				num *= 1000.0;
+			}
+			else if (sTime.Substring(length - "min".Length, "min".Length) == "min")
+			{
+				num = double.Parse(sTime.Substring(0, length - "min".Length));
+				num = num * 1000.0 * 60.0;
+			}
+			return num;
+		}
+		private double getSamplingTime()
+		{
+			if (this.rtm == null)
+			{
+				return 0.0;
+			}
+			for (int i = 0; i < this.rtm.m_stRtmWaveInf.nNumOfAnalogCh; i++)
+			{
+				if (this.rtm.m_stRtmWaveInf.astAnalogCh[i].isHighSampling == 0)
+				{
+					if (this.rtm.m_stRtmWaveInf.nHighSamplingTime.Equals(0.0))
+					{
+						break;
+					}
+					return this.rtm.m_stRtmWaveInf.nHighSamplingTime;
+				}
+			}
+			double nSamplingTime = this.rtm.m_stRtmWaveInf.nSamplingTime;
+			return nSamplingTime;
+		}
+		private void InitGraphTub()
+		{
+			this.oldValue = this.numericUpDown_YPos.Value;
+			this.vScrollBar_GraphTab.Visible = false;
+			this.radioCh = new RadioButton[24];
+			this.radioCh[0] = this.radioButton_A_CH_1;
+			this.radioCh[1] = this.radioButton_A_CH_2;
+			this.radioCh[2] = this.radioButton_A_CH_3;
+			this.radioCh[3] = this.radioButton_A_CH_4;
+			this.radioCh[4] = this.radioButton_A_CH_5;
+			this.radioCh[5] = this.radioButton_A_CH_6;
+			this.radioCh[6] = this.radioButton_A_CH_7;
+			this.radioCh[7] = this.radioButton_A_CH_8;
+			this.radioCh[8] = this.radioButton_D_CH_1;
+			this.radioCh[9] = this.radioButton_D_CH_2;
+			this.radioCh[10] = this.radioButton_D_CH_3;
+			this.radioCh[11] = this.radioButton_D_CH_4;
+			this.radioCh[12] = this.radioButton_D_CH_5;
+			this.radioCh[13] = this.radioButton_D_CH_6;
+			this.radioCh[14] = this.radioButton_D_CH_7;
+			this.radioCh[15] = this.radioButton_D_CH_8;
+			this.radioCh[16] = this.radioButton_D_CH_9;
+			this.radioCh[17] = this.radioButton_D_CH_10;
+			this.radioCh[18] = this.radioButton_D_CH_11;
+			this.radioCh[19] = this.radioButton_D_CH_12;
+			this.radioCh[20] = this.radioButton_D_CH_13;
+			this.radioCh[21] = this.radioButton_D_CH_14;
+			this.radioCh[22] = this.radioButton_D_CH_15;
+			this.radioCh[23] = this.radioButton_D_CH_16;
+			for (int i = 0; i < 24; i++)
+			{
+				this.radioCh[i].Text = "";
+			}
+			this.radioButton_5Part.Checked = true;
+			this.vScrollBar_GraphTab.Maximum = this.panel_GraphTab.Height - this.panel_GraphTabBack.Height;
+			this.comboBox_range.Items.Add("100ms");
+			this.comboBox_range.Items.Add("200ms");
+			this.comboBox_range.Items.Add("500ms");
+			this.comboBox_range.Items.Add("1s");
+			this.comboBox_range.Items.Add("2s");
+			this.comboBox_range.Items.Add("5s");
+			this.comboBox_range.Items.Add("10s");
+			this.comboBox_range.Items.Add("20s");
+			this.comboBox_range.Items.Add("30s");
+			this.comboBox_range.Items.Add("1min");
+			this.comboBox_range.Items.Add("5min");
+			this.comboBox_range.Items.Add("10min");
+			if (this.TraceMode == RealTimeTraceForm.TRACE_MODE.TBM)
+			{
+				this.comboBox_range.Items.Add("20min");
+				this.comboBox_range.Items.Add("30min");
+				this.comboBox_range.Items.Add("60min");
+			}
+		}
+	}
+}

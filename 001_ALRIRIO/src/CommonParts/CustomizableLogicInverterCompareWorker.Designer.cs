@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using CommonParts;
+
+namespace CommonParts
+{
+}

@@ -1,0 +1,412 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization.Formatters.Binary;
+
+public partial class RtmWaveInfo : IDisposable
+{
+	public RTM_WAVEINF m_stRtmWaveInf;
+
+	private TraceMode m_mode;
+
+	private static unsafe sbyte* cszRtmWaveInfoFile;
+
+	private static unsafe sbyte* cszHimWaveInfoFile;
+
+	private static unsafe sbyte* cszTbmWaveInfoFile;
+
+	public TraceMode Mode => m_mode;
+
+	private RtmWaveInfo()
+	{
+	}
+
+	public RtmWaveInfo(TraceMode mode)
+	{
+		m_stRtmWaveInf = new RTM_WAVEINF();
+		m_mode = mode;
+		if (readRtmWaveFile() == 0)
+		{
+			initData();
+		}
+		else
+		{
+			checkData();
+		}
+		setAnalogData();
+		setDigitalData();
+	}
+
+	private void OnDisposing()
+	{
+		saveRtmWaveFile();
+	}
+
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			OnDisposing();
+		}
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+
+	public ANALOG_WAVEINF getAnalogWaveInf(int ch)
+	{
+		return m_stRtmWaveInf.astAnalogCh[ch];
+	}
+
+	public DIGITAL_WAVEINF getDigitalWaveInf(int ch)
+	{
+		return m_stRtmWaveInf.astDigitalCh[ch];
+	}
+
+	public GRAPH_POSITIONINF getGraphPosInf()
+	{
+		return m_stRtmWaveInf.stGrpPos;
+	}
+
+	public GRAPH_LINEINF getGraphLineInf()
+	{
+		return m_stRtmWaveInf.stGrpLine;
+	}
+
+	public AUTO_TRACEINF getAutoTraceInf()
+	{
+		return m_stRtmWaveInf.stAutoTrace;
+	}
+
+	public void UpDataRtmWaveInfo()
+	{
+		setSampleData();
+	}
+
+	public int CheckSampleData()
+	{
+		int maxSettingIndex = 0;
+		switch (m_stRtmWaveInf.nSamplingIndex)
+		{
+		case 3:
+			maxSettingIndex = 0;
+			break;
+		case 4:
+			maxSettingIndex = 1;
+			break;
+		case 5:
+			maxSettingIndex = 2;
+			break;
+		case 6:
+			maxSettingIndex = 3;
+			break;
+		case 7:
+			maxSettingIndex = 4;
+			break;
+		case 9:
+			maxSettingIndex = 5;
+			break;
+		case 10:
+			maxSettingIndex = 6;
+			break;
+		case 11:
+			maxSettingIndex = 7;
+			break;
+		default:
+			maxSettingIndex = 0;
+			break;
+		}
+		if (m_stRtmWaveInf.nSamplingSettingIndex > maxSettingIndex)
+		{
+			return 0;
+		}
+		return 1;
+	}
+
+	public void setSamplingIndex()
+	{
+		int samplingIndex = 0;
+		switch (m_stRtmWaveInf.nSamplingSettingIndex)
+		{
+		case 0:
+			samplingIndex = 3;
+			m_stRtmWaveInf.nSamplingTime = 1.0;
+			break;
+		case 1:
+			samplingIndex = 4;
+			m_stRtmWaveInf.nSamplingTime = 2.0;
+			break;
+		case 2:
+			samplingIndex = 5;
+			m_stRtmWaveInf.nSamplingTime = 5.0;
+			break;
+		case 3:
+			samplingIndex = 6;
+			m_stRtmWaveInf.nSamplingTime = 10.0;
+			break;
+		case 4:
+			samplingIndex = 7;
+			m_stRtmWaveInf.nSamplingTime = 20.0;
+			break;
+		case 5:
+			samplingIndex = 9;
+			m_stRtmWaveInf.nSamplingTime = 50.0;
+			break;
+		case 6:
+			samplingIndex = 10;
+			m_stRtmWaveInf.nSamplingTime = 100.0;
+			break;
+		case 7:
+			samplingIndex = 11;
+			m_stRtmWaveInf.nSamplingTime = 200.0;
+			break;
+		default:
+			samplingIndex = 11;
+			m_stRtmWaveInf.nSamplingTime = 200.0;
+			break;
+		}
+		m_stRtmWaveInf.nSamplingIndex = samplingIndex;
+	}
+
+	private void setAnalogData()
+	{
+		ConnectInfo connectInfo = null;
+		SettingInfo settingInfo = null;
+		CONNECTINF connectInf = null;
+		ANALOGUEINF analogInf = null;
+		try
+		{
+			connectInfo = new ConnectInfo();
+			settingInfo = new SettingInfo();
+			settingInfo.readInvInfo();
+			settingInfo.readAnalogSourceInfo(m_mode);
+			settingInfo.importCstmzRtmWaveInfo(m_mode, false, true, false);
+			for (int i = 0; i < 8; i++)
+			{
+				int nInvNo = m_stRtmWaveInf.astAnalogCh[i].nInvNo;
+				connectInf = connectInfo.getConnectInfo(nInvNo);
+				m_stRtmWaveInf.astAnalogCh[i].nInvNo = (short)connectInf.nID;
+				if (m_stRtmWaveInf.astAnalogCh[i].byKisyuCode != connectInf.byKisyuCode || m_stRtmWaveInf.astAnalogCh[i].byGenerationCode != connectInf.byGenerationCode)
+				{
+					m_stRtmWaveInf.astAnalogCh[i].byKisyuCode = connectInf.byKisyuCode;
+					m_stRtmWaveInf.astAnalogCh[i].byGenerationCode = connectInf.byGenerationCode;
+				}
+				m_stRtmWaveInf.astAnalogCh[i].szInvName = connectInf.szName;
+				analogInf = settingInfo.getAnalogSourceInfo(m_stRtmWaveInf.astAnalogCh[i].byKisyuCode, m_stRtmWaveInf.astAnalogCh[i].byGenerationCode);
+				int item = m_stRtmWaveInf.astAnalogCh[i].byItem;
+				if (analogInf == null)
+				{
+					analogInf = settingInfo.getAnalogSourceInfo(1, 3);
+				}
+				if (item > analogInf.nNumofItem)
+				{
+					item = 0;
+				}
+				m_stRtmWaveInf.astAnalogCh[i].byItem = (byte)item;
+				m_stRtmWaveInf.astAnalogCh[i].byFuncCodeKind = analogInf.astAnalogItem[item].byFuncCodeKind;
+				m_stRtmWaveInf.astAnalogCh[i].byFuncCodeNo = analogInf.astAnalogItem[item].byFuncCodeNo;
+				m_stRtmWaveInf.astAnalogCh[i].szWaveName = analogInf.astAnalogItem[item].szName;
+				m_stRtmWaveInf.astAnalogCh[i].szUnitName = analogInf.astAnalogItem[item].szUnitName;
+				m_stRtmWaveInf.astAnalogCh[i].nDataFomat = (short)analogInf.astAnalogItem[item].wDataFormat;
+				m_stRtmWaveInf.astAnalogCh[i].nSign = analogInf.astAnalogItem[item].nSign;
+				if ((double)m_stRtmWaveInf.astAnalogCh[i].fTrgValue < analogInf.astAnalogItem[item].fMinTrgData || (double)m_stRtmWaveInf.astAnalogCh[i].fTrgValue > analogInf.astAnalogItem[item].fMaxTrgData)
+				{
+					m_stRtmWaveInf.astAnalogCh[i].fTrgValue = 0f;
+				}
+				m_stRtmWaveInf.astAnalogCh[i].isHighSampling = analogInf.astAnalogItem[item].isHighSampling;
+				m_stRtmWaveInf.astAnalogCh[i].conversionFormula = analogInf.astAnalogItem[item].conversionFormula;
+				m_stRtmWaveInf.astAnalogCh[i].wBitMask = analogInf.astAnalogItem[item].wBitMask;
+				m_stRtmWaveInf.astAnalogCh[i].szBitShift = analogInf.astAnalogItem[item].szBitShift;
+			}
+		}
+		finally
+		{
+			if (connectInfo != null)
+			{
+				IDisposable disposable = connectInfo;
+				if (disposable != null)
+				{
+					disposable.Dispose();
+				}
+				connectInfo = null;
+			}
+		}
+	}
+
+	private void setDigitalData()
+	{
+		ConnectInfo connectInfo = null;
+		SettingInfo settingInfo = null;
+		CONNECTINF connectInf = null;
+		DIGITALINF digitalInf = null;
+		connectInfo = new ConnectInfo();
+		settingInfo = new SettingInfo();
+		settingInfo.readInvInfo();
+		settingInfo.readDigitalSourceInfo(m_mode);
+		settingInfo.importCstmzRtmWaveInfo(m_mode, false, false, true);
+		for (int i = 0; i < 16; i++)
+		{
+			int nInvNo = m_stRtmWaveInf.astDigitalCh[i].nInvNo;
+			connectInf = connectInfo.getConnectInfo(nInvNo);
+			m_stRtmWaveInf.astDigitalCh[i].nInvNo = (short)connectInf.nID;
+			if (m_stRtmWaveInf.astDigitalCh[i].byKisyuCode != connectInf.byKisyuCode || m_stRtmWaveInf.astDigitalCh[i].byGenerationCode != connectInf.byGenerationCode)
+			{
+				m_stRtmWaveInf.astDigitalCh[i].byKisyuCode = connectInf.byKisyuCode;
+				m_stRtmWaveInf.astDigitalCh[i].byGenerationCode = connectInf.byGenerationCode;
+			}
+			m_stRtmWaveInf.astDigitalCh[i].szInvName = connectInf.szName;
+			digitalInf = settingInfo.getDigitalSourceInfo(m_stRtmWaveInf.astDigitalCh[i].byKisyuCode, m_stRtmWaveInf.astDigitalCh[i].byGenerationCode);
+			int block = m_stRtmWaveInf.astDigitalCh[i].byBlock;
+			if (digitalInf == null)
+			{
+				digitalInf = settingInfo.getDigitalSourceInfo(1, 3);
+			}
+			if (block > digitalInf.nNumofBlock)
+			{
+				block = 0;
+			}
+			m_stRtmWaveInf.astDigitalCh[i].byBlock = (byte)block;
+			int item = m_stRtmWaveInf.astDigitalCh[i].byItem;
+			if (item > digitalInf.astDigitalBlock[block].nNumofItem)
+			{
+				item = 0;
+			}
+			m_stRtmWaveInf.astDigitalCh[i].byItem = (byte)item;
+			m_stRtmWaveInf.astDigitalCh[i].szWaveName = digitalInf.astDigitalBlock[block].astDigitaItem[item].szName;
+			m_stRtmWaveInf.astDigitalCh[i].byFileNo = digitalInf.astDigitalBlock[block].astDigitaItem[item].byFileNo;
+			m_stRtmWaveInf.astDigitalCh[i].byBitPosi = digitalInf.astDigitalBlock[block].astDigitaItem[item].byBitPosi;
+		}
+		if (connectInfo != null)
+		{
+			IDisposable disposable = connectInfo;
+			if (disposable != null)
+			{
+				disposable.Dispose();
+			}
+			connectInfo = null;
+		}
+	}
+
+	private void setSampleData()
+	{
+		ConnectInfo connectInfo = null;
+		SettingInfo settingInfo = null;
+		CONNECTINF connectInf = null;
+		REALTIMEINF realTimeInf = null;
+		connectInfo = new ConnectInfo();
+		settingInfo = new SettingInfo();
+		settingInfo.readInvInfo();
+		settingInfo.readRealTimeTraceInfo(m_mode);
+		for (int i = 0; i < 8; i++)
+		{
+			int nInvNo = m_stRtmWaveInf.astAnalogCh[i].nInvNo;
+			connectInf = connectInfo.getConnectInfo(nInvNo);
+			m_stRtmWaveInf.astAnalogCh[i].nInvNo = (short)connectInf.nID;
+			if (m_stRtmWaveInf.astAnalogCh[i].byKisyuCode != connectInf.byKisyuCode || m_stRtmWaveInf.astAnalogCh[i].byGenerationCode != connectInf.byGenerationCode)
+			{
+				m_stRtmWaveInf.astAnalogCh[i].byKisyuCode = connectInf.byKisyuCode;
+				m_stRtmWaveInf.astAnalogCh[i].byGenerationCode = connectInf.byGenerationCode;
+			}
+			m_stRtmWaveInf.astAnalogCh[i].szInvName = connectInf.szName;
+		}
+		realTimeInf = null;
+		if (m_stRtmWaveInf.nNumOfAnalogCh > 0)
+		{
+			realTimeInf = settingInfo.getRealTimeTraceInfo(m_stRtmWaveInf.astAnalogCh[0].byKisyuCode, m_stRtmWaveInf.astAnalogCh[0].byGenerationCode);
+		}
+		else if (m_stRtmWaveInf.nNumOfDigitalCh > 0)
+		{
+			realTimeInf = settingInfo.getRealTimeTraceInfo(m_stRtmWaveInf.astDigitalCh[0].byKisyuCode, m_stRtmWaveInf.astDigitalCh[0].byGenerationCode);
+		}
+		if (realTimeInf == null)
+		{
+			return;
+		}
+		m_stRtmWaveInf.nSamplingSettingIndex = 5;
+		int connectType = connectInfo.getConnectType();
+		for (int j = 0; j < realTimeInf.nNumOfSamplingData; j++)
+		{
+			if (m_stRtmWaveInf.nRomNo >= realTimeInf.nRomNo[j])
+			{
+				if (connectType == 0)
+				{
+					m_stRtmWaveInf.nSamplingSettingIndex = realTimeInf.nRS485_SamplingIndex[j];
+				}
+				else if (connectType == 1)
+				{
+					m_stRtmWaveInf.nSamplingSettingIndex = realTimeInf.nUSB_SamplingIndex[j];
+				}
+			}
+		}
+		if (connectInfo != null)
+		{
+			IDisposable disposable = connectInfo;
+			if (disposable != null)
+			{
+				disposable.Dispose();
+			}
+			connectInfo = null;
+		}
+	}
+
+	private object LoadFromBinaryFile(string path)
+	{
+		FileStream fileStream = null;
+		BinaryFormatter binaryFormatter = null;
+		try
+		{
+			fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
+			binaryFormatter = new BinaryFormatter();
+			return binaryFormatter.Deserialize(fileStream);
+		}
+		finally
+		{
+			if (fileStream != null)
+			{
+				fileStream.Close();
+				IDisposable disposable = fileStream;
+				if (disposable != null)
+				{
+					disposable.Dispose();
+				}
+				fileStream = null;
+			}
+			if (binaryFormatter != null)
+			{
+				binaryFormatter = null;
+			}
+		}
+	}
+
+	private void SaveToBinaryFile(object obj, string path)
+	{
+		FileStream fileStream = null;
+		BinaryFormatter binaryFormatter = null;
+		try
+		{
+			fileStream = new FileStream(path, FileMode.Create, FileAccess.Write);
+			binaryFormatter = new BinaryFormatter();
+			binaryFormatter.Serialize(fileStream, obj);
+		}
+		finally
+		{
+			if (fileStream != null)
+			{
+				fileStream.Close();
+				IDisposable disposable = fileStream;
+				if (disposable != null)
+				{
+					disposable.Dispose();
+				}
+				fileStream = null;
+			}
+			if (binaryFormatter != null)
+			{
+				binaryFormatter = null;
+			}
+		}
+	}
+}

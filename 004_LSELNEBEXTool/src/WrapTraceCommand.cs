@@ -1,0 +1,308 @@
+public class WrapTraceCommand : System.IDisposable {
+    private WrapLTRS ltrs;
+    private WrapTraceBackBankReadInfo traceBackBankReadInfo;
+    private unsafe sbyte* pathApplicationDirectory;
+    public unsafe stTRACECOMMANDPRM* data;
+    ~WrapTraceCommand() {
+        Dispose(false);
+    }
+    private void OnDispose() {
+        Release();
+    }
+    private unsafe void Release() {
+        if (data != null) {
+            NativeMethods.delete((void*)data);
+            data = null;
+        }
+        if (pathApplicationDirectory != null) {
+            NativeMethods.delete((void*)pathApplicationDirectory);
+            pathApplicationDirectory = null;
+        }
+    }
+    public unsafe stTRACECOMMANDPRM* GetReference() {
+        stTRACECOMMANDPRM* result = data;
+        return result;
+    }
+    public unsafe LTRSMEMTBL* GetLTRSReference() {
+        LTRSMEMTBL* result = *(LTRSMEMTBL**)((nint)data + 244);
+        return result;
+    }
+    public unsafe int CommandType {
+        set {
+            *(int*)data = value;
+        }
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe int get_CommunicationID(int i) {
+        int result = *(int*)((nint)data + 4 + i * 4);
+        return result;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe void set_CommunicationID(int i, int value) {
+        *(int*)((nint)data + 4 + i * 4) = value;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe int get_RS485No(int i) {
+        int result = *(int*)((nint)data + 100 + i * 4);
+        return result;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe void set_RS485No(int i, int value) {
+        *(int*)((nint)data + 100 + i * 4) = value;
+    }
+    public unsafe int TargetInverterType {
+        get {
+            int result = *(int*)((nint)data + 196);
+            return result;
+        }
+    }
+    public unsafe uint MaxTraceBufferSize {
+        get {
+            uint result = (uint)(*(int*)((nint)data + 200));
+            return result;
+        }
+        set {
+            *(int*)((nint)data + 200) = (int)value;
+        }
+    }
+    public unsafe int HistricalTraceInverterIndex {
+        get {
+            int result = *(int*)((nint)data + 204);
+            return result;
+        }
+    }
+    public unsafe int HistricalTraceMaxSizePerCh {
+        get {
+            int result = *(int*)((nint)data + 204);
+            return result;
+        }
+    }
+    public unsafe int NumberOfAnalog {
+        get {
+            int result = *(int*)((nint)data + 212);
+            return result;
+        }
+        set {
+            *(int*)((nint)data + 212) = value;
+        }
+    }
+    public unsafe int NumberOfDigital {
+        get {
+            int result = *(int*)((nint)data + 216);
+            return result;
+        }
+        set {
+            *(int*)((nint)data + 216) = value;
+        }
+    }
+    public unsafe int NumberOfRS485No {
+        get {
+            int result = *(int*)((nint)data + 220);
+            return result;
+        }
+        set {
+            *(int*)((nint)data + 220) = value;
+        }
+    }
+    public unsafe int RS485ReferenceIndex {
+        get {
+            int result = *(int*)((nint)data + 224);
+            return result;
+        }
+    }
+    public unsafe int TraceType {
+        get {
+            int result = *(int*)((nint)data + 236);
+            return result;
+        }
+        set {
+            *(int*)((nint)data + 236) = value;
+        }
+    }
+    public WrapLTRS LTRS {
+        get {
+            WrapLTRS result = ltrs;
+            return result;
+        }
+    }
+    public WrapTraceBackBankReadInfo TraceBackBankReadInfo {
+        get {
+            WrapTraceBackBankReadInfo result = traceBackBankReadInfo;
+            return result;
+        }
+    }
+    public unsafe bool IsAutoTrace {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        get {
+            int flag;
+            if (*(int*)((nint)data + 248) == 1) {
+                flag = 1;
+            } else {
+                flag = 0;
+            }
+            bool result = flag != 0;
+            return result;
+        }
+        [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        set {
+            int flag;
+            if (value) {
+                flag = 1;
+            } else {
+                flag = 0;
+            }
+            *(int*)((nint)data + 248) = flag;
+        }
+    }
+    public unsafe bool IsBufferFull {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        get {
+            int flag;
+            if (*(int*)((nint)data + 252) == 1) {
+                flag = 1;
+            } else {
+                flag = 0;
+            }
+            bool result = flag != 0;
+            return result;
+        }
+        [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        set {
+            int flag;
+            if (value) {
+                flag = 1;
+            } else {
+                flag = 0;
+            }
+            *(int*)((nint)data + 252) = flag;
+        }
+    }
+    public unsafe ushort STR {
+        get {
+            ushort result = *(ushort*)((nint)data + 256);
+            return result;
+        }
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe double get_ActualMaxFrequency(int i) {
+        double result = *(double*)((nint)data + 258 + i * 8);
+        return result;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe void set_ActualMaxFrequency(int i, double value) {
+        *(double*)((nint)data + 258 + i * 8) = value;
+    }
+    public unsafe ushort MaxFrequencyFormat {
+        get {
+            ushort result = *(ushort*)((nint)data + 322);
+            return result;
+        }
+    }
+    public unsafe byte MaxFrequencyCode {
+        get {
+            byte result = *(byte*)((nint)data + 324);
+            return result;
+        }
+    }
+    public unsafe byte MaxFrequencyNo {
+        get {
+            byte result = *(byte*)((nint)data + 325);
+            return result;
+        }
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe short get_DataFormats(int i) {
+        short result = *(short*)((nint)data + 326 + i * 2);
+        return result;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe short get_ChType(int i) {
+        short result = *(short*)((nint)data + 550 + i * 2);
+        return result;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe void set_ChType(int i, short value) {
+        *(short*)((nint)data + 550 + i * 2) = value;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe byte get_FuncCodeAddress(int i) {
+        byte result = *(byte*)((nint)data + 598 + i);
+        return result;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe void set_FuncCodeAddress(int i, byte value) {
+        *(byte*)((nint)data + 598 + i) = value;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe byte get_FuncCodeNumber(int i) {
+        byte result = *(byte*)((nint)data + 622 + i);
+        return result;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe void set_FuncCodeNumber(int i, byte value) {
+        *(byte*)((nint)data + 622 + i) = value;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe byte get_FuncCodeBitPosition(int i) {
+        byte result = *(byte*)((nint)data + 646 + i);
+        return result;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe void set_FuncCodeBitPosition(int i, byte value) {
+        *(byte*)((nint)data + 646 + i) = value;
+    }
+    public unsafe short TraceBackBank {
+        set {
+            *(short*)((nint)data + 676) = value;
+        }
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe ushort get_BitMask(int i) {
+        ushort result = *(ushort*)((nint)data + 678 + i * 2);
+        return result;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe void set_BitMask(int i, ushort value) {
+        *(ushort*)((nint)data + 678 + i * 2) = value;
+    }
+    [System.Runtime.CompilerServices.IndexerName("BitShift")]
+    public unsafe sbyte this[int i] {
+        get {
+            sbyte result = *(sbyte*)((nint)data + 694 + i);
+            return result;
+        }
+        set {
+            *(sbyte*)((nint)data + 694 + i) = value;
+        }
+    }
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+        if (disposing) {
+            OnDispose();
+        } else {
+            Release();
+        }
+    }
+    public void Dispose() {
+        Dispose(true);
+        System.GC.SuppressFinalize((object)this);
+    }
+    public class Type {
+        public const int Stop = 0;
+        public const int Write = 1;
+        public const int On = 2;
+        public const int Start = 3;
+        public const int ForcedTermination = 4;
+        public const int Read = 5;
+        public const int TraceBackBankWrite = 6;
+        public Type() {
+        }
+    }
+    public class Trace {
+        public const int Histrical = 0;
+        public const int RealTime = 1;
+        public const int TraceBack = 2;
+        public const int ReHistrical = 3;
+        public Trace() {
+        }
+    }
+}
