@@ -1,0 +1,122 @@
+/*
+ * Stand-in for the drive (inverter): the real drive and its native driver can't run here.
+ * It keeps one function-code store per station (code name -> 16-bit raw value), seeded from
+ * the seed tables SimDrive/*.csv beside the exe (lines "code,value", '#' starts a comment).
+ * Every managed path that reads or writes the drive goes through this store, so a value written
+ * by one screen is read back by another. A code that no seed table holds is refused.
+ */
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+
+public static class SimDrive
+{
+    private static readonly object sync = new object();
+    private static Dictionary<string, ushort> seed;
+    private static readonly Dictionary<short, Dictionary<string, ushort>> stores = new Dictionary<short, Dictionary<string, ushort>>();
+
+    /// <summary>Raised after a value is written: station, code, value.</summary>
+    public static event Action<short, string, ushort> Written;
+
+    /// <summary>Folder of the seed tables.</summary>
+    public static string SeedDirectory
+    {
+        get { return Path.Combine(Path.GetDirectoryName(typeof(SimDrive).Assembly.Location), "SimDrive"); }
+    }
+
+    public static string Normalize(string code)
+    {
+        return (code ?? "").Trim().ToUpperInvariant();
+    }
+
+    private static Dictionary<string, ushort> Store(short station)
+    {
+        if (seed == null)
+        {
+            seed = new Dictionary<string, ushort>();
+            if (Directory.Exists(SeedDirectory))
+            {
+                foreach (string file in Directory.GetFiles(SeedDirectory, "*.csv"))
+                {
+                    foreach (string raw in File.ReadAllLines(file))
+                    {
+                        string line = raw.Split('#')[0].Trim();
+                        string[] cols = line.Split(',');
+                        if (cols.Length < 2 || cols[0].Trim() == "")
+                        {
+                            continue;
+                        }
+                        string v = cols[1].Trim();
+                        ushort value = v.StartsWith("0x", StringComparison.OrdinalIgnoreCase)
+                            ? ushort.Parse(v.Substring(2), NumberStyles.HexNumber)
+                            : (ushort)int.Parse(v, CultureInfo.InvariantCulture);
+                        seed[Normalize(cols[0])] = value;
+                    }
+                }
+            }
+        }
+        Dictionary<string, ushort> store;
+        if (!stores.TryGetValue(station, out store))
+        {
+            store = new Dictionary<string, ushort>(seed);
+            stores[station] = store;
+        }
+        return store;
+    }
+
+    /// <summary>True and the value when the station's store holds the code.</summary>
+    public static bool TryRead(short station, string code, out ushort value)
+    {
+        lock (sync)
+        {
+            return Store(station).TryGetValue(Normalize(code), out value);
+        }
+    }
+
+    /// <summary>The value of the code, 0 when the store does not hold it.</summary>
+    public static ushort Read(short station, string code)
+    {
+        ushort value;
+        TryRead(station, code, out value);
+        return value;
+    }
+
+    /// <summary>Writes a code the store holds; false (nothing written) for an unknown code.</summary>
+    public static bool Write(short station, string code, ushort value)
+    {
+        string key = Normalize(code);
+        lock (sync)
+        {
+            Dictionary<string, ushort> store = Store(station);
+            if (!store.ContainsKey(key))
+            {
+                return false;
+            }
+            store[key] = value;
+        }
+        Action<short, string, ushort> handler = Written;
+        if (handler != null)
+        {
+            handler(station, key, value);
+        }
+        return true;
+    }
+
+    /// <summary>Whether the station's store holds the code.</summary>
+    public static bool Holds(short station, string code)
+    {
+        ushort value;
+        return TryRead(station, code, out value);
+    }
+
+    /// <summary>Forgets every written value: each store starts again from the seed tables.</summary>
+    public static void Reset()
+    {
+        lock (sync)
+        {
+            seed = null;
+            stores.Clear();
+        }
+    }
+}
