@@ -61,6 +61,17 @@ namespace ALRIRIO
         }
 
         /// <summary>
+        /// パース結果を返す。失敗するか、空文字の場合は型の既定値を返す。
+        /// </summary>
+        /// <typeparam name="T">パースしたい型</typeparam>
+        /// <param name="strValue">値</param>
+        /// <returns>パースの結果</returns>
+        public static T parse<T>(String strValue)
+        {
+            return parse<T>(strValue, default(T));
+        }
+
+        /// <summary>
         /// 文字列→int型に変換する。失敗するか、空文字の場合はデフォルト値を返す。
         /// </summary>
         /// <param name="strValue">文字列</param>

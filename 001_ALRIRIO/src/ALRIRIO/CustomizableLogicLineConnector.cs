@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Xml;
-using ALRIRIO.Interface;
 using CommonParts;
 
 namespace ALRIRIO

@@ -1,4 +1,3 @@
-using ALRIRIO.CommonParts;
 
 namespace ALRIRIO
 {

@@ -17,11 +17,6 @@ using SettingXMLLoader;
 
 namespace ALRIRIO
 {
-    /// <summary>
-    /// Raised by the tile and by the connector line, with the clicked control as sender, only when
-    /// the click happens while Ctrl is held.
-    /// </summary>
-    public delegate void MultiSelectedHandler(object sender, EventArgs e);
 
 
     /// <summary>

@@ -10,11 +10,6 @@ using System.Windows.Forms;
 
 namespace ALRIRIO
 {
-    /// <summary>
-    /// Shared with the output tile; the args passed are the PreviewKeyDownEventArgs of the arrow
-    /// key.
-    /// </summary>
-    public delegate void TenKeyDownHandler(object sender, EventArgs e);
     public class UserLine : UserControl
     {
         /// <summary>

@@ -51,65 +51,6 @@ namespace ALRIRIO
 		void ReadXml(System.Xml.XmlReader xmlReader);
 	}
 
-	public interface ICustomizableLogicLinePartsControl : Interface.ISelectableContol, Interface.ISelectable, Interface.IControl
-	{
-		bool IsFocused { get; }
-
-		CustomizableLogicLine ParentLine { get; }
-
-		void UpdateControl(bool bRedraw);
-	}
-
-	public interface ICustomizableLogicLogger
-	{
-		void LogWriterError(string strMessage);
-
-		void LogWriter(string strMessage, CustomizableLogicLog.LogTypes logType);
-
-		void LogWriter(string strMessage, CustomizableLogicLog.LogTypes logType, int logLevel);
-
-		void LogWriter(CustomizableLogicLog log);
-	}
-
-	public interface ICustomizableLogicUndoTarget : Interface.ISelectable
-	{
-		bool IsPossibleUndoDeleted { get; }
-
-		void CreateSnapshot();
-
-		CustomizableLogicUndoSnapshot CopySnapshot();
-
-		void DeletePossibleUndo(CustomizableLogicUndoSnapshot undoSnapshot);
-
-		void UndoMove(CustomizableLogicUndoSnapshot undoSnapshot);
-
-		void UndoAdd(CustomizableLogicUndoSnapshot undoSnapshot);
-
-		void UndoDelete(CustomizableLogicUndoSnapshot snapshot);
-
-		void OnBufferRemoved(CustomizableLogicDef.UndoOperations eOperation, CustomizableLogicUndoSnapshot undoSnapshot);
-	}
-
-	public interface ICustomizableLogicWriteToInverterTarget
-	{
-		bool IsWriteTarget { get; }
-
-		bool CollectWriteFunctionCode(CustomizableLogicInverterFunctionCodeList writeFuncCodeList);
-
-		void SetCompareResult(bool bDifference);
-	}
-
-	public interface ICustomizableLogicXmlNodeParent
-	{
-		CustomizableLogicTreeNode Instance { get; }
-
-		string ChildXmlTag { get; }
-
-		CustomizableLogicXmlNode CreateChildNode();
-
-		List<CustomizableLogicXmlNode> GetChildNodeList(bool bGetAllChildren);
-	}
-
 	public enum ScheduleDisplayType
 	{
 		Invalid,
@@ -163,7 +104,6 @@ namespace ALRIRIO
 		Invalid
 	}
 
-	public delegate void ScheduleBarSizeChangedHandler(object sender, EventArgs e);
 }
 
 namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite

@@ -5,7 +5,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using ALRIRIO.Class.CINIread;
-using ALRIRIO.Class.IniParam;
 using ALRIRIO.Properties;
 
 namespace ALRIRIO.FormSource.DriveMonitor.Dialog

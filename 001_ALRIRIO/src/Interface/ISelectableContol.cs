@@ -1,0 +1,9 @@
+/*
+ * A control that can be selected: the layout and line parts of the logic canvas.
+ */
+namespace Interface
+{
+	public interface ISelectableContol : IControl, ISelectable
+	{
+	}
+}
