@@ -25,7 +25,437 @@ public class WrapFuncCodeCollection : IDisposable
     /// データ整形ファサードのアドレス
     /// </summary>
     private unsafe CDataFormatFacade* _dataFormat;
+    /// <summary>
+    /// 機種確認の対象機器のインデックス
+    /// </summary>
+    private int _targetAmp;
     # endregion
+
+    /// <summary>
+    /// 既定のユーザー定義名称
+    /// </summary>
+    private const string DEFAULT_USER_DEFINE_NAMES = "User1,User2,User3,User4,User5";
+
+    /// <summary>
+    /// コンストラクタ（機器には接続しない）
+    /// </summary>
+    public WrapFuncCodeCollection()
+    {
+        unsafe
+        {
+            _funcCodes = new ArrayList();
+            _data = WrapCSharpAPI.newPrdData();
+            _dataFormat = null;
+            _isInit = false;
+            WrapCSharpAPI.setString( _data->sz_userDefineNames, 640, DEFAULT_USER_DEFINE_NAMES );
+        }
+    }
+
+    /// <summary>
+    /// コピーコンストラクタ
+    /// </summary>
+    /// <param name="src">複写元</param>
+    public WrapFuncCodeCollection( WrapFuncCodeCollection src )
+    {
+        unsafe
+        {
+            _funcCodes = new ArrayList();
+            _data = WrapCSharpAPI.copyPrdData( src._data );
+            _dataFormat = WrapCSharpAPI.NewFormatFacade( _data->int_defineTable );
+            _isInit = src._isInit;
+            setFuncCodes();
+        }
+    }
+
+    /// <summary>
+    /// 定義ファイルを基に初期化する
+    /// </summary>
+    /// <param name="pathDefineFile">定義ファイルのパス</param>
+    /// <param name="nKisyuIndex">機種インデックス</param>
+    /// <param name="nRegion">仕向け</param>
+    /// <param name="nVolt">電圧インデックス</param>
+    /// <param name="nCapa">容量インデックス</param>
+    /// <returns>0:正常 その他:異常</returns>
+    public int init( string pathDefineFile, int nKisyuIndex, int nRegion, int nVolt, int nCapa )
+    {
+        unsafe
+        {
+            int ret = WrapCSharpAPI.initPrdData( pathDefineFile, nKisyuIndex, nRegion, nVolt, nCapa, _data );
+            if ( ret != 0 )
+            {
+                return ret;
+            }
+            WrapCSharpAPI.setString( _data->sz_filePath, 260, System.IO.Path.GetFileName( pathDefineFile ) );
+            WrapCSharpAPI.setString( _data->sz_saveFilePath, 260, "" );
+            WrapCSharpAPI.setString( _data->sz_date, 32, "" );
+            WrapCSharpAPI.setString( _data->sz_comment, 1024, "" );
+            afterLoad();
+            return 0;
+        }
+    }
+
+    /// <summary>
+    /// 定義ファイルを切り替える（両方にあるコードの値は引き継ぐ）
+    /// </summary>
+    /// <returns>0:正常 その他:異常</returns>
+    public int changeDefineFile( string pathDefineFile, int nKisyuIndex, int nRegion, int nVolt, int nCapa )
+    {
+        unsafe
+        {
+            SPrdPara_Data* old = WrapCSharpAPI.copyPrdData( _data );
+            int ret = WrapCSharpAPI.initPrdData( pathDefineFile, nKisyuIndex, nRegion, nVolt, nCapa, _data );
+            if ( ret == 0 )
+            {
+                for ( int i = 0; i < old->size_AllFuncCode; i++ )
+                {
+                    SPrdFuncData* src = &old->allFuncData[i];
+                    SPrdFuncData* dst = WrapCSharpAPI.find( _data, WrapCSharpAPI.getDefine( old, src ).Code );
+                    if ( dst != null )
+                    {
+                        int defIndex = dst->defIndex;
+                        *dst = *src;
+                        dst->defIndex = defIndex;
+                    }
+                }
+                WrapCSharpAPI.setModelValues( _data );
+                WrapCSharpAPI.setString( _data->sz_filePath, 260, System.IO.Path.GetFileName( pathDefineFile ) );
+                afterLoad();
+            }
+            WrapCSharpAPI.delete( old );
+            return ret;
+        }
+    }
+
+    /// <summary>
+    /// 読込み後にファサードとインスタンスを作り直す
+    /// </summary>
+    private void afterLoad()
+    {
+        unsafe
+        {
+            if ( _dataFormat != null )
+            {
+                WrapCSharpAPI.DeleteFormatFacade( _dataFormat, 1u );
+            }
+            _dataFormat = WrapCSharpAPI.NewFormatFacade( _data->int_defineTable );
+            _isInit = true;
+            setFuncCodes();
+        }
+    }
+
+    /// <summary>
+    /// ファイルから読み込む
+    /// </summary>
+    /// <param name="path">ファイルのパス</param>
+    /// <param name="nAmpIndex">対象機器のインデックス</param>
+    /// <returns>0:正常 1:形式違い 3:開けない</returns>
+    public int readFromFile( string path, int nAmpIndex )
+    {
+        unsafe
+        {
+            int ret = WrapCSharpAPI.readFuncCodeFile( path, nAmpIndex, _data );
+            if ( ret == 0 )
+            {
+                afterLoad();
+            }
+            return ret;
+        }
+    }
+
+    /// <summary>
+    /// ファイルに書き込む（拡張子.CSVなら表示列のCSV）
+    /// </summary>
+    /// <returns>0:正常 その他:異常</returns>
+    public int writeToFile( string path )
+    {
+        unsafe
+        {
+            if ( !_isInit )
+            {
+                return 1;
+            }
+            return WrapCSharpAPI.writeFuncCodeFile( path, _data );
+        }
+    }
+
+    /// <summary>
+    /// ファイルと比較する
+    /// </summary>
+    /// <returns>0:正常 1:形式違い 3:開けない</returns>
+    public int compareToFile( string path, int nAmpIndex )
+    {
+        unsafe
+        {
+            return WrapCSharpAPI.compareFuncCodeFile( path, _data );
+        }
+    }
+
+    /// <summary>
+    /// 定義ファイルをエクスポートする
+    /// </summary>
+    public void exportFile( string path )
+    {
+        unsafe
+        {
+            WrapCSharpAPI.exportDefineFile( path, _data );
+        }
+    }
+
+    /// <summary>
+    /// 機器から読み込む
+    /// </summary>
+    /// <returns>0:正常 その他:エラーコード</returns>
+    public int readFromInverter( string pathDefineFile, int nKisyuIndex, int nAmpIndex )
+    {
+        return readInverter( pathDefineFile, nKisyuIndex, nAmpIndex, false );
+    }
+
+    /// <summary>
+    /// 機器から現存するコードだけを読み込む
+    /// </summary>
+    public int readExistFromInverter( string pathDefineFile, int nKisyuIndex, int nAmpIndex )
+    {
+        return readInverter( pathDefineFile, nKisyuIndex, nAmpIndex, true );
+    }
+
+    /// <summary>
+    /// 機器からトレースバック時のコードを読み込む（模擬機器では現在値）
+    /// </summary>
+    public int readTraceBackFromInverter( string pathDefineFile, int nKisyuIndex, int nAmpIndex )
+    {
+        return readInverter( pathDefineFile, nKisyuIndex, nAmpIndex, false );
+    }
+
+    /// <summary>
+    /// 機器から読み込む（未初期化なら機器の機種の定義ファイルで初期化する）
+    /// </summary>
+    private int readInverter( string pathDefineFile, int nKisyuIndex, int nAmpIndex, bool onlyExist )
+    {
+        unsafe
+        {
+            _targetAmp = nAmpIndex;
+            if ( !_isInit )
+            {
+                string path = string.IsNullOrEmpty( pathDefineFile )
+                    ? FuncCodeDefineTable.FileForModel( _data->int_model ) : pathDefineFile;
+                int region = _data->int_region;
+                int ret = init( path, nKisyuIndex, region, 0, 0 );
+                if ( ret != 0 )
+                {
+                    return ret;
+                }
+            }
+            int result = WrapCSharpAPI.readFuncCodesFromInverter( nAmpIndex, _data, onlyExist );
+            if ( result == 0 )
+            {
+                WrapCSharpAPI.setString( _data->sz_date, 32,
+                    DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture ) );
+            }
+            return result;
+        }
+    }
+
+    /// <summary>
+    /// ユーザー定義のコードを機器に書き込む
+    /// </summary>
+    /// <param name="codes">コードのリスト</param>
+    /// <returns>true:全て書込み成功</returns>
+    public bool writeUserDefToInverter( ArrayList codes )
+    {
+        unsafe
+        {
+            short station = WrapCSharpAPI.stationOf( _targetAmp );
+            bool ok = true;
+            foreach ( string code in codes )
+            {
+                SPrdFuncData* fc = WrapCSharpAPI.find( _data, code );
+                if ( fc == null )
+                {
+                    ok = false;
+                    continue;
+                }
+                FuncCodeDefine row = WrapCSharpAPI.getDefine( _data, fc );
+                if ( row.Comm == 1 || row.ReadOnly != 0 )
+                {
+                    continue;
+                }
+                ok &= SimDrive.Write( station, row.Code, WrapCSharpAPI.toRaw( row, fc->value ) );
+            }
+            return ok;
+        }
+    }
+
+    /// <summary>
+    /// 機器と同じ機種か（機器から読めないときは例外）
+    /// </summary>
+    public bool IsSameModelAsInverter()
+    {
+        unsafe
+        {
+            SPrdPara_Data* inv = WrapCSharpAPI.newPrdData();
+            try
+            {
+                if ( WrapCSharpAPI.setModelFromInverter( _targetAmp, inv ) != 0 )
+                {
+                    throw new InvalidOperationException();
+                }
+                return inv->int_model == _data->int_model;
+            }
+            finally
+            {
+                WrapCSharpAPI.delete( inv );
+            }
+        }
+    }
+
+    /// <summary>
+    /// 機器との電圧・容量の違いを調べ、複写動作モードに設定する
+    /// </summary>
+    /// <returns>0:続行 その他:エラーコード</returns>
+    public int checkDifferenceVoltCapa( int nAmpIndex, int nCapa, int nVolt )
+    {
+        unsafe
+        {
+            _targetAmp = nAmpIndex;
+            return WrapCSharpAPI.checkVoltCapa( nAmpIndex, _data );
+        }
+    }
+
+    /// <summary>
+    /// 安全機能パスワードを認証する
+    /// </summary>
+    /// <returns>true:認証成功</returns>
+    public bool authenticateFuncSafePassword( string password )
+    {
+        return WrapCSharpAPI.authenticateSafetyPassword( password ) == 0;
+    }
+
+    /// <summary>
+    /// 安全機能パスワードを変更する
+    /// </summary>
+    /// <returns>0:変更成功 その他:エラーコード</returns>
+    public int changeFuncSafePassword( string oldPassword, string newPassword )
+    {
+        return WrapCSharpAPI.changeSafetyPassword( oldPassword, newPassword );
+    }
+
+    /// <summary>
+    /// ユーザー定義名称（５つ、カンマ区切り）を取得する
+    /// </summary>
+    public string getUserDefineNames()
+    {
+        unsafe { return WrapCSharpAPI.getString( _data->sz_userDefineNames ); }
+    }
+
+    /// <summary>
+    /// ユーザー定義名称（５つ、カンマ区切り）を設定する
+    /// </summary>
+    public void setUserDefineNames( string names )
+    {
+        unsafe { WrapCSharpAPI.setString( _data->sz_userDefineNames, 640, names ); }
+    }
+
+    /// <summary>
+    /// コメントを取得する
+    /// </summary>
+    public string getComment()
+    {
+        unsafe { return WrapCSharpAPI.getString( _data->sz_comment ); }
+    }
+
+    /// <summary>
+    /// コメントを設定する
+    /// </summary>
+    /// <returns>false:長すぎる</returns>
+    public bool setComment( string comment )
+    {
+        unsafe { return WrapCSharpAPI.setString( _data->sz_comment, WrapCSharpAPI.COMMENT_MAX + 1, comment ); }
+    }
+
+    /// <summary>
+    /// 読込み（保存）日時を取得する
+    /// </summary>
+    public string getDate()
+    {
+        unsafe { return WrapCSharpAPI.getString( _data->sz_date ); }
+    }
+
+    /// <summary>
+    /// 定義ファイル名を取得する
+    /// </summary>
+    public string getFilePath()
+    {
+        unsafe { return WrapCSharpAPI.getString( _data->sz_filePath ); }
+    }
+
+    /// <summary>
+    /// 定義ファイル名を設定する
+    /// </summary>
+    public void setFilePath( string path )
+    {
+        unsafe { WrapCSharpAPI.setString( _data->sz_filePath, 260, path ); }
+    }
+
+    /// <summary>
+    /// 読み書きしたファイルのパスを取得する
+    /// </summary>
+    public string getSaveFilePath()
+    {
+        unsafe { return WrapCSharpAPI.getString( _data->sz_saveFilePath ); }
+    }
+
+    /// <summary>
+    /// 使用中の定義ファイルのパスを取得する
+    /// </summary>
+    public string getOpenDspFile()
+    {
+        unsafe { return WrapCSharpAPI.getString( _data->sz_openDspFile ); }
+    }
+
+    /// <summary>
+    /// 比較先の機器名を取得する
+    /// </summary>
+    public string getCmpInverterName()
+    {
+        unsafe { return WrapCSharpAPI.getString( _data->sz_cmpInverterName ); }
+    }
+
+    /// <summary>
+    /// 比較先のファイル名を取得する
+    /// </summary>
+    public string getCmpFileName()
+    {
+        unsafe { return WrapCSharpAPI.getString( _data->sz_cmpFileName ); }
+    }
+
+    /// <summary>
+    /// 現在の機種名を取得する
+    /// </summary>
+    /// <param name="model">機種名</param>
+    /// <returns>0:正常 1:未初期化</returns>
+    public int getCurrentInverterModel( out string model )
+    {
+        model = "";
+        if ( !_isInit )
+        {
+            return 1;
+        }
+        unsafe
+        {
+            model = FuncCodeDefineTable.ModelName( _data->int_model ) + " " + _data->usi_voltage + "-" + _data->usi_capacity;
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// 言語に合わせてファイル切替の対象国を設定する
+    /// </summary>
+    /// <param name="culture">カルチャ名</param>
+    /// <param name="pos">言語の位置</param>
+    public void IniFileSwitchTargetCountry( string culture, int pos )
+    {
+        setCountryCode( (uint)pos );
+    }
 
     /// <summary>
     /// ファイナライザ

@@ -22,7 +22,7 @@ public static class SimDrive
     /// <summary>Folder of the seed tables.</summary>
     public static string SeedDirectory
     {
-        get { return Path.Combine(Path.GetDirectoryName(typeof(SimDrive).Assembly.Location), "SimDrive"); }
+        get { return Path.Combine(Path.GetDirectoryName(new Uri(typeof(SimDrive).Assembly.CodeBase).LocalPath), "SimDrive"); }
     }
 
     public static string Normalize(string code)

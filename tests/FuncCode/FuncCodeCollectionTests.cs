@@ -1,0 +1,102 @@
+using System.Collections;
+using System.IO;
+using Xunit;
+
+[Collection("SimDrive")]
+public class FuncCodeCollectionTests
+{
+	private static WrapFuncCodeCollection NewSet()
+	{
+		SimDrive.Reset();
+		WrapCSharpAPI.CommDelayMs = 0;
+		WrapFuncCodeCollection c = new WrapFuncCodeCollection();
+		Assert.Equal(0, c.init(FuncCodeDefineTable.SIM_DEFINE_FILE, 0, 0, 0, 0));
+		return c;
+	}
+
+	[Fact]
+	public void FileRoundTripKeepsValuesCommentAndGroups()
+	{
+		WrapFuncCodeCollection c = NewSet();
+		c.getFuncCode("F07").setValue(12.5);
+		c.getFuncCode("F07").setUserDefineBitArray(0x04);
+		Assert.True(c.setComment("line1\nline2"));
+		Assert.False(c.setComment(new string('x', 2000)));
+		c.setUserDefineNames("A,B,C,D,E");
+		string fn1 = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".FN1");
+		Assert.Equal(0, c.writeToFile(fn1));
+
+		WrapFuncCodeCollection r = new WrapFuncCodeCollection();
+		Assert.Equal(0, r.readFromFile(fn1, 0));
+		Assert.Equal(12.5, r.getFuncCode("F07").getValue());
+		Assert.Equal(0x04, r.getFuncCode("F07").getUserDefineBitArray());
+		Assert.Equal("line1\nline2", r.getComment());
+		Assert.Equal("A,B,C,D,E", r.getUserDefineNames());
+		Assert.Equal(FuncCodeDefineTable.SIM_DEFINE_FILE, r.getFilePath());
+
+		string csv = Path.ChangeExtension(fn1, ".csv");
+		Assert.Equal(0, c.writeToFile(csv));
+		Assert.Equal(0, c.compareToFile(csv, 0));
+		Assert.Equal(0, c.getFuncCode("F07").getComparisonFlg());
+
+		File.WriteAllText(fn1, "not a function-code file");
+		Assert.Equal(1, r.readFromFile(fn1, 0));
+		Assert.Equal(3, r.readFromFile(fn1 + ".none", 0));
+		File.Delete(fn1);
+		File.Delete(csv);
+	}
+
+	[Fact]
+	public void WriteSelectionFollowsTheMode()
+	{
+		WrapFuncCodeCollection c = NewSet();
+		c.getFuncCode("F07").setValue(10);           // changed
+		c.getFuncCode("F07").setChangeFlg(1);
+		c.getFuncCode("F08").setValue(20);           // differs from factory, not marked changed
+		c.getFuncCode("C05").setUserDefineBitArray(0x02);
+		c.getFuncCode("C05").setValue(5);
+
+		Assert.Equal(0, c.writeToInverter(null, 0, 0, 0, 0));   // changed codes only
+		Assert.Equal(1000, SimDrive.Read(1, "F07"));
+		Assert.Equal(600, SimDrive.Read(1, "F08"));
+		Assert.Equal(0, c.getFuncCode("F07").getChangeFlg());
+
+		Assert.Equal(0, c.writeToInverter(null, 0, 0, 3, 0x02)); // user group 2
+		Assert.Equal(500, SimDrive.Read(1, "C05"));
+		Assert.Equal(600, SimDrive.Read(1, "F08"));
+
+		Assert.Equal(0, c.writeToInverter(null, 0, 0, 2, 0));    // differs from factory
+		Assert.Equal(2000, SimDrive.Read(1, "F08"));
+	}
+
+	[Fact]
+	public void WriteRefusalsSetTheErrorCodes()
+	{
+		WrapFuncCodeCollection c = NewSet();
+		c.getFuncCode("F03").setValue(900);          // above its range
+		c.getFuncCode("SF01").setValue(1);           // safety code while locked
+		Assert.Equal(32, c.writeToInverter(null, 0, 0, 1, 0));
+		Assert.Equal(WrapCSharpAPI.ERR_RANGE_OVER, c.getFuncCode("F03").getErrorCode());
+		Assert.Equal(WrapCSharpAPI.ERR_PASSWORD_PROTECT, c.getFuncCode("SF01").getErrorCode());
+		Assert.Equal(600, SimDrive.Read(1, "F03"));
+		Assert.False(c.authenticateFuncSafePassword("00000000"));
+	}
+
+	[Fact]
+	public void CompareAndReadAgainstTheDrive()
+	{
+		WrapFuncCodeCollection c = NewSet();
+		SimDrive.Write(1, "F07", 1234);
+		Assert.Equal(0, c.compareToInverter(0, 0, 0));
+		Assert.Equal(1, c.getFuncCode("F07").getComparisonFlg());
+		Assert.Equal(12.34, c.getFuncCode("F07").getComparisonValue());
+		Assert.Equal(0, c.getFuncCode("F08").getComparisonFlg());
+
+		Assert.Equal(0, c.readFromInverter(null, 0, 0));
+		Assert.Equal(12.34, c.getFuncCode("F07").getValue());
+		Assert.True(c.IsSameModelAsInverter());
+
+		c.setUserCancelFlg(WrapCSharpAPI.SRV_PRD_RET_ERR_USER_CANCEL);
+		Assert.Equal(0, c.readFromInverter(null, 0, 0));          // a new transfer clears the flag
+	}
+}
