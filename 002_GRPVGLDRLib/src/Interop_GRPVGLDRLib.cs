@@ -167,6 +167,14 @@ namespace GRPVGLDRLib {
 
 
     /// <summary>
+    /// Handlers the sink helper calls for the four events.
+    /// </summary>
+    public delegate void _DGrpVGLdrEvents_DblClickEventHandler();
+    public delegate void _DGrpVGLdrEvents_MouseDownEventHandler(short Button, short Shift, int x, int y);
+    public delegate void _DGrpVGLdrEvents_MouseUpEventHandler(short Button, short Shift, int x, int y);
+    public delegate void _DGrpVGLdrEvents_MouseMoveEventHandler(short Button, short Shift, int x, int y);
+
+    /// <summary>
     /// Exposes add/remove pairs for the four events. The pairs are identical except for which
     /// delegate field of the sink they fill or match.
     /// </summary>

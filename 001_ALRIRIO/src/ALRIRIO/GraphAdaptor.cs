@@ -35,6 +35,7 @@ namespace ALRIRIO
         //==================================================================
         public void SetDataReference(TrgAccess access)
         {
+            graph.TraceData = access;
             graph.TraceRealCont = access.Data.CountReference;
 
             int[] refs = access.GetVisibleAnalogChannelReferences();
