@@ -833,7 +833,6 @@ namespace ALRIRIO
             // axGrpVGLdr1
             resources.ApplyResources(this.axGrpVGLdr1, "axGrpVGLdr1");
             this.axGrpVGLdr1.Name = "axGrpVGLdr1";
-            this.axGrpVGLdr1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axGrpVGLdr1.OcxState")));
             this.axGrpVGLdr1.MouseDownEvent += new AxGRPVGLDRLib._DGrpVGLdrEvents_MouseDownEventHandler(this.axGrpVGLdr1_MouseDownEvent);
             this.axGrpVGLdr1.MouseUpEvent += new AxGRPVGLDRLib._DGrpVGLdrEvents_MouseUpEventHandler(this.axGrpVGLdr1_MouseUpEvent);
             this.axGrpVGLdr1.Resize += new System.EventHandler(this.axGrpVGLdr1_Resize);
@@ -886,7 +885,6 @@ namespace ALRIRIO
             // axGrpVGLdr2
             resources.ApplyResources(this.axGrpVGLdr2, "axGrpVGLdr2");
             this.axGrpVGLdr2.Name = "axGrpVGLdr2";
-            this.axGrpVGLdr2.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axGrpVGLdr2.OcxState")));
 
             // timer_RTM
             this.timer_RTM.Tick += new System.EventHandler(this.timer_RTM_Tick);
