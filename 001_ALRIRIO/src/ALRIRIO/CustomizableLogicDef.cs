@@ -173,6 +173,15 @@ namespace ALRIRIO
             Delete,                 // 削除
         }
 
+        /// <summary>
+        /// ステップ機能制御ブロックの入力端子（X2→U02、X3→U03）
+        /// </summary>
+        public enum StepFunctionCtrlBlkInOutTypes
+        {
+            X2 = 0,
+            X3 = 1,
+        }
+
         #endregion 列挙型
 
 

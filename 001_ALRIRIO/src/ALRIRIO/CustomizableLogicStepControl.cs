@@ -42,6 +42,11 @@ namespace ALRIRIO
         /// </summary>
         protected const string XML_TAG_PRIORITY = "Priority";
 
+        /// <summary>
+        /// 未設定を表す値
+        /// </summary>
+        public const int INT_MINUS1 = -1;
+
         #endregion
 
         #region フィールド

@@ -1,0 +1,13 @@
+namespace ALRIRIO
+{
+    /// <summary>
+    /// ステップ入力定義ファイル
+    /// </summary>
+    public class CustomizableLogicStepInput : CustomizableLogicInOutSetting
+    {
+        public CustomizableLogicStepInput()
+            : base(FileTypes.StepInput)
+        {
+        }
+    }
+}
