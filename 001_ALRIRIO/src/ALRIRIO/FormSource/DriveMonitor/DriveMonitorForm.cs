@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ALRIRIO.Class;
+using CINIread = ALRIRIO.Class.CINIread;
 using ALRIRIO.FormSource.ConnectionForm;
 using ALRIRIO.FormSource.DriveMonitor.Dialog;
 using System.Globalization;
@@ -150,8 +151,7 @@ namespace ALRIRIO.FormSource.DriveMonitor
         /// </summary>
         /// <param name="nAmp"></param>
         /// <returns></returns>
-        [DllImport("FLoader.dll")]
-        private unsafe static extern int Loader_Func_ConnectionNo_Get(int* nAmp);
+        private unsafe static int Loader_Func_ConnectionNo_Get(int* nAmp) { return API.Loader_Func_ConnectionNo_Get(nAmp); }
 
         #endregion
 
