@@ -54,6 +54,131 @@ public class CustomizableLogicAdaptor
     }
 
     /// <summary>
+    /// Status of a function code the drive refused.
+    /// </summary>
+    private const ushort STATUS_REFUSED = 1;
+
+    /// <summary>
+    /// Start communication with port lock.
+    /// </summary>
+    /// <param name="key">Unique object.</param>
+    /// <param name="nKyoku">Station number.</param>
+    /// <returns>TRUE:succeeded to start communication, FALSE:the port is locked by another.</returns>
+    [
+    return: MarshalAs(UnmanagedType.U1)
+    ]
+    public static bool StartCommunicationWithPortLock(object key, int nKyoku)
+    {
+        Debug.WriteLine(string.Format("--> StartCommunicationWithPortLock({0}, {1})", key.ToString(), nKyoku));
+
+        if (m_commWithPortLock != null && m_commWithPortLock != key)
+        {
+            return false;
+        }
+
+        m_commWithPortLock = key;
+        m_nCommID = nKyoku;
+
+        return true;
+    }
+
+    /// <summary>
+    /// Read one function code.
+    /// </summary>
+    /// <param name="kyoku">Station number.</param>
+    /// <param name="funcCode">Function code; Value and Status are set.</param>
+    /// <returns>TRUE:succeeded, FALSE:failed.</returns>
+    [
+    return: MarshalAs(UnmanagedType.U1)
+    ]
+    public static bool ReadFuncCode(short kyoku, PrdParaFuncCode funcCode)
+    {
+        ushort usValue;
+        bool bSuccess = SimDrive.TryRead(kyoku, funcCode.FuncCode, out usValue);
+        if (bSuccess)
+        {
+            funcCode.Value = usValue;
+        }
+        funcCode.Status = bSuccess ? (ushort)0 : STATUS_REFUSED;
+        return bSuccess;
+    }
+
+    /// <summary>
+    /// Read consecutive function codes.
+    /// </summary>
+    [
+    return: MarshalAs(UnmanagedType.U1)
+    ]
+    public static bool ReadFuncCodes(short kyoku, PrdParaFuncCodes funcCodes)
+    {
+        bool bSuccess = true;
+        foreach (PrdParaFuncCode funcCode in funcCodes.GetFuncCodeList())
+        {
+            bSuccess &= ReadFuncCode(kyoku, funcCode);
+        }
+        return bSuccess;
+    }
+
+    /// <summary>
+    /// Read a list of function codes.
+    /// </summary>
+    /// <param name="kyoku">Station number.</param>
+    /// <param name="funcList">Function codes.</param>
+    /// <param name="bStopOnError">TRUE:stop at the first code that fails.</param>
+    [
+    return: MarshalAs(UnmanagedType.U1)
+    ]
+    public static bool ReadMonFuncCodes(short kyoku, PrdParaMonFuncList funcList, bool bStopOnError)
+    {
+        bool bSuccess = true;
+        foreach (PrdParaFuncCode funcCode in funcList)
+        {
+            bSuccess &= ReadFuncCode(kyoku, funcCode);
+            if (!bSuccess && bStopOnError)
+            {
+                break;
+            }
+        }
+        return bSuccess;
+    }
+
+    /// <summary>
+    /// Write one function code.
+    /// </summary>
+    [
+    return: MarshalAs(UnmanagedType.U1)
+    ]
+    public static bool WriteFuncCode(short kyoku, PrdParaFuncCode funcCode)
+    {
+        bool bSuccess = SimDrive.Write(kyoku, funcCode.FuncCode, funcCode.Value);
+        funcCode.Status = bSuccess ? (ushort)0 : STATUS_REFUSED;
+        return bSuccess;
+    }
+
+    /// <summary>
+    /// Write a list of function codes.
+    /// </summary>
+    /// <param name="kyoku">Station number.</param>
+    /// <param name="funcList">Function codes.</param>
+    /// <param name="bStopOnError">TRUE:stop at the first code that fails.</param>
+    [
+    return: MarshalAs(UnmanagedType.U1)
+    ]
+    public static bool WriteMonFuncCodes(short kyoku, PrdParaMonFuncList funcList, bool bStopOnError)
+    {
+        bool bSuccess = true;
+        foreach (PrdParaFuncCode funcCode in funcList)
+        {
+            bSuccess &= WriteFuncCode(kyoku, funcCode);
+            if (!bSuccess && bStopOnError)
+            {
+                break;
+            }
+        }
+        return bSuccess;
+    }
+
+    /// <summary>
     /// Is communicating.
     /// </summary>
     /// <returns>TRUE:communicating, FALSE:not communicating.</returns>

@@ -7,7 +7,7 @@
  * whether the logic is running. All of these go through ReadFuncCode and WriteFuncCode. Each
  * failure path shows its own warning and returns false, so callers only need the boolean.
  */
-using WrapVgxApi;
+
 
 namespace ALRIRIO
 {
@@ -274,7 +274,7 @@ namespace ALRIRIO
 
             // The session fills funcInfo in place, and its Value is copied out only when the read
             // reports success.
-            isReadSccess = online.ReadFunctionCode( funcInfo, isSetCache: true );
+            isReadSccess = online.ReadFunctionCode( funcInfo, true );
             if( isReadSccess )
             {
                 usValue = funcInfo.Value;
@@ -297,7 +297,7 @@ namespace ALRIRIO
             /* インバータに機能コードの値を書き出す */
             var funcInfo = new PrdParaFuncCode( strFuncCode, usValue );
             // The session's result is returned as it is, with no retry and no read-back check.
-            isWriteSccess = online.WriteFunctionCode( funcInfo, isSetCache: true );
+            isWriteSccess = online.WriteFunctionCode( funcInfo, true );
 
             return isWriteSccess;
         }
