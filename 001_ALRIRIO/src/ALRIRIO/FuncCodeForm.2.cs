@@ -933,7 +933,7 @@ namespace ALRIRIO
                             if (secretOpenFlg == false) {
                                 try
                                 {
-                                    passwd = PrdAdaptor.ReadFuncCode("SF00");
+                                    passwd = PrdAdaptor.ReadFuncCode(PrdAdaptor.ReadKyoku(), "SF00");
                                 }
                                 catch
                                 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Common = WinVGSetup.Common;
 using AlmeTo;
 using ALRIRIO.Class;
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using ALRIRIO.AppUtil;
 using ALRIRIO.Properties;
 using AlmeTo;
 

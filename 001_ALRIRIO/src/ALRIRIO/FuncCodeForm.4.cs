@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ALRIRIO.Class;
 
-using Common = WinVGSetup.Common;
 
 namespace ALRIRIO
 {

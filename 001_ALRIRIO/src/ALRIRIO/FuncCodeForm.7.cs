@@ -1,4 +1,3 @@
-using LoaderDoc;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -12,7 +12,6 @@ using ALRIRIO;
 using ALRIRIO.Class;
 using ALRIRIO.FormSource.FuncCodeForm.SettingFile;
 using ALRIRIO.Properties;
-using Wrap;
 
 namespace ALRIRIO {
 	public partial class FuncCodeForm : Form {
@@ -861,7 +860,7 @@ namespace ALRIRIO {
 			ushort readValue = 0;
 			if (fc != "") {
 				try {
-					readValue = PrdAdaptor.ReadFuncCode(fc);
+					readValue = PrdAdaptor.ReadFuncCode(PrdAdaptor.ReadKyoku(), fc);
 				} catch {
 					return null;
 				}

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Wrap;
 using VGX_FuncCode_Dialog;
 using ALRIRIO.Class;
-using Wrap.Class;
 
 namespace ALRIRIO
 {
@@ -47,7 +45,7 @@ namespace ALRIRIO
             try
             {
                 // Read M74(Object Motor)
-                Int32 m74 = PrdAdaptor.ReadFuncCode("M74");
+                Int32 m74 = PrdAdaptor.ReadFuncCode(ampNo, "M74");
                 motorIndex = (m74 & 0x30) >> 4;
                 motorType = (m74 & 0x8000) >> COMBO_CHECK_SIZE;
                 m_nSelectedMotorIndex = motorIndex;
@@ -93,7 +91,7 @@ namespace ALRIRIO
             // INV State M14 / Alarm Status/ Warning message
             try
             {
-                ATT_M14Value = PrdAdaptor.ReadFuncCode("M14");
+                ATT_M14Value = PrdAdaptor.ReadFuncCode(ampNo, "M14");
             }
             catch
             {
@@ -122,7 +120,7 @@ namespace ALRIRIO
                 UInt16 nAlarmVal;
                 try
                 {
-                    nAlarmVal = (UInt16) PrdAdaptor.ReadFuncCode("M16");
+                    nAlarmVal = (UInt16) PrdAdaptor.ReadFuncCode(ampNo, "M16");
                     if (nAlarmVal != 0)
                     {
                         strAlarmStatus = autoInfo.ConvertAlarmValue(nAlarmVal);
@@ -169,7 +167,7 @@ namespace ALRIRIO
             plusDlg.ShowDialog();
 
             // Receive Result
-            if (plusDlg.GetExitCase() == InfoDialog_Communicating.ATT_EXIT_STATUS.NORMAL)
+            if (plusDlg.GetExitCase() == InfoDialog_Communicating.ATT_EXIT_STATUS.FINISH)
             {
                 ATT_textBox_ProcessingContent.Text = autoInfo.ConvertPresentToString(0);
                 Common.dispInfoOK(

@@ -5,9 +5,6 @@ using System.Drawing.Printing;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using GRP_VGLDR;
-using LoaderDoc;
-using VS_COMD;
 using ALRIRIO.Class;
 using System.Xml.Serialization;
 using WeifenLuo.WinFormsUI.Docking;
@@ -352,7 +349,7 @@ namespace ALRIRIO
         private byte byPrintFlg = 0;
         private int nWrtFlg = 0;
 
-        private int bitArrayTargetUserDef = (int)d_GRPVGLDRLib.GRPVGLDR_OBJTYPE.ALL;
+        private int bitArrayTargetUserDef = (int)EnumUserDef.All;
         //--------インバータ-------
         private int nAmpNo;                        //インバータ容量（帳票に結果挿入）
         private int nKisyu;                        //インバータ機種（PC用通信フレームで調整）
@@ -368,8 +365,11 @@ namespace ALRIRIO
         // 機密データ
         //****************************
         //並び順は結果報告書様式2.1.2-4機能コード一覧表の番号に対応。
-        private enum SECRET_DECODE_STATE
+        internal enum SECRET_DECODE_STATE
         {
+            NO = 0,                     //解除なし
+            DECODE_1 = 1,               //シークレット解除
+            DECODE_2 = 2,               //社内確認用解除
             STATE_SECRET_DECODE_0,
             STATE_SECRET_DECODE_1,
             STATE_SECRET_DECODE_2,
@@ -389,8 +389,10 @@ namespace ALRIRIO
         SECRET_DECODE_STATE stateSecretDecode;
 
         //セーフ側
-        private enum SECRET_FUNCSAFE_STATE
+        internal enum SECRET_FUNCSAFE_STATE
         {
+            NO = 0,                     //ロック中
+            FUNCSAFE = 1,               //機能安全ロック解除
             STATE_SECRET_FUNCSAFE_0,
             STATE_SECRET_FUNCSAFE_1,
             MAX_STATE_SECRET_FUNCSAFE
@@ -442,7 +444,17 @@ namespace ALRIRIO
         private enum Alignment
         {
             Left,   //左揃え
-            Center  //中央揃え
+            Center, //中央揃え
+            Right   //右揃え
+        }
+
+        /// <summary>
+        /// 印刷の進み具合
+        /// </summary>
+        private enum PrintStatus
+        {
+            HeaderDrawing,  //ヘッダ印刷中
+            DataDrawing     //データ印刷中
         }
 
         /// <summary>
@@ -452,6 +464,14 @@ namespace ALRIRIO
         {
             public int count;
             public List<String> item;
+            public string[] _text;
+
+            public PrintItem(int size)
+            {
+                count = size;
+                item = null;
+                _text = new string[size];
+            }
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Windows.Forms.VisualStyles;
 using WeifenLuo.WinFormsUI.Docking;
 
 
-using Wrap;
 using ALRIRIO.Class;
 using VGX_FuncCode_Dialog;
 

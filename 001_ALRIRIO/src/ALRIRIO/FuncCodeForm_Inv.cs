@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using Wrap;
 using WeifenLuo.WinFormsUI.Docking;
 using VGX_FuncCode_Dialog;
 

@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using WeifenLuo.WinFormsUI.Docking;
-using Wrap;
-using Wrap.Class;
 using System.Xml.Serialization;
 using ALRIRIO.Class;
 

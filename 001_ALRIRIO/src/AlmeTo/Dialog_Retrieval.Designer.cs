@@ -9,8 +9,6 @@ namespace AlmeTo
     using ALRIRIO.FormSource;
     using ALRIRIO.FormSource.MainForm.SettingFile;
     using CommonParts;
-    using PrgEnv.FileControllers;
-    using static PrgEnv.FileTypeMisDetectionDetector;
 
     public class Dialog_Retrieval : System.Windows.Forms.Form
     {

@@ -140,7 +140,7 @@ namespace VGX_FuncCode_Dialog
             // 自動設定中Ｍ１４
             try
             {
-                invData = PrdAdaptor.ReadFuncCode("M14");
+                invData = PrdAdaptor.ReadFuncCode(selectKyoku, "M14");
                 ret = (ushort)((invData >> 11) & 0x0001);
             }
             catch
@@ -156,7 +156,7 @@ namespace VGX_FuncCode_Dialog
                 almCode = null;
                 try
                 {
-                    alarm = PrdAdaptor.ReadFuncCode("M16");
+                    alarm = PrdAdaptor.ReadFuncCode(selectKyoku, "M16");
                     if (alarm != 0)
                     {
                         almCode = autoInfo.ConvertAlarmValue( alarm );
@@ -179,7 +179,7 @@ namespace VGX_FuncCode_Dialog
 
             // 自動設定完了かどうか
             ushort per_dat = 0;
-            per_dat = PrdAdaptor.ReadFuncCode("k80");
+            per_dat = PrdAdaptor.ReadFuncCode(selectKyoku, "k80");
             if (per_dat == 0)
             {
                 //  自動調整完了
@@ -210,7 +210,7 @@ namespace VGX_FuncCode_Dialog
             {
                 try
                 {
-                    data = PrdAdaptor.ReadFuncCode( fc );
+                    data = PrdAdaptor.ReadFuncCode( selectKyoku, fc );
                 }
                 catch
                 {
