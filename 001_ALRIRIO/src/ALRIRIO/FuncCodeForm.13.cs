@@ -85,6 +85,97 @@ namespace ALRIRIO
             _thickPen.Dispose();
         }
 
+        // ページ印刷イベント
+        private void pd_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            Rectangle margin = e.MarginBounds;
+            float y = margin.Top;
+
+            if (_status == PrintStatus.HeaderDrawing)
+            {
+                MakePrintData(e);
+                _commentItems = new List<String>(FIT_richTextBox_Comment.Text.Replace("\r", "").Split('\n'));
+            }
+
+            // ページ見出し（タイトルとページ番号）
+            string page = _currentPage.ToString();
+            g.DrawString(this.Text, _font, Brushes.Black, margin.Left, y);
+            g.DrawString(page, _font, Brushes.Black, margin.Right - g.MeasureString(page, _font).Width, y);
+            y += _lineHeight;
+            g.DrawLine(_thickPen, margin.Left, y, margin.Right, y);
+            y += 5;
+
+            // 基本情報（最初のページだけ）
+            if (_status == PrintStatus.HeaderDrawing)
+            {
+                string[] infos = { _fileNameStr + FIT_Label_FileNameData, _invModelStr + _invModelItem,
+                                   _definitionFileStr + FIT_Label_NowFileData, _readDataStr + FIT_Label_ReadDateData, _commentStr };
+                foreach (string info in infos)
+                {
+                    g.DrawString(info, _font, Brushes.Black, margin.Left, y);
+                    y += _lineHeight;
+                }
+                foreach (string comment in _commentItems)
+                {
+                    g.DrawString(comment, _font, Brushes.Black, margin.Left + COLUMNS_HEADER_WIDTH * 2, y);
+                    y += _lineHeight;
+                }
+                y += 5;
+                _status = PrintStatus.DataDrawing;
+            }
+
+            // 列見出し
+            for (int i = 0; i < _headerItem._text.Length && i < _headerItemX.Count; i++)
+            {
+                g.DrawString(_headerItem._text[i], _font, Brushes.Black, _headerItemX[i], y);
+            }
+            y += _lineHeight;
+            g.DrawLine(_thinPen, margin.Left, y, margin.Right, y);
+            y += 3;
+
+            // データ
+            while (_currentDataLine < _dataItems.Count)
+            {
+                if (y + _lineHeight > margin.Bottom)
+                {
+                    _currentPage++;
+                    e.HasMorePages = true;
+                    return;
+                }
+                PrintItem item = _dataItems[_currentDataLine];
+                for (int i = 0; i < item._text.Length && i < _dataItemsX.Count; i++)
+                {
+                    string text = item._text[i] ?? "";
+                    float x = _dataItemsX[i];
+                    if (_dataItemAlignment[i] == Alignment.Right)
+                    {
+                        x -= g.MeasureString(text, _font).Width;
+                    }
+                    g.DrawString(text, _font, Brushes.Black, x, y);
+                }
+                y += _lineHeight;
+                _currentDataLine++;
+            }
+            _maxPage = _currentPage;
+            e.HasMorePages = false;
+        }
+
+        // プレビューのマウスホイールで拡大・縮小する
+        private void PrintPreviewDialog_MouseWheel(object sender, MouseEventArgs e)
+        {
+            PrintPreviewDialog dialog = sender as PrintPreviewDialog;
+            if (dialog == null)
+            {
+                return;
+            }
+            double zoom = dialog.PrintPreviewControl.Zoom + (e.Delta > 0 ? 0.1 : -0.1);
+            if (zoom >= 0.1 && zoom <= 5.0)
+            {
+                dialog.PrintPreviewControl.Zoom = zoom;
+            }
+        }
+
         private void MakePrintData(PrintPageEventArgs e)
         {
             int colCount = 0;            // １ページに印刷するコード数

@@ -1344,6 +1344,35 @@ namespace AlmeTo
         }
 
         /// <summary>
+        /// スピンボックス　上下ボタンイベント（データフォーマットの幅で増減し、範囲内に収める）
+        /// </summary>
+        /// <param name="sender">イベントソース</param>
+        /// <param name="e">イベント</param>
+        private unsafe void FuncCodeSet_SpinBox_UpDown( object sender, ExtendedNumericUpDown.UpDownEventArgs e )
+        {
+            double sakiData1 = 0;
+            ushort sakiData2 = 0;
+            ushort zokusei = this.wInvZokusei;
+            char outVal = '\0';
+            int syousu = this.FuncCodeSet_SpinBox.DecimalPlaces;
+
+            double haba = this.hex_flg ? 1 : Get_Haba( this.wInvZokusei, 0, &sakiData1, (double)this.FuncCodeSet_SpinBox.Value, &sakiData2, &zokusei,
+                                                       e.Up, &outVal, this.dblMaxFrequency, this.nInitSetVal, this.dblCapacity, &syousu );
+
+            decimal next = this.FuncCodeSet_SpinBox.Value + ( e.Up ? (decimal)haba : -(decimal)haba );
+            if( next > this.maxVal )
+            {
+                next = this.maxVal;
+            }
+            if( next < this.minVal )
+            {
+                next = this.minVal;
+            }
+            this.FuncCodeSet_SpinBox.Value = next;
+            e.Handled = true;
+        }
+
+        /// <summary>
         /// スピンボックス　Key入力イベント
         /// </summary>
         /// <param name="sender">イベントソース</param>

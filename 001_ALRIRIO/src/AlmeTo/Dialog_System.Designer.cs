@@ -439,6 +439,16 @@ namespace AlmeTo
             this.comboBox_Capacity.Enabled = false;
         }
 
+        /// <summary>
+        /// 機種のコンボボックスを初期化する
+        /// </summary>
+        /// <returns>false:機種が無い</returns>
+        public bool InitDialog()
+        {
+            InitComboBox();
+            return comboBox_Type.Items.Count != 0;
+        }
+
 		unsafe private void Dialog_Initialization_Load(object sender, EventArgs e)
 		{
 			int kisyuIndex = 0;
@@ -668,7 +678,7 @@ namespace AlmeTo
 	}
 
 
-    public class Dialog_PasswordReset : Form
+    public class Dialog_PasswordInput : Form
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button button_OK;
@@ -691,7 +701,7 @@ namespace AlmeTo
         #region Windows フォーム デバッガで生成されたコード
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dialog_PasswordReset));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dialog_PasswordInput));
             this.button_OK = new System.Windows.Forms.Button();
             this.button_Cancel = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
@@ -739,7 +749,7 @@ namespace AlmeTo
             this.textBox_Password.Font = null;
             this.textBox_Password.Name = "textBox_Password";
             // 
-            // Dialog_PasswordReset
+            // Dialog_PasswordInput
             // 
             this.AcceptButton = this.button_OK;
             this.AccessibleDescription = null;
@@ -757,7 +767,7 @@ namespace AlmeTo
             this.Icon = null;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Dialog_PasswordReset";
+            this.Name = "Dialog_PasswordInput";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Load += new System.EventHandler(this.Dialog_PasswordReset_Load);
@@ -767,7 +777,7 @@ namespace AlmeTo
         }
         #endregion
 
-        public Dialog_PasswordReset()
+        public Dialog_PasswordInput()
         {
             InitializeComponent();
             this.FormBorderStyle = FormBorderStyle.FixedSingle;

@@ -1,0 +1,99 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace AlmeTo
+{
+    /// <summary>
+    /// 機能コードウィンドウを新規・ファイル・機器読込みのどれで開くかを選ぶダイアログ
+    /// </summary>
+    public class Dialog_FileOrAmp : Form
+    {
+        /// <summary>
+        /// 読込み先（インバータ／タッチパネル）
+        /// </summary>
+        public enum AmpOrTouch
+        {
+            Amp,
+            Touch
+        }
+
+        private ComboBox comboBox_INV_Target;
+        private sbyte buttonState;
+
+        /// <summary>
+        /// 押されたボタン（0:新規 1:ファイル 2:機器読込み -1:閉じただけ）
+        /// </summary>
+        public sbyte ButtonState
+        {
+            get { return this.buttonState; }
+        }
+
+        /// <summary>
+        /// 選択されているインバータのインデックス
+        /// </summary>
+        public int ComboBox_INV_Target_index
+        {
+            get { return this.comboBox_INV_Target.SelectedIndex; }
+        }
+
+        public Dialog_FileOrAmp(AmpOrTouch target)
+        {
+            PictureBox icon = new PictureBox();
+            icon.Image = SystemIcons.Question.ToBitmap();
+            icon.Location = new Point(12, 12);
+            icon.Size = new Size(32, 32);
+            Label label = new Label();
+            label.Text = "Open the function codes:";
+            label.Location = new Point(56, 14);
+            label.AutoSize = true;
+            Label labelTarget = new Label();
+            labelTarget.Text = "Target:";
+            labelTarget.Location = new Point(56, 44);
+            labelTarget.AutoSize = true;
+            comboBox_INV_Target = new ComboBox();
+            comboBox_INV_Target.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboBox_INV_Target.Location = new Point(110, 40);
+            comboBox_INV_Target.Size = new Size(200, 24);
+            string readText = target == AmpOrTouch.Touch ? "Read Touch Panel" : "Read Drive";
+            string[] texts = { "New", "File", readText };
+            for (int i = 0; i < texts.Length; i++)
+            {
+                Button button = new Button();
+                button.Text = texts[i];
+                button.Location = new Point(20 + i * 100, 80);
+                button.Size = new Size(94, 26);
+                sbyte state = (sbyte)i;
+                button.Click += delegate { this.buttonState = state; this.Close(); };
+                this.Controls.Add(button);
+            }
+            this.Controls.AddRange(new Control[] { icon, label, labelTarget, comboBox_INV_Target });
+            this.buttonState = -1;
+            this.Text = "Function Code";
+            this.ClientSize = new Size(330, 120);
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.ShowInTaskbar = false;
+        }
+
+        /// <summary>
+        /// 対象インバータの一覧を加える
+        /// </summary>
+        public void SetTargetInverterList(string[] list)
+        {
+            this.comboBox_INV_Target.Items.AddRange(list);
+        }
+
+        /// <summary>
+        /// インバータ番号を選択する（一覧が空なら何もしない）
+        /// </summary>
+        public void SetInvNum(int num)
+        {
+            if (this.comboBox_INV_Target.Items.Count != 0)
+            {
+                this.comboBox_INV_Target.SelectedIndex = num;
+            }
+        }
+    }
+}

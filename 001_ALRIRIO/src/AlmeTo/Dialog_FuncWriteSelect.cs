@@ -1,0 +1,78 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace AlmeTo
+{
+    /// <summary>
+    /// 機器への書込み対象を選ぶダイアログ
+    /// </summary>
+    public class Dialog_FuncWriteSelect : Form
+    {
+        private RadioButton[] radioButtons;
+        private CheckBox checkBox_ReadBack;
+
+        /// <summary>
+        /// 0:変更したコード 1:初期値と異なるコード 2:ユーザー定義 3:全コード
+        /// </summary>
+        public int GetRadioButton
+        {
+            get
+            {
+                for (int i = 0; i < radioButtons.Length; i++)
+                {
+                    if (radioButtons[i].Checked) return i;
+                }
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// 書込み後に読み戻すか
+        /// </summary>
+        public bool GetCheckBox
+        {
+            get { return checkBox_ReadBack.Checked; }
+        }
+
+        /// <param name="TPFlg">0:インバータ 1:タッチパネル</param>
+        public Dialog_FuncWriteSelect(int TPFlg)
+        {
+            string[] texts = { "Changed function codes", "Codes that differ from the factory setting",
+                "Codes of a user group", "All function codes" };
+            radioButtons = new RadioButton[texts.Length];
+            for (int i = 0; i < texts.Length; i++)
+            {
+                radioButtons[i] = new RadioButton();
+                radioButtons[i].Text = texts[i];
+                radioButtons[i].Location = new Point(16, 12 + i * 26);
+                radioButtons[i].Size = new Size(300, 24);
+                this.Controls.Add(radioButtons[i]);
+            }
+            radioButtons[0].Checked = true;
+            checkBox_ReadBack = new CheckBox();
+            checkBox_ReadBack.Text = TPFlg == 0 ? "Read back from the drive after writing" : "Read back from the touch panel after writing";
+            checkBox_ReadBack.Location = new Point(16, 124);
+            checkBox_ReadBack.Size = new Size(300, 24);
+            this.Controls.Add(checkBox_ReadBack);
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            ok.Location = new Point(150, 160);
+            Button cancel = new Button();
+            cancel.Text = "Cancel";
+            cancel.DialogResult = DialogResult.Cancel;
+            cancel.Location = new Point(235, 160);
+            this.Controls.Add(ok);
+            this.Controls.Add(cancel);
+            this.AcceptButton = ok;
+            this.CancelButton = cancel;
+            this.Text = "Write to Drive";
+            this.ClientSize = new Size(330, 196);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.ShowInTaskbar = false;
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ALRIRIO;
+
+namespace AlmeTo
+{
+    /// <summary>
+    /// 変更のある機能コードウィンドウを閉じるときの保存確認（機器へ書込み／ファイルに保存）
+    /// </summary>
+    public class Dialog_SaveConfirmation : Form
+    {
+        private CheckBox checkBox_Inv;
+        private CheckBox checkBox_File;
+
+        /// <summary>機器に書き込む</summary>
+        public bool CheckBox_Inv
+        {
+            get { return checkBox_Inv.Checked; }
+            set { checkBox_Inv.Checked = value; }
+        }
+
+        /// <summary>ファイルに保存する</summary>
+        public bool CheckBox_File
+        {
+            get { return checkBox_File.Checked; }
+            set { checkBox_File.Checked = value; }
+        }
+
+        /// <param name="title">ウィンドウのタイトル</param>
+        /// <param name="touchPanelFlg">0:インバータ 1:タッチパネル</param>
+        /// <param name="isTraceBack">トレースバック表示（機器には書き込めない）</param>
+        /// <param name="stateFuncSafe">機能安全のロック状態</param>
+        internal Dialog_SaveConfirmation(string title, int touchPanelFlg, bool isTraceBack, FuncCodeForm.SECRET_FUNCSAFE_STATE stateFuncSafe)
+        {
+            Label label = new Label();
+            label.Text = "\"" + title + "\" has been changed. Save it?";
+            label.Location = new Point(12, 12);
+            label.Size = new Size(330, 36);
+            checkBox_Inv = new CheckBox();
+            checkBox_Inv.Text = touchPanelFlg == 0 ? "Write the changes to the drive" : "Write the changes to the touch panel";
+            checkBox_Inv.Location = new Point(20, 52);
+            checkBox_Inv.Size = new Size(320, 22);
+            checkBox_Inv.Enabled = !isTraceBack;
+            checkBox_File = new CheckBox();
+            checkBox_File.Text = "Save to a file";
+            checkBox_File.Location = new Point(20, 78);
+            checkBox_File.Size = new Size(320, 22);
+            Button yes = new Button();
+            yes.Text = "Yes";
+            yes.DialogResult = DialogResult.Yes;
+            yes.Location = new Point(95, 112);
+            Button no = new Button();
+            no.Text = "No";
+            no.DialogResult = DialogResult.No;
+            no.Location = new Point(176, 112);
+            Button cancel = new Button();
+            cancel.Text = "Cancel";
+            cancel.DialogResult = DialogResult.Cancel;
+            cancel.Location = new Point(257, 112);
+            this.Controls.AddRange(new Control[] { label, checkBox_Inv, checkBox_File, yes, no, cancel });
+            this.AcceptButton = yes;
+            this.CancelButton = cancel;
+            this.Text = "Save";
+            this.ClientSize = new Size(348, 148);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.ShowInTaskbar = false;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace AlmeTo
+{
+    /// <summary>
+    /// 書込み中の進み具合ダイアログ（読込み中と同じ動作）
+    /// </summary>
+    public class InfoDialog_CommWrite : InfoDialog_CommRead
+    {
+        public unsafe InfoDialog_CommWrite(byte flg, int* tmpAcc, int* tmpEnd, WrapFuncCodeCollection funcCollection, int TPFlg)
+            : base(flg, tmpAcc, tmpEnd, funcCollection, TPFlg)
+        {
+            Label1.Text = TPFlg == 0 ? "Writing to the drive..." : "Writing to the touch panel...";
+        }
+    }
+}
