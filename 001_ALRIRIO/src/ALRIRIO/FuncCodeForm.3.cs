@@ -185,6 +185,21 @@ namespace ALRIRIO
             }
         }
 
+        /// <summary>
+        /// Mono restores no TreeNode.Name from the resources: take it from the Tag that holds the same name.
+        /// </summary>
+        private static void RestoreTreeNodeNames(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (string.IsNullOrEmpty(node.Name) && node.Tag is string)
+                {
+                    node.Name = (string)node.Tag;
+                }
+                RestoreTreeNodeNames(node.Nodes);
+            }
+        }
+
         private void Init_LET_TreeView()
         {
             LET_treeView_FuncCode.AfterLabelEdit +=

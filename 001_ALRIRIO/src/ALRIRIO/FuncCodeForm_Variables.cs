@@ -44,6 +44,7 @@ namespace ALRIRIO
             this.Icon = Properties.Resources.idr_sdp;
 
             InitializeComponent();
+            RestoreTreeNodeNames(LET_treeView_FuncCode.Nodes);
 
             grid_no = 0;                        // グリッドの行数の初期化
             bitArrayTargetUserDef = 0;
