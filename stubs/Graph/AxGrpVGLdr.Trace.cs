@@ -3,6 +3,8 @@
  * memory through native addresses (TraceMem*, TraceRealCont), this one reads the trace buffers of
  * the TrgAccess it is handed.
  */
+using WaveMonitoring;
+
 namespace AxGRPVGLDRLib
 {
     public partial class AxGrpVGLdr

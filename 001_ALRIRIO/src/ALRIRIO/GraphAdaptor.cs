@@ -4,6 +4,7 @@ using AxGRPVGLDRLib;
 using ALRIRIO;
 using System.Drawing;
 using System.IO;
+using WaveMonitoring;
 
 namespace ALRIRIO
 {

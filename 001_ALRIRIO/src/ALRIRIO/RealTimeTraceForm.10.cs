@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using ALRIRIO.FormSource.MainForm;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using ALRIRIO.MultiLanguageResource;
-using ALRIRIO.CreateTrendData;
 using Resources = ALRIRIO.Properties.Resources;
 
 namespace ALRIRIO

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
-using Wrap;
-using LoaderDoc;
 using System.Collections.Generic;
 
 namespace ALRIRIO
@@ -15,18 +13,86 @@ namespace ALRIRIO
         /// <summary>
         /// トレースモードの定義
         /// </summary>
-        enum TRACE_MODE
+        public enum TRACE_MODE
         {
-            NONE = 0,	//到達には使わないが、使う上でイニシャライズしなければならない
-            TRACE = 2,
-            BACKTRACE = 3,
-            BACKTRACEWAIT = 4
+            RTM = 0,        // real-time trace (the trace library's RealTime/REALTIME/MM)
+            HIM = 1,        // historical trace (TRC_MODE)
+            TBM = 2,        // trace-back (TRB/TRC_TBACK)
+            MAIN = 3,
+            RealTime = RTM,
+            REALTIME = RTM,
+            MM = RTM,
+            TRC_MODE = HIM,
+            TRB = TBM,
+            TRC_TBACK = TBM,
         }
 
         enum GRP_DEST
         {
             VERTICAL = 0,
             HORIZONTAL = 1,
+            NOTHING = 2,
+        }
+
+        /// <summary>Cursor lines of the graph.</summary>
+        public enum GRP_CURSOR
+        {
+            NOTHING = 0,
+            A,
+            B,
+            AB,
+            Trigger,
+        }
+
+        /// <summary>What FuncGrpDraw redraws.</summary>
+        enum GRPDRAWMODE
+        {
+            DRAW_ALL = 0,
+            DRAW_ANALOG_LINE = 1,
+        }
+
+        /// <summary>Bits of the trigger status (TrgAccess.GetTriggerStatus).</summary>
+        [Flags]
+        public enum TRIGSTATUS : short
+        {
+            TRS_START = 0x0001,         // tracing (triggered)
+            TRS_TRGLATCH = 0x0002,      // waiting for the trigger
+            TRS_STOP = 0x0004,          // stopped
+            TRS_TRGNG_TC = 0x0008,      // trigger condition met by the output circuit
+            TRS_OUTRNG_TC = 0x0010,     // trigger condition of the output circuit not met
+            // 0x2000: ring buffer wrapped (ResetOffRingBuffSts)
+        }
+
+        /// <summary>Bits of the real-time trace status (RtmDoc.GetRealTimeTraceStatus).</summary>
+        [Flags]
+        public enum TRACE_STATUS : ushort
+        {
+            TRACE_STOP_ERR = 0x0100,    // data lost: the trace is discontinuous
+            TRACE_STS_ERR = 0x1000,
+            USER_STOP_ERR = 0x2000,
+            SERVO_ERR = 0x4000,
+            TIMEOUT_ERR = 0x8000,
+        }
+
+        /// <summary>Font metrics as Font.ToLogFont fills them.</summary>
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+        public class LOGFONT
+        {
+            public int lfHeight;
+            public int lfWidth;
+            public int lfEscapement;
+            public int lfOrientation;
+            public int lfWeight;
+            public byte lfItalic;
+            public byte lfUnderline;
+            public byte lfStrikeOut;
+            public byte lfCharSet;
+            public byte lfOutPrecision;
+            public byte lfClipPrecision;
+            public byte lfQuality;
+            public byte lfPitchAndFamily;
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 32)]
+            public string lfFaceName;
         }
         #endregion
 
@@ -101,6 +167,12 @@ namespace ALRIRIO
         private bool _isTriggerInfoDrawing;
         private bool _isChannelInfoDrawing;
         private readonly TRACE_MODE traceMode;
+
+        /// <summary>Mode of this trace window.</summary>
+        public TRACE_MODE TraceMode
+        {
+            get { return traceMode; }
+        }
 
         private Font _font;
         #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AxGRPVGLDRLib;
 using ALRIRIO.Properties;
-using Wrap.MyCurve;
 
 namespace ALRIRIO
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using VGX;
 
 using WeifenLuo.WinFormsUI.Docking;
 

@@ -113,7 +113,7 @@ namespace ALRIRIO
 			connect_type = connect.getConnectType();
 			adaptor.Set();
 			bool bDsp = true;
-			Dialog_WaveDetailsSetting dialog_WaveDetailsSetting = new Dialog_WaveDetailsSetting(rtm, setting, isTracing, traceMode, isDrawView: false, ref bDsp);
+			Dialog_WaveDetailsSetting dialog_WaveDetailsSetting = new Dialog_WaveDetailsSetting(rtm, setting, isTracing, traceMode, false, ref bDsp);
 			if (bDsp)
 			{
 				dialog_WaveDetailsSetting.SaveRtmInfo();
@@ -179,7 +179,7 @@ namespace ALRIRIO
 				bool bDsp = true;
 				data = doc.OpenFile(filePath, traceMode);
 				ReadBank(data);
-				new Dialog_WaveDetailsSetting(rtm, setting, isTracing, traceMode, isDrawView: true, ref bDsp).SaveRtmInfo();
+				new Dialog_WaveDetailsSetting(rtm, setting, isTracing, traceMode, true, ref bDsp).SaveRtmInfo();
 				if (traceMode == TRACE_MODE.TBM)
 				{
 					rtm.m_stRtmWaveInf.nNumOfHighPreTrig = short.Parse(data[7]);
@@ -201,7 +201,7 @@ namespace ALRIRIO
 				doc.RelocateWaveData();
 				adaptor.SetDataReference(doc.Access);
 				adaptor.SetTraceBackTrgPoint(doc.Access);
-				DisplayGraphDataSet(adjusting_graph: false, isTracing: false);
+				DisplayGraphDataSet(false, false);
 				OnUpdate(this, null);
 				ScrollEventArgs e = new ScrollEventArgs(ScrollEventType.ThumbTrack, 0);
 				hScrollBar_GageG_Scroll(null, e);
@@ -211,7 +211,7 @@ namespace ALRIRIO
 				result = true;
 				isDrawView = true;
 				OnUpdate(this, null);
-				dspGageData(0, update: true, trace: false);
+				dspGageData(0, true, false);
 			}
 			catch (Exception)
 			{

@@ -7,10 +7,8 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using ALRIRIO.FormGraph;
 using ALRIRIO.FormSource.MainForm;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using Wrap;
 
 namespace ALRIRIO
 {

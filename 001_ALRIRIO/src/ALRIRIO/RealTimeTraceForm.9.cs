@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
-using ALRIRIO.Controllers;
 using ALRIRIO.Properties;
-using ALRIRIO.SourceCode.TraceController;
 
 namespace ALRIRIO
 {

@@ -1,7 +1,6 @@
 using System;
 using AxGRPVGLDRLib;
 using System.Windows.Forms;
-using Wrap;
 
 namespace ALRIRIO
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using ALRIRIO;
 using CommonParts;
-using RealTimeTrace;
 using System.Collections.Generic;
 using System.ComponentModel;
 
