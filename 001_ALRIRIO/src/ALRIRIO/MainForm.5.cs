@@ -9,7 +9,6 @@ using ALRIRIO.FormSource.MainForm.SettingFile;
 using ALRIRIO.FormSource.BlockDiagram;
 using ALRIRIO.FormSource.CustomizableLogicNsp;
 using System.Diagnostics;
-using GFSXLIB;
 
 namespace ALRIRIO
 {
@@ -43,7 +42,7 @@ namespace ALRIRIO
             frm.StartPosition = FormStartPosition.CenterParent;
             try
             {
-                String[] inverterList = GFSXLIB.API.GetConnectionInverterList();
+                String[] inverterList = API.GetConnectionInverterList();
                 frm.SetTargetInverterList(inverterList);
             }
             catch
@@ -184,7 +183,7 @@ namespace ALRIRIO
             frm.StartPosition = FormStartPosition.CenterParent;
             try
             {
-                String[] inverterList = GFSXLIB.API.GetConnectionInverterList();
+                String[] inverterList = API.GetConnectionInverterList();
                 frm.SetTargetInverterList(inverterList);
             }
             catch
