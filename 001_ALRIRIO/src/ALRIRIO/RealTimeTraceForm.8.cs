@@ -704,14 +704,14 @@ namespace ALRIRIO
             this.Text = Path.GetFileName(saveFilePath);
             BeforeName = saveFilePath;
             String BeforeText=this.Text;
-            String[] sp=saveFilePath.Split('\\');
+            String[] sp=saveFilePath.Split(Path.DirectorySeparatorChar);
             String[] sp2 = sp[sp.Length - 1].Split('.');
             sp[sp.Length - 1] = sSaveFileName +"_" + nSaveCount.ToString() + "." + sp2[sp2.Length - 1];
 
             saveFilePath = sp[0];
             for (int i = 1; i < sp.Length; i++)
             {
-                saveFilePath += '\\' + sp[i];
+                saveFilePath += Path.DirectorySeparatorChar + sp[i];
             }
             //ファイルが存在する場合の動作
             
