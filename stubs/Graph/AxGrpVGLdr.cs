@@ -616,11 +616,11 @@ namespace AxGRPVGLDRLib
         /// <summary>Moves the left edge by nOffset samples (clamped to the data) and, if nSet is not 0, redraws.</summary>
         public int FuncGrpXMove(int nOffset, int nSet)
         {
-            int left = (int)(AxisXOffset / SampleTime) + nOffset;
+            int left = (int)(AxisXOffset / Step()) + nOffset;
             int last = Math.Max(0, DataCount() - 1);
             if (left > last) left = last;
             if (left < 0) left = 0;
-            AxisXOffset = (int)(left * SampleTime);
+            AxisXOffset = (int)(left * Step());
             if (nSet != 0) Invalidate();
             return 0;
         }
@@ -628,7 +628,7 @@ namespace AxGRPVGLDRLib
         /// <summary>Shows the newest data while tracing: the plot follows the last sample.</summary>
         public int FuncGrpRealRflash()
         {
-            double end = DataCount() * SampleTime;
+            double end = DataCount() * Step();
             int visible = VisibleTime();
             AxisXOffset = end > visible ? (int)(end - visible) : 0;
             Invalidate();
@@ -761,9 +761,15 @@ namespace AxGRPVGLDRLib
             return (int)((float)(Width - PlotLeft()) / DIV * Math.Max(1, GridTime));
         }
 
+        /// <summary>Time of one sample in ms (1 until the sampling time is set).</summary>
+        private float Step()
+        {
+            return SampleTime > 0f ? SampleTime : 1f;
+        }
+
         private float XOfIndex(double index)
         {
-            return PlotLeft() + (float)((index * SampleTime - AxisXOffset) / Math.Max(1, GridTime) * DIV);
+            return PlotLeft() + (float)((index * Step() - AxisXOffset) / Math.Max(1, GridTime) * DIV);
         }
 
         private static string FormatTime(double ms)
@@ -896,8 +902,8 @@ namespace AxGRPVGLDRLib
             int n = DataCount();
             if (n > 0)
             {
-                int first = Math.Max(0, (int)(AxisXOffset / SampleTime) - 1);
-                int last = Math.Min(n - 1, (int)((AxisXOffset + VisibleTime()) / SampleTime) + 1);
+                int first = Math.Max(0, (int)(AxisXOffset / Step()) - 1);
+                int last = Math.Min(n - 1, (int)((AxisXOffset + VisibleTime()) / Step()) + 1);
                 for (int ch = 0; ch < ach.Length && analogData != null; ch++)
                 {
                     Channel c = ach[ch];
