@@ -8,15 +8,9 @@ using System.IO;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using WeifenLuo.WinFormsUI.Docking;
-using Wrap;
 using ALRIRIO.FormSource.MainForm.SettingFile;
 using ALRIRIO.FormSource.EasyMenuForm;
 using ALRIRIO.FormSource.FuncCodeForm;
-using ALRIRIO.FormSource.ListForm;
-using ALRIRIO.FormSource.ConnectSettingForm;
-using ALRIRIO.FormSource.PortSearch;
-using ALRIRIO.FormSource.ListForm.SettingFile;
-using ALRIRIO.FormSource.TrialRunForm;
 
 namespace ALRIRIO
 {

@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using ALRIRIO.library;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using Wrap;
 using ALRIRIO.Properties;
 
 namespace ALRIRIO

@@ -6,10 +6,7 @@ using System.Resources;
 
 using ALRIRIO.FormSource.ConnectionForm;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using ALRIRIO.FormSource.BlockDiagram;
-using ALRIRIO.FormSource.CustomizableLogicNsp;
 using System.Diagnostics;
-using GFSXLIB;
 
 namespace ALRIRIO
 {
@@ -43,7 +40,7 @@ namespace ALRIRIO
             frm.StartPosition = FormStartPosition.CenterParent;
             try
             {
-                String[] inverterList = GFSXLIB.API.GetConnectionInverterList();
+                String[] inverterList = API.GetConnectionInverterList();
                 frm.SetTargetInverterList(inverterList);
             }
             catch
@@ -184,7 +181,7 @@ namespace ALRIRIO
             frm.StartPosition = FormStartPosition.CenterParent;
             try
             {
-                String[] inverterList = GFSXLIB.API.GetConnectionInverterList();
+                String[] inverterList = API.GetConnectionInverterList();
                 frm.SetTargetInverterList(inverterList);
             }
             catch

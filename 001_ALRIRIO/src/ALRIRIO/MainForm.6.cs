@@ -20,9 +20,7 @@ using Microsoft.Win32;
 using WeifenLuo.WinFormsUI.Docking;
 
 using ALRIRIO.FormSource;
-using ALRIRIO.FormSource.Main;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using LoaderDoc;
 
 namespace ALRIRIO
 {

@@ -1112,7 +1112,7 @@ namespace ALRIRIO
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            dockPanel.Skin = dockPanelSkin1;
+            dockPanel.Theme = new DockTheme.PlainDockTheme(dockPanelSkin1);
             // 
             // trialRunTerminalControl
             // 
