@@ -851,6 +851,7 @@ namespace ALRIRIO
                     strSplitArray = funcFrm.SaveFilePath.Split('\\');
                     funcFrm.IsSaveFile = false;
                     funcFrm.FuncCodeName = strSplitArray[strSplitArray.Length - 1];
+                    LatestFileSet(funcFrm.SaveFilePath);
                     this.Text = this.Text = "FRENIC Loader - " + funcFrm.FuncCodeName;
                 }
                 return;

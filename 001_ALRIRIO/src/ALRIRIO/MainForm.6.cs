@@ -70,6 +70,7 @@ namespace ALRIRIO
                         // cancelled name prompt leaves it unchanged.
                         funcCodeForm.IsSaveFile = false;
                         funcCodeForm.FuncCodeName = pathParts[pathParts.Length - 1];
+                        LatestFileSet(funcCodeForm.SaveFilePath);
                         this.Text = "FRENIC Loader - " + funcCodeForm.FuncCodeName;
                     }
                 }

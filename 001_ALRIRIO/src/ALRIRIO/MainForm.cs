@@ -446,6 +446,7 @@ namespace ALRIRIO
 
                     //名前空間経由で参照
                     MainSetting.Default.OpenDirectory = OpenDirect;
+                    LatestFileSet(dlg.FileName);
 
                     dlg.Dispose();
                 }
