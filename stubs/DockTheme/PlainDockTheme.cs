@@ -146,6 +146,19 @@ namespace DockTheme
 		{
 			public PlainAutoHideStrip(DockPanel panel) : base(panel) { }
 
+			/// <summary>
+			/// The strip covers the whole panel and Mono does not clip it to its region, so it stays
+			/// behind the dock windows; its tabs lie at the edges, where no dock window is.
+			/// </summary>
+			protected override void OnLayout(LayoutEventArgs levent)
+			{
+				base.OnLayout(levent);
+				if (Parent != null && Parent.Controls.GetChildIndex(this) != Parent.Controls.Count - 1)
+				{
+					SendToBack();
+				}
+			}
+
 			protected override int MeasureHeight() { return Font.Height + 6; }
 
 			private Rectangle TabRect(DockState state, int index)
