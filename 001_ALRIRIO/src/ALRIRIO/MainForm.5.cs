@@ -6,8 +6,6 @@ using System.Resources;
 
 using ALRIRIO.FormSource.ConnectionForm;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using ALRIRIO.FormSource.BlockDiagram;
-using ALRIRIO.FormSource.CustomizableLogicNsp;
 using System.Diagnostics;
 
 namespace ALRIRIO
@@ -853,6 +851,7 @@ namespace ALRIRIO
                     strSplitArray = funcFrm.SaveFilePath.Split('\\');
                     funcFrm.IsSaveFile = false;
                     funcFrm.FuncCodeName = strSplitArray[strSplitArray.Length - 1];
+                    LatestFileSet(funcFrm.SaveFilePath);
                     this.Text = this.Text = "FRENIC Loader - " + funcFrm.FuncCodeName;
                 }
                 return;

@@ -20,9 +20,7 @@ using Microsoft.Win32;
 using WeifenLuo.WinFormsUI.Docking;
 
 using ALRIRIO.FormSource;
-using ALRIRIO.FormSource.Main;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using LoaderDoc;
 
 namespace ALRIRIO
 {
@@ -72,6 +70,7 @@ namespace ALRIRIO
                         // cancelled name prompt leaves it unchanged.
                         funcCodeForm.IsSaveFile = false;
                         funcCodeForm.FuncCodeName = pathParts[pathParts.Length - 1];
+                        LatestFileSet(funcCodeForm.SaveFilePath);
                         this.Text = "FRENIC Loader - " + funcCodeForm.FuncCodeName;
                     }
                 }
