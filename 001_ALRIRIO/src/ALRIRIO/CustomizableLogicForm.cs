@@ -1,0 +1,798 @@
+/*
+ * MDI child window of one customizable-logic project: the project tree on the left, the program
+ * and function-block tabs in the middle and the output log below. It reads and writes the project
+ * file (.cmx: target inverter, assigned flag, tree, then tabs), forwards keys to the canvas, keeps
+ * the symbols chosen for monitor and trace, and reports its command states through UIMaskChange.
+ * The drive commands (write, compare, monitor, assign, log output) are in CustomizableLogicForm.Inverter.cs.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using CommonParts;
+
+namespace ALRIRIO
+{
+    /// <summary>
+    /// カスタマイザブルロジック画面
+    /// </summary>
+    public partial class CustomizableLogicForm : Form, ICustomizableLogicLogger
+    {
+        #region 定義
+
+        /// <summary>UIマスク変更イベント</summary>
+        public delegate void UIMaskChangeEventHandler(object sender, EventArgs e);
+
+        /// <summary>
+        /// ステップ番号・機能コード割付の結果
+        /// </summary>
+        public enum AssignResults
+        {
+            Succeeded,
+            Failed_NotLogicSymbol,
+            Failed_ErrorCheck,
+            Failed_StepNoAssign,
+            Failed_FunctionCodeAssign,
+        }
+
+        /// <summary>
+        /// デバッグログの出力レベル
+        /// </summary>
+        public enum LogLevelTypes
+        {
+            Usually = 1,
+        }
+
+        private const string XML_TAG_ROOT = "CustomizableLogic";
+        private const string XML_TAG_TARGET_INVERTER = "TargetInverter";
+        private const string XML_TAG_ASSIGNED = "Assigned";
+
+        #endregion
+
+        #region フィールド
+
+        /// <summary>開いている画面</summary>
+        private static List<CustomizableLogicForm> m_formList = new List<CustomizableLogicForm>();
+
+        private CustomizableLogicInverterInfo m_inverterInfo = null;
+        private string m_strFileName = string.Empty;
+        private bool m_bFileExists = false;
+        private WrapFuncCodeCollection m_funcCodeCollection = null;
+        private bool m_bFunctionCodeCollectionReaded = false;
+        private CustomizableLogicTabSymbolList m_tabSymbolList = new CustomizableLogicTabSymbolList();
+        private bool m_bShowGridLine = true;
+        private int m_nGridLineInterval = CustomizableLogicIni.LAYOUT.GridLength;
+        private List<CustomizableLogicMonitorControl> m_monitorTargetList = new List<CustomizableLogicMonitorControl>();
+        private List<CustomizableLogicMonitorControl> m_traceTargetList = new List<CustomizableLogicMonitorControl>();
+        /// <summary>モニタ読み込み（StartStopMonitorが開始・停止する）</summary>
+        private CustomizableLogicMonitorReadWorker m_monitorReadWorker = null;
+
+        #endregion
+
+        #region イベント
+
+        /// <summary>UIマスク変更</summary>
+        public event UIMaskChangeEventHandler UIMaskChange;
+
+        #endregion
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="bCreateNew">新規作成か（falseならOpenで読み込む）</param>
+        /// <param name="inverterInfo">対象インバータ（新規作成時）</param>
+        public CustomizableLogicForm(bool bCreateNew, CustomizableLogicInverterInfo inverterInfo)
+        {
+            InitializeComponent();
+            m_formList.Add(this);
+
+            treeView.CustomizableLogicTabControl = tabControl;
+            treeView.OpenProgram += new CustomizableLogicTreeView.OpenProgramEventHandler(treeView_OpenProgram);
+            treeView.UIMaskChange += new CustomizableLogicTreeView.UIMaskChangeEventHandler(child_UIMaskChange);
+            tabControl.UIMaskChange += new CustomizableLogicTabControl.UIMaskChangeEventHandler(child_UIMaskChange);
+            tabControl.SelectedIndexChanged += new EventHandler(child_UIMaskChange);
+
+            m_strFileName = CustomizableLogicFunc.GetDefaultProjctName(CustomizableLogicGlobal.GetNextMdiFormNo());
+
+            if (bCreateNew && inverterInfo != null)
+            {
+                m_inverterInfo = new CustomizableLogicInverterInfo();
+                m_inverterInfo.CopyFrom(inverterInfo);
+                ReadFunctionCodeCollection();
+                treeView.Initialize(true);
+            }
+            UpdateTitle();
+        }
+
+        #endregion
+
+        #region プロパティ
+
+        /// <summary>ファイル名（未保存なら既定のプロジェクト名）</summary>
+        public string FileName
+        {
+            get { return m_strFileName; }
+        }
+
+        /// <summary>機能コード一覧が読めたか</summary>
+        public bool IsFunctionCodeCollectionReaded
+        {
+            get { return m_bFunctionCodeCollectionReaded; }
+        }
+
+        /// <summary>対象インバータ</summary>
+        public CustomizableLogicInverterInfo InverterInfo
+        {
+            get { return m_inverterInfo; }
+        }
+
+        /// <summary>対象機種の設定</summary>
+        public CustomizableLogicKisyuIni KisyuIni
+        {
+            get { return (m_inverterInfo != null) ? m_inverterInfo.Kisyu.Ini : null; }
+        }
+
+        /// <summary>シンボル一覧（割付・チェック用）</summary>
+        public CustomizableLogicTabSymbolList TabSymbolList
+        {
+            get { return m_tabSymbolList; }
+        }
+
+        /// <summary>プロジェクトツリーの表示</summary>
+        public bool ProjectWindowVisible
+        {
+            get { return !splitContainer_Project.Panel1Collapsed; }
+            set { splitContainer_Project.Panel1Collapsed = !value; OnUIMaskChanged(EventArgs.Empty); }
+        }
+
+        /// <summary>出力ウィンドウの表示</summary>
+        public bool OutputWindowVisible
+        {
+            get { return !splitContainer_Output.Panel2Collapsed; }
+            set { splitContainer_Output.Panel2Collapsed = !value; OnUIMaskChanged(EventArgs.Empty); }
+        }
+
+        /// <summary>保存済みか</summary>
+        public bool IsSaved
+        {
+            get { return treeView.IsSaved && tabControl.IsSaved; }
+        }
+
+        /// <summary>割付済みか</summary>
+        public bool IsAssigned
+        {
+            get { return treeView.IsAssigned && tabControl.IsAssigned; }
+        }
+
+        /// <summary>モニタ中か</summary>
+        public bool IsMonitoring
+        {
+            get { return (m_monitorReadWorker != null) && m_monitorReadWorker.IsBusy; }
+        }
+
+        public bool CanAssignFunctionCode
+        {
+            get { return !IsMonitoring && tabControl.CanAssignFunctionCode; }
+        }
+
+        public bool CanAssignStepNo
+        {
+            get { return !IsMonitoring && tabControl.CanAssignStepNo; }
+        }
+
+        public bool CanShowCompareResult
+        {
+            get { return !IsMonitoring; }
+        }
+
+        public bool CanWriteToInverter
+        {
+            get { return !IsMonitoring && IsAssigned; }
+        }
+
+        public bool CanStartMonitor
+        {
+            get { return !IsMonitoring && IsAssigned; }
+        }
+
+        public bool CanStopMonitor
+        {
+            get { return IsMonitoring && !m_monitorReadWorker.CancellationPending; }
+        }
+
+        public bool CanSaveOffileMonitorFile
+        {
+            get { return !IsMonitoring && IsAssigned && m_traceTargetList.Count > 0; }
+        }
+
+        #endregion
+
+        #region 静的メソッド
+
+        /// <summary>
+        /// 全画面のモニタを止める
+        /// </summary>
+        public static void StopAllMonitor()
+        {
+            foreach (CustomizableLogicForm form in m_formList.ToArray())
+            {
+                if (form.IsMonitoring)
+                {
+                    form.StartStopMonitor();
+                }
+            }
+        }
+
+        /// <summary>
+        /// モニタ中の画面があるか
+        /// </summary>
+        public static bool IsMonitoringFormExists()
+        {
+            foreach (CustomizableLogicForm form in m_formList)
+            {
+                if (form.IsMonitoring)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// ステップ番号設定ダイアログを開いている画面があるか
+        /// </summary>
+        public static bool IsStepNoSettingDialogOpeningFormExists()
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form is CustomizableLogicStepNoSettingDialog)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 全画面を閉じてよいか（未保存なら保存を問い合わせる）
+        /// </summary>
+        public static bool CanCloseAllForms()
+        {
+            foreach (CustomizableLogicForm form in m_formList.ToArray())
+            {
+                if (!form.ConfirmSave())
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// ファイル名で画面を探す
+        /// </summary>
+        /// <param name="bypass">対象外にする画面</param>
+        public static CustomizableLogicForm FindFormByFileName(string strFileName, CustomizableLogicForm bypass)
+        {
+            foreach (CustomizableLogicForm form in m_formList)
+            {
+                if (form != bypass && string.Equals(form.FileName, strFileName, StringComparison.OrdinalIgnoreCase))
+                {
+                    return form;
+                }
+            }
+            return null;
+        }
+
+        #endregion
+
+        #region ファイル
+
+        /// <summary>
+        /// プロジェクトファイルを開く
+        /// </summary>
+        public bool Open(string strFilePath)
+        {
+            string strFullPath = Path.GetFullPath(strFilePath);
+            if (FindFormByFileName(strFullPath, this) != null)
+            {
+                Common.dispWarning(string.Format(CustomizableLogicResources.FileOpen_TargetUsed_Format, strFullPath));
+                return false;
+            }
+
+            bool bRead = false;
+            bool bAssigned = false;
+            using (WaitCursor waitCursor = new WaitCursor())
+            {
+                try
+                {
+                    using (XmlTextReader reader = new XmlTextReader(strFullPath))
+                    {
+                        reader.XmlResolver = null;
+                        if (!reader.ReadToFollowing(XML_TAG_ROOT) || !reader.ReadToFollowing(XML_TAG_TARGET_INVERTER))
+                        {
+                            throw new Exception();
+                        }
+                        CustomizableLogicInverterInfo inverterInfo = new CustomizableLogicInverterInfo();
+                        using (XmlReader readerSub = reader.ReadSubtree())
+                        {
+                            XmlLoopReader.ReadXmlElement(readerSub, inverterInfo.ReadXmlElementNoReturn);
+                        }
+                        m_inverterInfo = inverterInfo;
+                        ReadFunctionCodeCollection();
+
+                        if (reader.ReadToFollowing(XML_TAG_ASSIGNED))
+                        {
+                            bAssigned = ConversionFunc.toBool(reader.ReadElementString(), false);
+                        }
+
+                        // The tree creates the tab pages, so it is read before the tabs.
+                        treeView.Initialize(false);
+                        if (reader.NodeType != XmlNodeType.Element || reader.Name != CustomizableLogicTreeView.XML_TAG_TREE)
+                        {
+                            reader.ReadToFollowing(CustomizableLogicTreeView.XML_TAG_TREE);
+                        }
+                        treeView.ReadXml(reader);
+                        if (reader.ReadToFollowing(CustomizableLogicTabControl.XML_TAG_TABS))
+                        {
+                            using (XmlReader readerSub = reader.ReadSubtree())
+                            {
+                                readerSub.Read();
+                                tabControl.ReadXml(readerSub);
+                            }
+                        }
+                        tabControl.UpdateMasterFbControlAndNodeReference();
+                    }
+                    bRead = true;
+                }
+                catch (Exception)
+                {
+                    bRead = false;
+                }
+            }
+
+            if (!bRead)
+            {
+                CustomizableLogicMsgBox.ShowFileReadFailed(strFullPath);
+                return false;
+            }
+
+            m_strFileName = strFullPath;
+            m_bFileExists = true;
+            CustomizableLogicIni.CSTMINF.UpdateResumeSaveReadPath(strFullPath);
+            SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Saved, true);
+            SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Assigned, bAssigned);
+
+            if (treeView.StartupProgram != null)
+            {
+                OpenProgram(treeView.StartupProgram);
+            }
+            UpdateTitle();
+            return true;
+        }
+
+        /// <summary>
+        /// 上書き保存（ファイル未作成なら名前を付けて保存）
+        /// </summary>
+        public void Save()
+        {
+            if (!m_bFileExists)
+            {
+                SaveAs();
+                return;
+            }
+            WriteFile(m_strFileName);
+        }
+
+        /// <summary>
+        /// 名前を付けて保存
+        /// </summary>
+        public void SaveAs()
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.FileName = m_bFileExists ? m_strFileName : m_strFileName + "." + CustomizableLogicDef.PROJECT_FILE_EXT;
+                dialog.OverwritePrompt = true;
+                if (CustomizableLogicFunc.OpenProjectFileDialog(dialog) != DialogResult.OK)
+                {
+                    return;
+                }
+                string strFullPath = Path.GetFullPath(dialog.FileName);
+                if (FindFormByFileName(strFullPath, this) != null)
+                {
+                    Common.dispWarning(string.Format(CustomizableLogicResources.FileSave_TargetUsed_Format, strFullPath));
+                    return;
+                }
+                if (WriteFile(strFullPath))
+                {
+                    m_strFileName = strFullPath;
+                    m_bFileExists = true;
+                    UpdateTitle();
+                }
+            }
+        }
+
+        /// <summary>
+        /// プロジェクトファイルを書き込む
+        /// </summary>
+        private bool WriteFile(string strFilePath)
+        {
+            bool bWritten = false;
+            using (WaitCursor waitCursor = new WaitCursor())
+            {
+                try
+                {
+                    tabControl.RenumberLayoutControlId();
+                    using (XmlTextWriter xmlWriter = new CustomizableLogicXmlWriter(strFilePath, XML_TAG_ROOT))
+                    {
+                        xmlWriter.WriteStartElement(XML_TAG_TARGET_INVERTER);
+                        m_inverterInfo.WriteXmlElement(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                        xmlWriter.WriteElementString(XML_TAG_ASSIGNED, IsAssigned.ToString());
+                        treeView.WriteXml(xmlWriter);
+                        tabControl.WriteProjectXml(xmlWriter);
+                    }
+                    bWritten = true;
+                }
+                catch (Exception)
+                {
+                    bWritten = false;
+                }
+            }
+
+            if (!bWritten)
+            {
+                CustomizableLogicMsgBox.ShowFileWriteFailed(strFilePath);
+                return false;
+            }
+            SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Saved, true);
+            return true;
+        }
+
+        /// <summary>
+        /// 未保存なら保存を問い合わせる
+        /// </summary>
+        /// <returns>閉じてよいならtrue</returns>
+        private bool ConfirmSave()
+        {
+            if (IsSaved)
+            {
+                return true;
+            }
+            Activate();
+            switch (Common.dispInfoYesNoCancel(string.Format(CustomizableLogicResources.Common_SaveChange_Format, Text)))
+            {
+                case DialogResult.Yes:
+                    Save();
+                    return IsSaved;
+                case DialogResult.No:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        #endregion
+
+        #region 公開メソッド
+
+        /// <summary>
+        /// 対象インバータを変更する
+        /// </summary>
+        public void ChangeInverter(CustomizableLogicInverterInfo inverterInfo)
+        {
+            m_inverterInfo = new CustomizableLogicInverterInfo();
+            m_inverterInfo.CopyFrom(inverterInfo);
+            if (m_funcCodeCollection != null)
+            {
+                m_funcCodeCollection.Dispose();
+                m_funcCodeCollection = null;
+            }
+            ReadFunctionCodeCollection();
+            SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Saved | CustomizableLogicDef.LayoutFlags.Assigned, false);
+        }
+
+        /// <summary>
+        /// 対象インバータの機能コード一覧を取得する
+        /// </summary>
+        public WrapFuncCodeCollection GetFuncCodeCollection()
+        {
+            return m_funcCodeCollection;
+        }
+
+        /// <summary>
+        /// プログラム（FB）のタブを開く
+        /// </summary>
+        public void OpenProgram(CustomizableLogicTreeNode tvnNode)
+        {
+            tabControl.OpenProgram(tvnNode, m_bShowGridLine, m_nGridLineInterval);
+            OnUIMaskChanged(EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// グリッド線を設定する
+        /// </summary>
+        public void SetGridLine(bool bShow, int nInterval)
+        {
+            m_bShowGridLine = bShow;
+            m_nGridLineInterval = nInterval;
+            tabControl.ShowGridLine(bShow, nInterval);
+        }
+
+        /// <summary>
+        /// モニタ対象に登録する
+        /// </summary>
+        /// <param name="bShowMessage">上限を超えたときにメッセージを出すか</param>
+        public bool RegistMonitorTarget(CustomizableLogicMonitorControl control, bool bShowMessage)
+        {
+            return RegistTarget(m_monitorTargetList, control, CustomizableLogicIni.MONITOR.MaxMonitorSymbol, CustomizableLogicResources.Monitor_MaxNumOver, bShowMessage);
+        }
+
+        /// <summary>
+        /// トレース対象に登録する
+        /// </summary>
+        public bool RegistTraceTarget(CustomizableLogicMonitorControl control, bool bShowMessage)
+        {
+            return RegistTarget(m_traceTargetList, control, CustomizableLogicIni.MONITOR.MaxTraceSymbol, CustomizableLogicResources.Trace_MaxNumOver, bShowMessage);
+        }
+
+        public void ReleaseMonitorTarget(CustomizableLogicMonitorControl control)
+        {
+            m_monitorTargetList.Remove(control);
+            OnUIMaskChanged(EventArgs.Empty);
+        }
+
+        public void ReleaseTraceTarget(CustomizableLogicMonitorControl control)
+        {
+            m_traceTargetList.Remove(control);
+            OnUIMaskChanged(EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// モニタ対象を切り替える
+        /// </summary>
+        public void SwitchMonitorTarget(CustomizableLogicMonitorControl control)
+        {
+            if (control.Monitor)
+            {
+                ReleaseMonitorTarget(control);
+                control.Monitor = false;
+            }
+            else
+            {
+                control.Monitor = RegistMonitorTarget(control, true);
+            }
+        }
+
+        /// <summary>
+        /// トレース対象を切り替える
+        /// </summary>
+        public void SwitchTraceTarget(CustomizableLogicMonitorControl control)
+        {
+            if (control.Trace)
+            {
+                ReleaseTraceTarget(control);
+                control.Trace = false;
+            }
+            else
+            {
+                control.Trace = RegistTraceTarget(control, true);
+            }
+        }
+
+        /// <summary>
+        /// エラーログを出力する
+        /// </summary>
+        public void LogWriterError(string strMessage)
+        {
+            LogWriter(strMessage, CustomizableLogicLog.LogTypes.Error);
+        }
+
+        /// <summary>
+        /// デバッグログを出力する
+        /// </summary>
+        public void LogWriterDebug(string strMessage, int nLogLevel)
+        {
+            LogWriter(strMessage, CustomizableLogicLog.LogTypes.Debug, nLogLevel);
+        }
+
+        public void LogWriterDebug(string strMessage, LogLevelTypes eLogLevel)
+        {
+            LogWriterDebug(strMessage, (int)eLogLevel);
+        }
+
+        #endregion
+
+        #region 継承メソッド
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (tabControl.ContainsFocus && tabControl.SendCmdKey(ref msg, keyData))
+            {
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (tabControl.ContainsFocus)
+            {
+                tabControl.SendKeyEvent(e);
+            }
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            OnUIMaskChanged(EventArgs.Empty);
+        }
+
+        protected override void OnDeactivate(EventArgs e)
+        {
+            tabControl.Deactivate();
+            base.OnDeactivate(e);
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // The main window asks every form itself before it closes (CanCloseAllForms).
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                if (IsMonitoring)
+                {
+                    Common.dispWarning(CustomizableLogicResources.Communicating_CustomizableLogic);
+                    e.Cancel = true;
+                }
+                else if (!ConfirmSave())
+                {
+                    e.Cancel = true;
+                }
+            }
+            base.OnFormClosing(e);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            m_formList.Remove(this);
+            base.OnFormClosed(e);
+            OnUIMaskChanged(EventArgs.Empty);
+        }
+
+        #endregion
+
+        #region private
+
+        /// <summary>
+        /// 対象インバータの機能コード一覧を定義ファイルから作る
+        /// </summary>
+        private void ReadFunctionCodeCollection()
+        {
+            m_bFunctionCodeCollectionReaded = false;
+            try
+            {
+                API.LoaderInternalIndex index = CustomizableLogicFunc.ToLoaderInternalIndex(m_inverterInfo);
+                WrapFuncCodeCollection collection = new WrapFuncCodeCollection();
+                int nReturn = collection.init(API.GetDefineFilePath(index.ModelIndex),
+                    index.ModelIndex, index.RegionIndex, index.VoltageIndex, index.CapacityIndex);
+                if (nReturn == 0)
+                {
+                    m_funcCodeCollection = collection;
+                    m_bFunctionCodeCollectionReaded = true;
+                }
+                else
+                {
+                    collection.Dispose();
+                }
+            }
+            catch (Exception)
+            {
+                m_bFunctionCodeCollectionReaded = false;
+            }
+        }
+
+        private bool RegistTarget(List<CustomizableLogicMonitorControl> list, CustomizableLogicMonitorControl control, int nMax, string strOverMessage, bool bShowMessage)
+        {
+            if (list.Contains(control))
+            {
+                return true;
+            }
+            if (list.Count >= nMax)
+            {
+                if (bShowMessage)
+                {
+                    Common.dispWarning(strOverMessage);
+                }
+                return false;
+            }
+            list.Add(control);
+            OnUIMaskChanged(EventArgs.Empty);
+            return true;
+        }
+
+        private void SetLayoutFlag(CustomizableLogicDef.LayoutFlags eFlag, bool bValue)
+        {
+            treeView.SetLayoutFlag(eFlag, bValue);
+            tabControl.SetLayoutFlag(eFlag, bValue);
+            UpdateTitle();
+        }
+
+        private void UpdateTitle()
+        {
+            string strName = m_bFileExists ? Path.GetFileName(m_strFileName) : m_strFileName;
+            Text = string.Format(CustomizableLogicResources.Form_Text_Format, strName) + (IsSaved ? string.Empty : " *");
+            toolStripLabel_Scale.Text = string.Format(CustomizableLogicResources.DisplayScale_Format, tabControl.DisplayScale);
+        }
+
+        private void OnUIMaskChanged(EventArgs e)
+        {
+            if (UIMaskChange != null)
+            {
+                UIMaskChange(this, e);
+            }
+        }
+
+        private void child_UIMaskChange(object sender, EventArgs e)
+        {
+            if (IsDisposed)
+            {
+                return;
+            }
+            UpdateTitle();
+            toolStripButton_ZoomIn.Enabled = tabControl.CanExpansionScale;
+            toolStripButton_ZoomOut.Enabled = tabControl.CanReductionScale;
+            toolStripButton_ZoomReset.Enabled = tabControl.CanResetScale;
+            toolStripButton_Grid.Enabled = tabControl.CanChangeGridLine;
+            toolStripButton_Float.Enabled = tabControl.SelectedCustomizableLogicTabPage != null;
+            OnUIMaskChanged(e);
+        }
+
+        private void treeView_OpenProgram(object sender, CustomizableLogicTreeNodeEventArgs e)
+        {
+            OpenProgram(e.Node);
+        }
+
+        private void toolStripButton_ZoomIn_Click(object sender, EventArgs e)
+        {
+            tabControl.IncrementScale(CustomizableLogicIni.LAYOUT.ScaleIncrement);
+        }
+
+        private void toolStripButton_ZoomOut_Click(object sender, EventArgs e)
+        {
+            tabControl.IncrementScale(-CustomizableLogicIni.LAYOUT.ScaleIncrement);
+        }
+
+        private void toolStripButton_ZoomReset_Click(object sender, EventArgs e)
+        {
+            tabControl.IncrementScale(100 - tabControl.DisplayScale);
+        }
+
+        private void toolStripButton_Grid_Click(object sender, EventArgs e)
+        {
+            using (CustomizableLogicGridPropertyDialog dlg = new CustomizableLogicGridPropertyDialog(this, m_bShowGridLine, m_nGridLineInterval))
+            {
+                dlg.ShowDialog(this);
+            }
+        }
+
+        private void toolStripButton_Float_Click(object sender, EventArgs e)
+        {
+            tabControl.IsolateSelectedTabPage(this);
+            OnUIMaskChanged(EventArgs.Empty);
+        }
+
+        private void dataGridView_Output_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                dataGridView_Output.JumpTo(e.RowIndex);
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,50 @@
+/*
+ * XmlTextWriter for the editor's files: UTF-8, indented, with the XML declaration and the root
+ * element opened on construction; Close ends the root element and the document.
+ */
+using System.IO;
+using System.Text;
+using System.Xml;
+
+namespace ALRIRIO
+{
+    /// <summary>
+    /// カスタマイザブルロジック用XMLライター
+    /// </summary>
+    public class CustomizableLogicXmlWriter : XmlTextWriter
+    {
+        /// <summary>
+        /// ファイルに書き込む
+        /// </summary>
+        public CustomizableLogicXmlWriter(string strFilePath, string strRoot)
+            : base(strFilePath, Encoding.UTF8)
+        {
+            Start(strRoot);
+        }
+
+        /// <summary>
+        /// テキストライターに書き込む
+        /// </summary>
+        public CustomizableLogicXmlWriter(TextWriter writer, string strRoot)
+            : base(writer)
+        {
+            Start(strRoot);
+        }
+
+        public override void Close()
+        {
+            if (WriteState != WriteState.Closed)
+            {
+                WriteEndDocument();
+            }
+            base.Close();
+        }
+
+        private void Start(string strRoot)
+        {
+            Formatting = Formatting.Indented;
+            WriteStartDocument();
+            WriteStartElement(strRoot);
+        }
+    }
+}
