@@ -1507,7 +1507,7 @@ namespace ALRIRIO {
          CustomizableLogicLineConnector connector = linePartsControl as CustomizableLogicLineConnector;
          // Only the start connector acts, for its whole line. Other connectors and straight
          // segments return false and change nothing.
-         if (connector != null && connector.Kind == LineConnectorKind.Start) {
+         if (connector != null && connector.Kind == CustomizableLogicLineConnector.Kinds.Connect1) {
             foreach (CustomizableLogicLineConnector con in connector.ParentLine.Connectors) {
                // A line is selected only when every connector lies inside the range. Without Ctrl,
                // a line partly outside is deselected. With Ctrl, its selection is kept.
@@ -1533,7 +1533,7 @@ namespace ALRIRIO {
          CustomizableLogicLineConnector connector = linePartsControl as CustomizableLogicLineConnector;
          // Limiting the test to the start connector means each focused line is deleted or copied
          // once, although all its parts are in Controls.
-         if (connector != null && connector.Kind == LineConnectorKind.Start) {
+         if (connector != null && connector.Kind == CustomizableLogicLineConnector.Kinds.Connect1) {
             bIsDeleteOrCopyTarget = connector.ParentLine.IsFocused;
          }
          return (bIsDeleteOrCopyTarget);
@@ -1671,6 +1671,14 @@ namespace ALRIRIO {
       /// アンドゥ
       /// </summary>
       private void Undo() {
+         if (!m_bEditable) {
+            return;
+         }
+         FixAddUndoBuffer();
+         if (m_undoBuffer.Undo()) {
+            ReleaseControlsSelection(null);
+            SetModify();
+         }
       }
       /// <summary>
       /// 優先度順番リストに含まれているか確認

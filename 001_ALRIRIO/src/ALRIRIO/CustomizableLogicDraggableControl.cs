@@ -14,7 +14,7 @@ using ControlDesigner;
 
 namespace ALRIRIO
 {
-	public class CustomizableLogicDraggableControl : DraggableControl
+	public class CustomizableLogicDraggableControl : ControlDesigner.DraggableControl
 	{
 		public CustomizableLogicDraggableControl(Control control) : base(control)
 		{
@@ -232,7 +232,7 @@ namespace ALRIRIO
 				{
 					if (CanvasControl != null)
 					{
-						bMultipleMove	= CanvasControl.IsAnySymbolSelected() || CanvasControl.IsAnyLineSelected(Control.ParentLine);
+						bMultipleMove	= CanvasControl.IsAnySymbolSelected(null) || CanvasControl.IsAnyLineSelected(Control.ParentLine);
 					}
 				}
 				return bMultipleMove;

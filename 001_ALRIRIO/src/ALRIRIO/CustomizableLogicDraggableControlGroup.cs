@@ -20,7 +20,7 @@ namespace ALRIRIO
     /// </summary>
     /// <param name="nMoveX"></param>
     /// <param name="nMoveY"></param>
-    protected override void BeforeMulipleMove( List< DraggableControl > multipleMoveList, ref int nMoveX, ref int nMoveY )
+    protected override void BeforeMulipleMove( List< ControlDesigner.DraggableControl > multipleMoveList, ref int nMoveX, ref int nMoveY )
     {
       if( DraggableParent != null )
       {
@@ -31,14 +31,14 @@ namespace ALRIRIO
     /// 複数移動後の事前処理
     /// </summary>
     /// <param name="multipleMoveList"></param>
-    protected override void AfterMulipleMove( List< DraggableControl > multipleMoveList )
+    protected override void AfterMulipleMove( List< ControlDesigner.DraggableControl > multipleMoveList )
     {
       base.AfterMulipleMove( multipleMoveList );
 
       // Tracks the lines already refreshed, so a line whose two connectors both moved is
       // straightened only once.
       List< CustomizableLogicLine > refreshedLine = new List< CustomizableLogicLine >();
-      foreach( DraggableControl draggable in multipleMoveList )
+      foreach( ControlDesigner.DraggableControl draggable in multipleMoveList )
       {
         if( draggable is CustomizableLogicDraggableLineConnector )
         {

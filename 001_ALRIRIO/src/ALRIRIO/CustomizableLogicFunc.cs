@@ -277,7 +277,7 @@ namespace ALRIRIO
         /// <summary>
         /// インバータ情報をローダ内部のインデックスに変換する
         /// </summary>
-        public static API.LoaderInternalIndex ToLoaderInternalIndex(CustomizableLogicInverterInfo inverterInfo)
+        internal static API.LoaderInternalIndex ToLoaderInternalIndex(CustomizableLogicInverterInfo inverterInfo)
         {
             return API.ToLoaderInternalIndex(inverterInfo.Kisyu.GetLoaderKisyuCode(),
                                              inverterInfo.Kisyu.RegionCode,
@@ -296,7 +296,7 @@ namespace ALRIRIO
             {
                 return false;
             }
-            strNumber = string.Format(CustomizableLogicResources.FunctionCodeNumberFormat, nNumber);
+            strNumber = nNumber.ToString(CustomizableLogicResources.FunctionCodeNumberFormat);
             return true;
         }
 

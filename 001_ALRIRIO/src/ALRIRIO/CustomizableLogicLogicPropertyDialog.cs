@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CommonParts;
 using ALRIRIO.Properties;
-using WrapVgxApi;
 
 namespace ALRIRIO
 {
@@ -276,9 +275,9 @@ namespace ALRIRIO
             logicProperty.FunctionCode = m_control.U01FunctionCode;
             logicProperty.FunctionName = m_control.PropertyText;
 
-            // isSet:false loads the selection from the control into the selection UI. The OK
-            // handler calls the same method with isSet:true to write it back.
-            logicSelectControl.UpdateData( isSet:false );
+            // bSaveAndValidate:false loads the selection from the control into the selection UI. The OK
+            // handler calls the same method with bSaveAndValidate:true to write it back.
+            logicSelectControl.UpdateData( bSaveAndValidate:false );
             // Parameter 1 takes its range and name from the U04 setting and its value from
             // Parameter1. Parameter 2 does the same with U05 and Parameter2, and a disabled
             // parameter is blanked instead.
@@ -413,7 +412,7 @@ namespace ALRIRIO
             }
 
             // The selection is written back only after both parameters have passed validation.
-            logicSelectControl.UpdateData( isSet:true );
+            logicSelectControl.UpdateData( bSaveAndValidate:true );
 
             // Disabled parameters are skipped, so their stored values on the control stay as they
             // were.

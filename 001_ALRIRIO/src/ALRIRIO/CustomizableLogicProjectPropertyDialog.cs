@@ -9,9 +9,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using API;
 using CommonParts;
-using Wrap;
 
 namespace ALRIRIO
 {
@@ -118,7 +116,7 @@ namespace ALRIRIO
         {
             // Converts the inverter info to indexes once. The voltage string depends on region and
             // model, and the capacity string on all three.
-            LoaderInternalIndex inverterIndex = CustomizableLogicFunc.ToLoaderInternalIndex(m_inverterInfo);
+            API.LoaderInternalIndex inverterIndex = CustomizableLogicFunc.ToLoaderInternalIndex(m_inverterInfo);
 
             textBox_Model.Text = m_inverterInfo.Kisyu.GetKisyuName();
 
@@ -126,7 +124,7 @@ namespace ALRIRIO
             // the later boxes are still filled.
             try
             {
-                textBox_Region.Text = API.API.ToRegionString(inverterIndex.RegionIndex, inverterIndex.ModelIndex);
+                textBox_Region.Text = API.ToRegionString(inverterIndex.RegionIndex, inverterIndex.ModelIndex);
             }
             catch
             {
@@ -135,7 +133,7 @@ namespace ALRIRIO
 
             try
             {
-                textBox_Voltage.Text = API.API.ToVoltageString(inverterIndex.VoltageIndex, inverterIndex.RegionIndex, inverterIndex.ModelIndex);
+                textBox_Voltage.Text = API.ToVoltageString(inverterIndex.VoltageIndex, inverterIndex.RegionIndex, inverterIndex.ModelIndex);
             }
             catch
             {
@@ -144,7 +142,7 @@ namespace ALRIRIO
 
             try
             {
-                textBox_Capacity.Text = API.API.ToCapacityString(inverterIndex.CapacityIndex, inverterIndex.RegionIndex, inverterIndex.ModelIndex, inverterIndex.VoltageIndex);
+                textBox_Capacity.Text = API.ToCapacityString(inverterIndex.CapacityIndex, inverterIndex.RegionIndex, inverterIndex.ModelIndex, inverterIndex.VoltageIndex);
             }
             catch
             {

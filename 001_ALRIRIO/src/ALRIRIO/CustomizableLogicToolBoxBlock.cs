@@ -71,7 +71,7 @@ namespace ALRIRIO
         /// </summary>
         private int ItemCountInH
         {
-            get { return Width / (CustomizableLogicToolBoxItem.ITEM_WIDTH + ITEM_MERGIN); }
+            get { return Width / (CustomizableLogicDef.TOOLBOX_ITEM_WIDTH + ITEM_MERGIN); }
         }
 
         /// <summary>
@@ -130,11 +130,11 @@ namespace ALRIRIO
             if (LastItem == null)
             {
                 // 部品0個の初期サイズその場しのぎ
-                panel.Size = new Size(CustomizableLogicToolBoxItem.ITEM_WIDTH, CustomizableLogicToolBoxItem.ITEM_HEIGHT);
+                panel.Size = new Size(CustomizableLogicDef.TOOLBOX_ITEM_WIDTH, CustomizableLogicDef.TOOLBOX_ITEM_HEIGHT);
             }
             else
             {
-                panel.Size = new Size((CustomizableLogicToolBoxItem.ITEM_WIDTH + ITEM_MERGIN) * ItemCountInH, LastItem.Bottom);
+                panel.Size = new Size((CustomizableLogicDef.TOOLBOX_ITEM_WIDTH + ITEM_MERGIN) * ItemCountInH, LastItem.Bottom);
             }
 
             // ブロックのサイズを調整
@@ -192,7 +192,7 @@ namespace ALRIRIO
         {
             int index = Items.Count;
             item.Location = GetItemLocation(index);
-            item.Size = new Size(CustomizableLogicToolBoxItem.ITEM_WIDTH, CustomizableLogicToolBoxItem.ITEM_HEIGHT);
+            item.Size = new Size(CustomizableLogicDef.TOOLBOX_ITEM_WIDTH, CustomizableLogicDef.TOOLBOX_ITEM_HEIGHT);
             SetToolTipText(item);
             Items.Add(item);
         }
@@ -234,8 +234,8 @@ namespace ALRIRIO
         {
             int xIndex = nItemIndex % ItemCountInH;
             int yIndex = nItemIndex / ItemCountInH;
-            int left = ITEM_MERGIN * xIndex + CustomizableLogicToolBoxItem.ITEM_WIDTH * xIndex;
-            int top = ITEM_MERGIN * yIndex + CustomizableLogicToolBoxItem.ITEM_HEIGHT * yIndex;
+            int left = ITEM_MERGIN * xIndex + CustomizableLogicDef.TOOLBOX_ITEM_WIDTH * xIndex;
+            int top = ITEM_MERGIN * yIndex + CustomizableLogicDef.TOOLBOX_ITEM_HEIGHT * yIndex;
             return new Point(left, top);
         }
     }

@@ -31,10 +31,10 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// Without an explicit mask, the item is accepted on both FbApp and NormalOper canvases.
+        /// Without an explicit mask, the item is accepted on both FunctionBlock and Program canvases.
         /// </summary>
         protected CustomizableLogicToolBoxItem(string strItemName)
-            : this(strItemName, CustomizableLogicDef.TabPages.FbApp | CustomizableLogicDef.TabPages.NormalOper)
+            : this(strItemName, CustomizableLogicDef.TabPages.FunctionBlock | CustomizableLogicDef.TabPages.Program)
         {
         }
 

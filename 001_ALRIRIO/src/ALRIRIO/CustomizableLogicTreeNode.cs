@@ -268,7 +268,7 @@ namespace ALRIRIO
         {
             if (this.CustomizableLogicForm != null)
             {
-                this.CustomizableLogicForm.LogWriterDebug(strMessage, (int)LogWriter.ID.TEXT_LILNE);
+                this.CustomizableLogicForm.LogWriterDebug(strMessage, 1);
             }
         }
         #endregion
