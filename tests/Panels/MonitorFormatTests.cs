@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using ALRIRIO.FormSource.DriveMonitor;
+using Xunit;
+
+public class MonitorFormatTests
+{
+	// The monitor ini names a format by number or by name; both pick the same rule, and an
+	// unknown name shows the raw value.
+	[Theory]
+	[InlineData(5000, "Int1", "50.00")]
+	[InlineData(123, "UFract2", "12.3")]
+	[InlineData(0xFF38, "Fract1", "-2.00")]
+	[InlineData(0x1200, "Hex", "1200")]
+	[InlineData(0x1200, "9", "1200")]
+	[InlineData(1, "41", "OC1")]
+	[InlineData(0x0300, "AlarmHistory", "---")]
+	[InlineData(77, "NoSuchFormat", "77")]
+	public void ValueFollowsItsFormat(int raw, string type, string shown)
+	{
+		Assert.Equal(shown, DataFormater.Format((ushort)raw, 0, null, type));
+	}
+
+	// System items 3 and 4 show a text of a list chosen by bits of the value.
+	[Fact]
+	public void ListItemIsChosenByTheItemsBits()
+	{
+		List<string> list = new List<string> { "a", "b", "c" };
+		Assert.Equal("c", DataFormater.FormatEx1(0x0025, 3, list));
+		Assert.Equal("b", DataFormater.FormatEx1(1, 4, list));
+		Assert.Equal("[FormatErr]", DataFormater.FormatEx1(3, 4, list));
+	}
+}
