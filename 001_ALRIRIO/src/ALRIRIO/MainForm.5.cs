@@ -127,7 +127,7 @@ namespace ALRIRIO
 
             foreach (Form inFrm in this.MdiChildren)
             {
-                if (inFrm.GetType().FullName == "ALRIRIO.DriveMonitorForm")
+                if (inFrm.GetType().FullName == "ALRIRIO.FormSource.DriveMonitor.DriveMonitorForm")
                 {
                     frm = (FormSource.DriveMonitor.DriveMonitorForm)inFrm;
                     inFrm.Activate();
