@@ -1274,7 +1274,7 @@ namespace ALRIRIO
             getValue += (ushort)(valid << SHIFT_VALID);
             getValue += (ushort)((int)holidaySetRow.HolidayType << SHIFT_SETTING);
             getValue += (ushort)((int)holidaySetRow.Month << SHIFT_MONTH);
-            getValue += (ushort)((ushort)(holidaySetRow.DayOrWeek) << SHIFT_DAYORWEEK);
+            getValue += (ushort)(((ushort)(holidaySetRow.DayOrWeek) << SHIFT_DAYORWEEK) & 0x1F0);
 
             if (holidaySetRow.HolidayType != HolidayType.Day)
             {

@@ -840,6 +840,8 @@ namespace ALRIRIO
                 {
                     showMonitorData(oMonitorData);
                 }
+                // The next scan starts when the restart timer runs out
+                timer_MonitorRestart.Start();
             }
             catch
             {
