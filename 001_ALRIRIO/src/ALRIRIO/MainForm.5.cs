@@ -6,10 +6,7 @@ using System.Resources;
 
 using ALRIRIO.FormSource.ConnectionForm;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using ALRIRIO.FormSource.BlockDiagram;
-using ALRIRIO.FormSource.CustomizableLogicNsp;
 using System.Diagnostics;
-using GFSXLIB;
 
 namespace ALRIRIO
 {
@@ -43,7 +40,7 @@ namespace ALRIRIO
             frm.StartPosition = FormStartPosition.CenterParent;
             try
             {
-                String[] inverterList = GFSXLIB.API.GetConnectionInverterList();
+                String[] inverterList = API.GetConnectionInverterList();
                 frm.SetTargetInverterList(inverterList);
             }
             catch
@@ -127,7 +124,7 @@ namespace ALRIRIO
 
             foreach (Form inFrm in this.MdiChildren)
             {
-                if (inFrm.GetType().FullName == "ALRIRIO.DriveMonitorForm")
+                if (inFrm.GetType().FullName == "ALRIRIO.FormSource.DriveMonitor.DriveMonitorForm")
                 {
                     frm = (FormSource.DriveMonitor.DriveMonitorForm)inFrm;
                     inFrm.Activate();
@@ -184,7 +181,7 @@ namespace ALRIRIO
             frm.StartPosition = FormStartPosition.CenterParent;
             try
             {
-                String[] inverterList = GFSXLIB.API.GetConnectionInverterList();
+                String[] inverterList = API.GetConnectionInverterList();
                 frm.SetTargetInverterList(inverterList);
             }
             catch
@@ -854,6 +851,7 @@ namespace ALRIRIO
                     strSplitArray = funcFrm.SaveFilePath.Split('\\');
                     funcFrm.IsSaveFile = false;
                     funcFrm.FuncCodeName = strSplitArray[strSplitArray.Length - 1];
+                    LatestFileSet(funcFrm.SaveFilePath);
                     this.Text = this.Text = "FRENIC Loader - " + funcFrm.FuncCodeName;
                 }
                 return;
