@@ -106,6 +106,11 @@ public static unsafe partial class WrapCSharpAPI
     private static readonly IntPtr modelCodeEeprom = Marshal.StringToHGlobalUni("u94");
     private const string VOLTAGE_CODE = "u96";
 
+    static WrapCSharpAPI()
+    {
+        SimAutoTuning.Attach();
+    }
+
     public static char* getInvTypeModelFuncCode() { return (char*)modelCode; }
     public static char* getInvTypeCapacityFuncCode() { return (char*)capacityCode; }
     public static char* getInvTypeInitSetValFuncCode() { return (char*)initSetValCode; }
