@@ -325,6 +325,8 @@ namespace ALRIRIO
         /// </summary>
         public const int TOOLBOX_ITEM_WIDTH = 70;
         public const int TOOLBOX_ITEM_HEIGHT = 40;
+        public const int MERGIN_X = 6;                                       // ブロック名と区切り線の間
+        public const int TOOL_BOX_FRAME_THICKNESS = 1;                      // ツールボックス枠の太さ
         public const int TOOLBOX_FUNCTION_BLOCK_NAME_MERGIN_V = 3;         // 拡張機能記号機能名称の糧（縦方向）
         public const int TOOLBOX_FUNCTION_BLOCK_NAME_MERGIN_H = 7;          // 拡張機能記号機能名称の糧（横方向）
 

@@ -389,7 +389,6 @@ namespace ALRIRIO
                     // 始点は少なくともDirectionが３種類に絞られる
                     if (connectinfo.Direction == CustomizableLogicConnectInfo.Directions.Right
                      || connectinfo.Direction == CustomizableLogicConnectInfo.Directions.Bottom
-                     || connectinfo.Direction == CustomizableLogicConnectInfo.Directions.None
                     )
                         connectIn = connectinfo;
                 }

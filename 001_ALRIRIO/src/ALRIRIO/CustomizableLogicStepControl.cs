@@ -322,7 +322,7 @@ namespace ALRIRIO
             Format95Data format95Data = new Format95Data(usWA00Value);
 
             // 入力タイプ判定
-            switch (format95Data.get_InputType(nConnectIndex))
+            switch (format95Data[nConnectIndex])
             {
                 // ディジタル
                 case Format95Data.IoType.Digital:

@@ -128,7 +128,7 @@ namespace ALRIRIO
                 }
 
                 // マスタ機能ブロック情報の削除
-                CustomizableLogicGlobal.DeleteMasterFb( strMasterFbGuid, isExcludeRemaindCount: true );
+                CustomizableLogicGlobal.DeleteMasterFb( strMasterFbGuid, bDeleteMasterFbFile: true );
             }
         }
 

@@ -59,6 +59,14 @@ namespace ALRIRIO {
 		/// </summary>
 		public event UIMaskChangeEventHandler UIMaskChange;
 
+		/// <summary>
+		/// 子ノード取得の探索深さ（ControlFunc.GetChildNodeList）
+		/// </summary>
+		public static class ChildOption {
+			public const int GrandChildrenOnly = 0;	// 配下すべて
+			public const int Children = 1;			// 直下の子のみ
+		}
+
 		#endregion
 
 		#region メンバ変数

@@ -250,7 +250,7 @@ namespace CommonParts
             return new Rectangle(control.Location, control.Size);
         }
 
-        public static void Focus(Control[] controls)
+        public static void Focus(params Control[] controls)
         {
             foreach (Control control in controls)
             {

@@ -19,5 +19,20 @@ namespace CommonParts
             }
             return value;
         }
+
+        /// <summary>
+        /// 別の連想配列の内容を追加する
+        /// </summary>
+        /// <param name="bOverwrite">同じキーがあるとき上書きするか</param>
+        public static void Copy<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, Dictionary<TKey, TValue> source, bool bOverwrite)
+        {
+            foreach (KeyValuePair<TKey, TValue> pair in source)
+            {
+                if (bOverwrite || !dictionary.ContainsKey(pair.Key))
+                {
+                    dictionary[pair.Key] = pair.Value;
+                }
+            }
+        }
     }
 }
