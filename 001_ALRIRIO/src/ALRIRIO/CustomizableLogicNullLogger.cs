@@ -20,6 +20,14 @@ namespace ALRIRIO
         }
 
         /// <summary>
+        /// 情報ログに指定した文字列を書き込みます。
+        /// 何も行いません。
+        /// </summary>
+        public void LogWriter(string strMessage)
+        {
+        }
+
+        /// <summary>
         /// デバッグログ、またはアクセスログに指定した文字列を書き込みます。
         /// 何も行いません。
         /// </summary>

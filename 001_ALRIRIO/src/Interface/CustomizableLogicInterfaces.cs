@@ -19,6 +19,8 @@ namespace ALRIRIO
 	{
 		void LogWriterError(string strMessage);
 
+		void LogWriter(string strMessage);
+
 		void LogWriter(string strMessage, CustomizableLogicLog.LogTypes logType);
 
 		void LogWriter(string strMessage, CustomizableLogicLog.LogTypes logType, int logLevel);

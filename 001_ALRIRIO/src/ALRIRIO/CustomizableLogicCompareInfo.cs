@@ -1,0 +1,90 @@
+/*
+ * One compared code: the value the project writes (source, with the symbol that writes it) and the
+ * value read from the drive or the other file (destination). A side that does not use the code
+ * counts with the code's default value.
+ */
+namespace ALRIRIO
+{
+    /// <summary>
+    /// 照合情報
+    /// </summary>
+    public class CustomizableLogicCompareInfo
+    {
+        private string m_strFunctionCode;
+        private ushort m_usDataFormat;
+        private ushort m_usDefaultValue;
+        private CustomizableLogicCompareSource m_source = new CustomizableLogicCompareSource();
+        private CustomizableLogicCompareTarget m_destination = new CustomizableLogicCompareTarget();
+
+        public CustomizableLogicCompareInfo(string strFunctionCode, ushort usDataFormat, ushort usDefaultValue)
+        {
+            m_strFunctionCode = strFunctionCode;
+            m_usDataFormat = usDataFormat;
+            m_usDefaultValue = usDefaultValue;
+        }
+
+        /// <summary>
+        /// 機能コード
+        /// </summary>
+        public string FunctionCode
+        {
+            get { return m_strFunctionCode; }
+        }
+
+        /// <summary>
+        /// 照合元シンボル
+        /// </summary>
+        public CustomizableLogicSymbolControl SourceSymbol
+        {
+            get { return m_source.Symbol; }
+        }
+
+        /// <summary>
+        /// 差異があるか
+        /// </summary>
+        public bool IsDifference
+        {
+            get { return GetValue(m_source) != GetValue(m_destination); }
+        }
+
+        /// <summary>
+        /// 照合元の表示値
+        /// </summary>
+        public string SourceDisplayValue
+        {
+            get { return m_source.GetDisplayValue(m_usDataFormat); }
+        }
+
+        /// <summary>
+        /// 照合先の表示値
+        /// </summary>
+        public string DestinationDisplayValue
+        {
+            get { return m_destination.GetDisplayValue(m_usDataFormat); }
+        }
+
+        /// <summary>
+        /// 照合元の値を設定する
+        /// </summary>
+        public void SetSourceInfo(ushort usValue, CustomizableLogicSymbolControl symbol)
+        {
+            m_source.Used = true;
+            m_source.Value = usValue;
+            m_source.Symbol = symbol;
+        }
+
+        /// <summary>
+        /// 照合先の値を設定する
+        /// </summary>
+        public void SetDestinationInfo(ushort usValue)
+        {
+            m_destination.Used = true;
+            m_destination.Value = usValue;
+        }
+
+        private ushort GetValue(CustomizableLogicCompareTarget target)
+        {
+            return target.Used ? target.Value : m_usDefaultValue;
+        }
+    }
+}
