@@ -20,9 +20,101 @@ using System.Runtime.InteropServices;
 
 
 
+	//	接続情報（ローダの接続設定）：先頭16バイト（接続数、通信対象INV、予備）の後に32局分
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
+	public unsafe struct stConnectedSetData
+	{
+		public const int INV_SIZE = 79;		//	(+0:ﾁｪｯｸ状態, +4:ID, +8:状態, +12:機種, +13:世代, +14:名称[65])
+
+		public Int32	nConnectionNum;			// 接続数
+		public Int32	nConnectionNo;			// 通信対象INV(ﾁｪｯｸされた局の中の番号)
+		public fixed Int32	nReserve[2];
+		public fixed byte	stInv[32 * INV_SIZE];
+	}
+
+
 	//	接続情報
 	public partial class ConnectInfo : IDisposable
 	{
+		//	ﾛｰﾀﾞの接続設定：接続数の後に32局分(+0:No, +4:ﾁｪｯｸ状態, +8:状態, +12:名称[65], +77:ID)
+		private const int LOADER_TABLE_SIZE = 4 + 32 * 81;
+		private const int LOADER_ROW_SIZE = 81;
+		private const int LOADER_SETTING_SIZE = 558;	// SPrdSupData_View
+
+		private static class NativeMethods
+		{
+			[DllImport("FLoader.dll")]
+			public static extern int Loader_Com_ConectSetGet(byte[] param);
+			[DllImport("FLoader.dll")]
+			public static extern unsafe int Loader_Func_ConnectionNo_Get(int* nAmp);
+			[DllImport("FLoader.dll")]
+			public static extern unsafe int Loader_Com_TypeGet(int* type);
+			[DllImport("FLoader.dll")]
+			public static extern int Loader_Com_SettingGet(int type, byte[] param);
+		}
+
+		//	ﾛｰﾀﾞの接続設定を読み込む（局番のあるINVは機種、世代をINVから読む）
+		public unsafe void readConnectInfo()
+		{
+			if (m_stData == null)
+			{
+				m_stData = (stConnectedSetData*)Marshal.AllocHGlobal(sizeof(stConnectedSetData));
+			}
+			byte* pData = (byte*)m_stData;
+			for (int i = 0; i < sizeof(stConnectedSetData); i++)
+			{
+				pData[i] = 0;
+			}
+
+			byte[] table = new byte[LOADER_TABLE_SIZE];
+			if (NativeMethods.Loader_Com_ConectSetGet(table) != 0)
+			{
+				return;
+			}
+			int nAmp = 0;
+			NativeMethods.Loader_Func_ConnectionNo_Get(&nAmp);
+			m_stData->nConnectionNum = BitConverter.ToInt32(table, 0);
+			m_stData->nConnectionNo = nAmp;
+
+			for (int nIndex = 0; nIndex < 32; nIndex++)
+			{
+				int nRow = 4 + nIndex * LOADER_ROW_SIZE;
+				byte* pInv = (byte*)m_stData + 16 + nIndex * stConnectedSetData.INV_SIZE;
+				*(Int32*)(pInv + 0) = BitConverter.ToInt32(table, nRow + 4);
+				*(Int32*)(pInv + 4) = BitConverter.ToInt32(table, nRow + 77);
+				*(Int32*)(pInv + 8) = BitConverter.ToInt32(table, nRow + 8);
+				for (int i = 0; i < 64 && table[nRow + 12 + i] != 0; i++)
+				{
+					*(pInv + 14 + i) = table[nRow + 12 + i];
+				}
+
+				if (*(Int32*)(pInv + 4) != 0)
+				{
+					try
+					{
+						UInt16 ampStatus = PrdAdaptor.ReadFuncCode((short)(*(Int32*)(pInv + 4)), 0x17, 0x08);
+						*(pInv + 12) = (byte)((ampStatus & 0xF000) >> 12);
+						*(pInv + 13) = (byte)((ampStatus & 0x0F00) >> 8);
+					}
+					catch (Exception)
+					{
+					}
+				}
+			}
+		}
+
+		//	通信対象の接続種別（0:RS485, 1:USB）
+		public unsafe int getConnectType()
+		{
+			int type = 0;
+			byte[] setting = new byte[LOADER_SETTING_SIZE];
+			if (NativeMethods.Loader_Com_TypeGet(&type) != 0 || NativeMethods.Loader_Com_SettingGet(type, setting) != 0)
+			{
+				return -1;
+			}
+			return BitConverter.ToInt32(setting, 0);
+		}
+
 		//	INV情報は先頭から16バイト目以降に79バイト毎に並ぶ
 		//	(+0:ﾁｪｯｸ状態, +4:ID, +8:状態, +12:機種, +13:世代, +14:名称)
 		private unsafe stConnectedSetData* m_stData;

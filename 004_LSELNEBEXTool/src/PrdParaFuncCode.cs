@@ -159,6 +159,45 @@ public partial class PrdParaFuncCode : IComparable<PrdParaFuncCode>
 
     #region 関数
 
+    /// <summary>ファンクションコードの種別（先頭のアルファベット）と上位アドレス</summary>
+    private static readonly System.Collections.Generic.Dictionary<string, byte> s_addressH = new System.Collections.Generic.Dictionary<string, byte>()
+    {
+        { "F", 0x00 }, { "E", 0x01 }, { "C", 0x02 }, { "P", 0x03 }, { "H", 0x04 }, { "A", 0x05 },
+        { "b", 0x06 }, { "r", 0x07 }, { "J", 0x08 }, { "d", 0x09 }, { "y", 0x0A }, { "o", 0x0B },
+        { "U", 0x0C }, { "u", 0x0D }, { "K", 0x0E }, { "k", 0x0F }, { "n", 0x10 }, { "T", 0x11 },
+        { "L", 0x12 }, { "SF", 0x13 }, { "S", 0x14 }, { "M", 0x15 }, { "W", 0x16 }, { "X", 0x18 },
+        { "Z", 0x19 },
+    };
+
+    /// <summary>
+    /// ファンクションコードの種別から上位アドレスを取得します。
+    /// </summary>
+    public static bool GetAddressH(string strInitial, ref byte byAddressH)
+    {
+        byte byValue;
+        if (strInitial == null || !s_addressH.TryGetValue(strInitial, out byValue))
+        {
+            return false;
+        }
+        byAddressH = byValue;
+        return true;
+    }
+
+    /// <summary>
+    /// ファンクションコードから先頭のアルファベットと番号の文字列に分割して取得します。
+    /// </summary>
+    public static bool ParseFuncCode(string strFuncCode, ref string strInitial, ref string strNumber)
+    {
+        System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(strFuncCode ?? string.Empty, "^([A-Za-z]+)([0-9]+)$");
+        if (!match.Success)
+        {
+            return false;
+        }
+        strInitial = match.Groups[1].Value;
+        strNumber = match.Groups[2].Value;
+        return true;
+    }
+
     /// <summary>
     /// ファンクションコードからファンクションコードの上位アドレス、番号に分割して取得します。
     /// </summary>

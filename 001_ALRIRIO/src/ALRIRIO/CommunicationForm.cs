@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ALRIRIO.FormSource.CommonSource.LoaderDefine;
 using ALRIRIO.FormSource.ConnectionForm;
 using ALRIRIO.Properties;
 

@@ -21,7 +21,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
             nID = 0;
         }
 
-        public ConnectViewDataLine(UtilTool.stConnectedSet_View stView)
+        public ConnectViewDataLine(stConnectedSet_View stView)
         {
             nNo = stView.nNo;
             bCheck = (stView.bCheck == 0 ? false : true);

@@ -6,8 +6,6 @@
 using System.Windows.Forms;
 using System.Drawing.Design;
 
-using VGX_DLL;
-using VGX_DLL.Item;
 using CommonParts;
 
 namespace ALRIRIO.FormSource.ConnectionForm
@@ -41,9 +39,9 @@ namespace ALRIRIO.FormSource.ConnectionForm
         /// <summary>
         /// ConnectViewDataLineコンストラクタ
         /// </summary>
-        /// <param name="stView" type="VGX_DLL.Item.stConnectedSetData_View"></param>
+        /// <param name="stView" type="stConnectedSetData_View"></param>
         /// <returns>nConnectionNum = stView.nConnectionNum, dataLines</returns>
-        public ConnectViewDataTable(VGX_DLL.Item.stConnectedSetData_View stView)
+        public ConnectViewDataTable(stConnectedSetData_View stView)
         {
             this.nConnectionNum = stView.nConnectionNum;
             this.dataLines = new ConnectViewDataLine[SETTING_NUM];
