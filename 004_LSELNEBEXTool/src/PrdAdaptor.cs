@@ -173,14 +173,14 @@ public partial class PrdAdaptor
         throw new SEHException(string.Format("Function code {0}: no answer from the inverter", code));
     }
 
-    /// <summary>局番（通信対象インバータの局番）を取得する</summary>
+    /// <summary>局番（通信対象インバータの局番）を取得する。局がなければ-1</summary>
     public static unsafe short ReadKyoku()
     {
         int nAmp = 0;
         byte[] table = new byte[CONNECT_TABLE_SIZE];
         if (NativeMethods.Loader_Func_ConnectionNo_Get(&nAmp) != 0 || NativeMethods.Loader_Com_ConectSetGet(table) != 0)
         {
-            ThrowError("(station)");
+            return -1;
         }
 
         // nAmp counts the checked rows that have a station number
@@ -195,14 +195,13 @@ public partial class PrdAdaptor
                 return (short)nID;
             }
         }
-        ThrowError("(station)");
-        return 0;
+        return -1;
     }
 
     public static ushort ReadFuncCode(short kyoku, string code, ref ushort sts)
     {
-        ushort value;
-        if (!SimDrive.TryRead(kyoku, code, out value))
+        ushort value = 0;
+        if (kyoku <= 0 || !SimDrive.TryRead(kyoku, code, out value))
         {
             sts = STATUS_REFUSED;
             ThrowError(code);
@@ -238,7 +237,7 @@ public partial class PrdAdaptor
             {
                 result[i] = string.Empty;
             }
-            else if (SimDrive.TryRead(kyoku, codes[i], out value))
+            else if (kyoku > 0 && SimDrive.TryRead(kyoku, codes[i], out value))
             {
                 result[i] = value.ToString();
             }
@@ -252,7 +251,7 @@ public partial class PrdAdaptor
 
     public static void WriteFuncCode(short kyoku, string code, ushort value)
     {
-        if (!SimDrive.Write(kyoku, code, value))
+        if (kyoku <= 0 || !SimDrive.Write(kyoku, code, value))
         {
             ThrowError(code);
         }
@@ -268,7 +267,7 @@ public partial class PrdAdaptor
         for (int i = 0; i < count; i++)
         {
             string target = strInitial + (nNo + i).ToString(new string('0', strNumber.Length));
-            bool bWritten = SimDrive.Write(kyoku, target, values[i]);
+            bool bWritten = kyoku > 0 && SimDrive.Write(kyoku, target, values[i]);
             sts[i] = bWritten ? (ushort)0 : STATUS_REFUSED;
             bResult &= bWritten;
         }

@@ -56,6 +56,22 @@ public partial class SettingInfo : IDisposable
 		return;
 	}
 	
+	// ＩＮＩファイル（XLoader.ini [KISYUINF]）に登録されている機種情報を読み込む
+	public unsafe void readInvInfo()
+	{
+		string filePath = Utility.GetApplicationDirectoryPath() + "\\" + InvInfo.LoaderIni;
+		int nCount = 0;
+		while( Utility.ReadStringFromIniFile( filePath, InvInfo.Section, InvInfo.KeyHead + nCount + "_KisyuCode" ) != "" ){
+			nCount++;
+		}
+
+		m_invInfo = new InvInfo[nCount];
+		for( int i=0; i<nCount; i++ ){
+			m_invInfo[i] = new InvInfo( &i );
+		}
+		m_nNumofKisyuInf = nCount;
+	}
+
 	// 機種情報の取得
 	public InvInfo  getInvInfo( byte byKisyuCode, byte byGenerationCode )
 	{
