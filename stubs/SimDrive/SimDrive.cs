@@ -4,11 +4,14 @@
  * the seed tables SimDrive/*.csv beside the exe (lines "code,value", '#' starts a comment).
  * Every managed path that reads or writes the drive goes through this store, so a value written
  * by one screen is read back by another. A code that no seed table holds is refused.
+ * After each write the station's status bits (alarm X00, run command S06, processing y99) are
+ * reported to the loader stand-in (libFLoader.so), which answers the connection check with them.
  */
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Runtime.InteropServices;
 
 public static class SimDrive
 {
@@ -95,12 +98,44 @@ public static class SimDrive
             }
             store[key] = value;
         }
+        ReportStatus(station);
         Action<short, string, ushort> handler = Written;
         if (handler != null)
         {
             handler(station, key, value);
         }
         return true;
+    }
+
+    [DllImport("FLoader.dll")]
+    private static extern int Sim_AmpStatus_Set(int nAmpNo, int status);
+
+    /// <summary>Status bits of a station: 1 alarm, 2 driving, 4 processing.</summary>
+    public static int Status(short station)
+    {
+        return (Read(station, "X00") != 0 ? 1 : 0) | ((Read(station, "S06") & 3) != 0 ? 2 : 0) | (Read(station, "y99") != 0 ? 4 : 0);
+    }
+
+    private static void ReportStatus(short station)
+    {
+        try
+        {
+            Sim_AmpStatus_Set(station, Status(station));
+        }
+        catch (DllNotFoundException)
+        {
+        }
+    }
+
+    private static void ReportStatusCleared(short station)
+    {
+        try
+        {
+            Sim_AmpStatus_Set(station, 0);
+        }
+        catch (DllNotFoundException)
+        {
+        }
     }
 
     /// <summary>Whether the station's store holds the code.</summary>
@@ -116,6 +151,10 @@ public static class SimDrive
         lock (sync)
         {
             seed = null;
+            foreach (short station in new List<short>(stores.Keys))
+            {
+                ReportStatusCleared(station);
+            }
             stores.Clear();
         }
     }
