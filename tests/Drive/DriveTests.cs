@@ -174,7 +174,7 @@ public class DriveTests
 	}
 
 	[Fact]
-	public void ClockSendsPickedDateAndTimePackedIntoS90ToS93()
+	public void ClockSendsPickedOrPcTimePackedIntoS90ToS93()
 	{
 		SimDrive.Reset();
 		using (Dialog_InvDateTime dialog = new Dialog_InvDateTime())
@@ -189,6 +189,16 @@ public class DriveTests
 		Assert.Equal(0x1F0D, SimDrive.Read(1, "S91"));
 		Assert.Equal(0x2D09, SimDrive.Read(1, "S92"));
 		Assert.Equal(1, SimDrive.Read(1, "S93"));
+
+		// the PC clock (the default)
+		using (Dialog_InvDateTime dialog = new Dialog_InvDateTime())
+		{
+			dialog.Show();
+			Click(dialog, "button_OK_Click");
+		}
+		DateTime now = DateTime.Now;
+		Assert.Equal(((now.Year - 2000) << 8) | now.Month, SimDrive.Read(1, "S90"));
+		Assert.Equal((now.Day << 8) | now.Hour, SimDrive.Read(1, "S91"));
 	}
 
 	[Fact]
