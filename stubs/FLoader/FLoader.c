@@ -90,7 +90,6 @@ static int s_interval = 1000;          /* connection check interval [ms] */
 static stConnectedSetData_View s_table;
 static int s_current = 0;              /* index into the list of checked stations */
 static unsigned char s_status[257];    /* status bits per station number */
-static int s_ready = 0;
 
 static void init_state(void)
 {
@@ -196,7 +195,6 @@ EXPORT int Loader_Com_InitializeConnectInfo(void)
     init_state();
     for (i = 0; i < 32; i++)
         s_table.stData[i].nState = 0;
-    s_ready = 0;
     return 0;
 }
 
@@ -231,18 +229,15 @@ EXPORT int Loader_Com_StateReady(void)
         if (row->nID != 0 && row->bCheck)
             row->nState = answers(row->nID) ? 2 : 1;
     }
-    s_ready = 1;
     return 0;
 }
 
-/* State of row nNo (0-based) and the model name when it is connected. */
+/* State of row nNo (0-based) found by the last check, and the model name when it is connected. */
 EXPORT int Loader_Com_StateGet(int nNo, int *nState, char *pszKisyu)
 {
     init_state();
     if (nNo < 0 || nNo >= 32)
         return 1;
-    if (!s_ready)
-        Loader_Com_StateReady();
     *nState = s_table.stData[nNo].nState;
     if (pszKisyu != NULL)
         put_text(pszKisyu, STATE_KISYU_BUFFER, *nState == 2 ? MODEL_NAME : "");
