@@ -136,14 +136,17 @@ public class DriveTests
 			Assert.Equal(2, api.getData().dataLines[1].nID);
 			Assert.Equal("INV2", api.getData().dataLines[1].szName);
 
-			// delete row 1 at once; Cancel restores the table as it was opened
-			grid.CurrentCell = grid.Rows[0].Cells[1];
+			// delete saves at once; Cancel restores the table as it was opened
+			grid.CurrentCell = grid.Rows[1].Cells[1];
 			Click(form, "buttonDelete_Click");
-			Assert.Equal(0, api.getData().dataLines[0].nID);
-			Click(form, "buttonCancel_Click");
-			Assert.Equal(1, api.getData().dataLines[0].nID);
-			Assert.Equal("INV1", api.getData().dataLines[0].szName);
 			Assert.Equal(0, api.getData().dataLines[1].nID);
+			grid.Rows[1].Cells[4].Value = "INV3";
+			grid.Rows[1].Cells[5].Value = "3";
+			Call(form, "save");
+			Assert.Equal(3, api.getData().dataLines[1].nID);
+			Click(form, "buttonCancel_Click");
+			Assert.Equal(0, api.getData().dataLines[1].nID);
+			Assert.Equal("INV1", api.getData().dataLines[0].szName);
 		}
 
 		using (ConnectionForm form = new ConnectionForm(false, true))
