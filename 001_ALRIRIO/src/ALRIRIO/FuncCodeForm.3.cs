@@ -4,7 +4,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using ALRIRIO.FormSource.MainForm.SettingFile;
-using ALRIRIO.AppUtil;
 using ALRIRIO.Properties;
 using AlmeTo;
 
@@ -183,6 +182,21 @@ namespace ALRIRIO
             get
             {
                 return LET_treeView_FuncCode.Nodes[0];
+            }
+        }
+
+        /// <summary>
+        /// Mono restores no TreeNode.Name from the resources: take it from the Tag that holds the same name.
+        /// </summary>
+        private static void RestoreTreeNodeNames(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (string.IsNullOrEmpty(node.Name) && node.Tag is string)
+                {
+                    node.Name = (string)node.Tag;
+                }
+                RestoreTreeNodeNames(node.Nodes);
             }
         }
 

@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using WeifenLuo.WinFormsUI.Docking;
-using Wrap;
-using Wrap.Class;
 using System.Xml.Serialization;
 using ALRIRIO.Class;
 
@@ -46,6 +44,7 @@ namespace ALRIRIO
             this.Icon = Properties.Resources.idr_sdp;
 
             InitializeComponent();
+            RestoreTreeNodeNames(LET_treeView_FuncCode.Nodes);
 
             grid_no = 0;                        // グリッドの行数の初期化
             bitArrayTargetUserDef = 0;
