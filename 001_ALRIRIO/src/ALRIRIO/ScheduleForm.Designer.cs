@@ -1041,7 +1041,7 @@ namespace ALRIRIO
 
         private System.DateTime LASTTIME = System.DateTime.Parse("23:59");
 
-        private const string INIFILEPATH = "XLoader.INI";
+        private const string INIFILEPATH = "XLoader.ini";
 
         private const int MONDAY = 0;
         private const int TUESDAY = 1;

@@ -66,7 +66,7 @@ namespace ALRIRIO.FormSource.DriveMonitor
         /// <summary>
         /// INIファイル
         /// </summary>
-        private const string APP_INI = @"\XLoader.INI";
+        private const string APP_INI = @"\XLoader.ini";
 
         /// <summary>
         /// 接続先状態
