@@ -227,6 +227,12 @@ public class DriveTests
 	[Fact]
 	public void ModelOfTheDriveIsFoundInTheCatalogue()
 	{
+		TrialRunKisyu kisyu = new TrialRunKisyu();
+		kisyu.readFromFile();
+		byte format = 0, generation = 0;
+		Assert.Equal(1, PrdAdaptor.ConvertInverterKisyuCodeToApply(PrdAdaptor.ReadFuncCode(1, kisyu.FuncNo), ref format, ref generation));
+		Assert.Equal(1, format);
+		Assert.Equal(2, generation);
 		Assert.Equal(1, PrdAdaptor.ConvertInverterKisyuCodeToApply(PrdAdaptor.ReadFuncCode(1, 0x17, 0x08)));
 		Assert.Equal("SIM1", PrdAdaptor.GetKisyuName(1, 2));
 		Assert.Equal(0xFFFF, PrdAdaptor.ConvertInverterKisyuCodeToApply(3, 2));
