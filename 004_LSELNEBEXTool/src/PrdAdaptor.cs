@@ -206,7 +206,7 @@ public partial class PrdAdaptor
             sts = STATUS_REFUSED;
             ThrowError(code);
         }
-        sts = 0;
+        sts = SimDrive.AnswerStatus(kyoku);
         return value;
     }
 

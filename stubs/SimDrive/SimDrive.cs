@@ -4,8 +4,9 @@
  * the seed tables SimDrive/*.csv beside the exe (lines "code,value", '#' starts a comment).
  * Every managed path that reads or writes the drive goes through this store, so a value written
  * by one screen is read back by another. A code that no seed table holds is refused.
- * After each write the station's status bits (alarm X00, run command S06, processing y99) are
+ * After each write the station's status bits (alarm X00, running, processing y99) are
  * reported to the loader stand-in (libFLoader.so), which answers the connection check with them.
+ * The drive's monitor codes follow the written commands over time (SimDriveDynamics).
  */
 using System;
 using System.Collections.Generic;
@@ -71,9 +72,31 @@ public static class SimDrive
     /// <summary>True and the value when the station's store holds the code.</summary>
     public static bool TryRead(short station, string code, out ushort value)
     {
+        string key = Normalize(code);
+        bool changed = false;
+        bool held;
         lock (sync)
         {
-            return Store(station).TryGetValue(Normalize(code), out value);
+            Dictionary<string, ushort> store = Store(station);
+            if (SimDriveDynamics.IsDerived(key))
+            {
+                changed = SimDriveDynamics.Update(station, store);
+            }
+            held = store.TryGetValue(key, out value);
+        }
+        if (changed)
+        {
+            ReportStatus(station);
+        }
+        return held;
+    }
+
+    /// <summary>The status word a read of the station answers with (bits 3/4: run/frequency command by link).</summary>
+    public static ushort AnswerStatus(short station)
+    {
+        lock (sync)
+        {
+            return SimDriveDynamics.AnswerStatus(Store(station));
         }
     }
 
@@ -96,7 +119,10 @@ public static class SimDrive
             {
                 return false;
             }
+            ushort before = store[key];
+            SimDriveDynamics.Update(station, store);
             store[key] = value;
+            SimDriveDynamics.Written(station, store, key, before, value);
         }
         ReportStatus(station);
         Action<short, string, ushort> handler = Written;
@@ -113,7 +139,12 @@ public static class SimDrive
     /// <summary>Status bits of a station: 1 alarm, 2 driving, 4 processing.</summary>
     public static int Status(short station)
     {
-        return (Read(station, "X00") != 0 ? 1 : 0) | ((Read(station, "S06") & 3) != 0 ? 2 : 0) | (Read(station, "y99") != 0 ? 4 : 0);
+        bool running;
+        lock (sync)
+        {
+            running = SimDriveDynamics.Running(station, Store(station));
+        }
+        return (Read(station, "X00") != 0 ? 1 : 0) | (running ? 2 : 0) | (Read(station, "y99") != 0 ? 4 : 0);
     }
 
     private static void ReportStatus(short station)
@@ -156,6 +187,7 @@ public static class SimDrive
                 ReportStatusCleared(station);
             }
             stores.Clear();
+            SimDriveDynamics.Reset();
         }
     }
 }
