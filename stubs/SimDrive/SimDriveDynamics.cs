@@ -9,7 +9,8 @@
  * M12 output voltage (0.1 V), M14 operating status, M15 bit 0 Y1 (E20) and bit 4 30A/B/C,
  * M52/M53 FM output (0.01 V / 0.01 mA, F31 = 0). The output frequency ramps toward the command at
  * the set rates; it is brought up to date from the time elapsed since the last update whenever
- * the station is read or written (no thread). An alarm coasts the output to 0 until a reset.
+ * the station is read or written (no thread). An alarm written to X00 enters the history
+ * (X10-X19, X60-X89, M16) and coasts the output to 0 until a reset.
  */
 using System;
 using System.Collections.Generic;
@@ -160,7 +161,7 @@ internal static class SimDriveDynamics
         {
             state.Hz = 0;
         }
-        while (seconds > 0 && state.Hz != target)
+        while (state.Hz != target)
         {
             // Away from 0 toward the command is acceleration; anything else decelerates, through 0
             // first when the direction changes.
@@ -169,16 +170,13 @@ internal static class SimDriveDynamics
             double time = up ? accel : decel;
             double rate = time > 0 && max > 0 ? max / time : double.PositiveInfinity;
             double need = Math.Abs(goal - state.Hz) / rate;
-            if (need <= seconds)
-            {
-                state.Hz = goal;
-                seconds -= need;
-            }
-            else
+            if (need > seconds)
             {
                 state.Hz += Math.Sign(goal - state.Hz) * rate * seconds;
-                seconds = 0;
+                break;
             }
+            state.Hz = goal;
+            seconds -= need;
         }
         RunStatus status = RunStatus.None;
         if (state.Hz != target)
@@ -254,6 +252,28 @@ internal static class SimDriveDynamics
         {
             Set(store, "X00", 0);
         }
+        if (code == "X00" && value != 0 && before == 0)
+        {
+            Trip(store, value);
+        }
         Update(station, store);
+    }
+
+    // An alarm enters the history X10-X19 with the output frequency X60- (0.01 Hz), output current
+    // X70- (0.1 A) and DC link voltage X80- (V) of the moment; older entries move down one place.
+    private static void Trip(Dictionary<string, ushort> store, ushort alarm)
+    {
+        foreach (int first in new[] { 10, 60, 70, 80 })
+        {
+            for (int i = 9; i > 0; i--)
+            {
+                Set(store, "X" + (first + i), Get(store, "X" + (first + i - 1)));
+            }
+        }
+        Set(store, "X10", alarm);
+        Set(store, "M16", alarm);
+        Set(store, "X60", Math.Abs((short)Get(store, "M09")));
+        Set(store, "X70", (Get(store, "M11") + 5) / 10);
+        Set(store, "X80", (int)Math.Round(Get(store, "F05") * Math.Sqrt(2)));
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using ALRIRIO;
@@ -91,8 +92,8 @@ public class DynamicsTests
 		}
 	}
 
-	// Without the link's run command the drive stays stopped; an alarm coasts the output to 0 and
-	// keeps it there until the alarm reset clears it.
+	// Without the link's run command the drive stays stopped; an alarm enters the history, coasts
+	// the output to 0 and keeps it there until the alarm reset clears it.
 	[Fact]
 	public void RunNeedsTheLinkAndNoAlarm()
 	{
@@ -109,8 +110,10 @@ public class DynamicsTests
 
 			PrdAdaptor.WriteFuncCode(1, "H30", 3);
 			Assert.Equal(2000, Hz());
+			ushort last = PrdAdaptor.ReadFuncCode(1, "X10");
 			PrdAdaptor.WriteFuncCode(1, "X00", 5);
 			Assert.Equal(0, Hz());
+			Assert.Equal(new ushort[] { 5, last, 2000 }, PrdAdaptor.ReadMonitorFuncCode(1, 3, new[] { "X10", "X11", "X60" }).Select(ushort.Parse));
 			Assert.Equal(0x0010, PrdAdaptor.ReadFuncCode(1, "M15") & 0x0011);
 			PrdAdaptor.WriteFuncCode(1, "S14", 1);
 			Assert.Equal(0, PrdAdaptor.ReadFuncCode(1, "X00"));
