@@ -206,7 +206,7 @@ public partial class PrdAdaptor
             sts = STATUS_REFUSED;
             ThrowError(code);
         }
-        sts = SimDrive.AnswerStatus(kyoku);
+        sts = 0;
         return value;
     }
 

@@ -91,14 +91,6 @@ public static class SimDrive
         return held;
     }
 
-    /// <summary>The status word a read of the station answers with (bits 3/4: run/frequency command by link).</summary>
-    public static ushort AnswerStatus(short station)
-    {
-        lock (sync)
-        {
-            return SimDriveDynamics.AnswerStatus(Store(station));
-        }
-    }
 
     /// <summary>The value of the code, 0 when the store does not hold it.</summary>
     public static ushort Read(short station, string code)

@@ -90,16 +90,9 @@ internal static class SimDriveDynamics
     }
 
     /// <summary>Link function bits: 1 frequency command, 2 run command by link.</summary>
-    internal static int Link(Dictionary<string, ushort> store)
+    private static int Link(Dictionary<string, ushort> store)
     {
         return (Get(store, "H30") | Get(store, "y99")) & 3;
-    }
-
-    /// <summary>The status word a read answers with: bit 3 run command and bit 4 frequency command by link.</summary>
-    internal static ushort AnswerStatus(Dictionary<string, ushort> store)
-    {
-        int link = Link(store);
-        return (ushort)(((link & 2) != 0 ? 0x08 : 0) | ((link & 1) != 0 ? 0x10 : 0));
     }
 
     /// <summary>Whether the output is running (frequency not 0 or a run command in force).</summary>

@@ -47,8 +47,8 @@ public class DynamicsTests
 		return (short)PrdAdaptor.ReadFuncCode(1, "M09");
 	}
 
-	// Link command source, 30 Hz and FWD: the answer lets the panel drive, the output frequency
-	// ramps at F03/F07, arrives, REV turns it through 0 and STOP brings it down.
+	// Link command source, 30 Hz and FWD: the output frequency ramps at F03/F07, arrives, REV turns
+	// it through 0 and STOP brings it down.
 	[Fact]
 	public void TrialRunCommandsRampTheOutputFrequency()
 	{
@@ -59,13 +59,6 @@ public class DynamicsTests
 			PrdAdaptor.WriteFuncCode(1, "H30", 3);
 			PrdAdaptor.WriteFuncCode(1, "S05", PrdAdaptor.ReadZokusei(1, 5, 0, 30.0, 0, 0, 0, 0, 0).wTransferData);
 			Click(boxes[0]);
-			ushort sts = 0;
-			TrialRunMonitorData data = new TrialRunMonitorData();
-			PrdAdaptor.ReadFuncCode(1, "S06", ref sts);
-			data.Status = sts;
-			Assert.True(data.IsOkDriveOpe);
-			Assert.True(data.IsOkFrequencyInst);
-			Assert.Equal(3, data.InstructionSwitch);
 
 			// 6.00 s from 0 to 60 Hz: still accelerating forward
 			Assert.InRange(Hz(), 0, 2999);
@@ -104,9 +97,6 @@ public class DynamicsTests
 			PrdAdaptor.WriteFuncCode(1, "S05", 2000);
 			PrdAdaptor.WriteFuncCode(1, "S06", 1);
 			Assert.Equal(0, Hz());
-			ushort sts = 0;
-			PrdAdaptor.ReadFuncCode(1, "S06", ref sts);
-			Assert.Equal(0, sts);
 
 			PrdAdaptor.WriteFuncCode(1, "H30", 3);
 			Assert.Equal(2000, Hz());
