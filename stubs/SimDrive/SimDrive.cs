@@ -91,7 +91,6 @@ public static class SimDrive
         return held;
     }
 
-
     /// <summary>The value of the code, 0 when the store does not hold it.</summary>
     public static ushort Read(short station, string code)
     {
