@@ -100,3 +100,31 @@ public class FuncCodeCollectionTests
 		Assert.Equal(0, c.readFromInverter(null, 0, 0));          // a new transfer clears the flag
 	}
 }
+
+[Collection("SimDrive")]
+public class FuncCodeInitTests
+{
+	[Fact]
+	public void InitialiseDriveFromTheInitListAndKeepValuesOnDefinitionChange()
+	{
+		SimDrive.Reset();
+		WrapCSharpAPI.CommDelayMs = 0;
+		WrapFuncCodeCollection c = new WrapFuncCodeCollection();
+		c.init(FuncCodeDefineTable.SIM_DEFINE_FILE, 0, 0, 0, 0);
+		SimDrive.Write(1, "F07", 1234);
+		SimDrive.Write(1, "P03", 500);
+
+		Assert.Equal(0, c.FuncSafeInit(1, 0, 0, 0, "H03=2 Motor constants"));   // motor codes only
+		Assert.Equal(1234, SimDrive.Read(1, "F07"));
+		Assert.Equal(320, SimDrive.Read(1, "P03"));
+		Assert.Equal(0, c.FuncSafeInit(0, 0, 0, 0, "H03=1 Factory values"));
+		Assert.Equal(600, SimDrive.Read(1, "F07"));
+		Assert.Equal(6.0, c.getFuncCode("F07").getValue());
+		Assert.Equal(-1, c.FuncSafeInit(0, 0, 0, 0, "SF03=1 Safety codes"));
+		Assert.Equal(WrapCSharpAPI.ERR_PASSWORD_LOCKED, c.FuncSafeInit(0, 0, 0, 0, "n215=1 Safety codes"));
+
+		c.getFuncCode("F08").setValue(20);
+		Assert.Equal(0, c.changeDefineFile(FuncCodeDefineTable.SIM_DEFINE_FILE, 0, 0, 0, 0));
+		Assert.Equal(20, c.getFuncCode("F08").getValue());
+	}
+}
