@@ -357,19 +357,20 @@ EXPORT int Loader_Func_LangString_Get(int nKisyu, char *pszLang)
     return put_list(pszLang, TEXT_BUFFER, REGIONS, REGION_COUNT);
 }
 
+/* Initialisations of the drive, "code=value text" (index 0: all codes, 1: motor codes). */
 EXPORT int Loader_Func_InitStringList_Get(int nKisyu, char *pszIniList)
 {
     if (!model_ok(nKisyu))
         return 1;
-    return put_list(pszIniList, INIT_LIST_BUFFER, REGIONS, REGION_COUNT);
+    return put_text(pszIniList, INIT_LIST_BUFFER, "H03=1 Factory values,H03=2 Motor constants");
 }
 
-/* The stand-in holds no encoded names: the list is the same with or without isDecode. */
+/* The simulated model has no safety initialisation: the list is empty with or without isDecode. */
 EXPORT int Loader_FuncSafe_InitStringList_Get(int nKisyu, char *pszIniList, int isDecode)
 {
     if (!model_ok(nKisyu))
         return 1;
-    return put_list(pszIniList, TEXT_BUFFER, REGIONS, REGION_COUNT);
+    return put_text(pszIniList, TEXT_BUFFER, "");
 }
 
 EXPORT int Loader_CurrentRatingSwitch_List_Get(char *list)

@@ -38,7 +38,7 @@ public class FuncCodeDefineTable
     /// <summary>Name of a model code.</summary>
     public static string ModelName(int model)
     {
-        return "SIM-" + model;
+        return "SIM" + model;
     }
     public List<FuncCodeDefine> Rows = new List<FuncCodeDefine>();
 
