@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALRIRIO;
+using Xunit;
+
+// Jobs of the function-code editor (issues 4 and 5), run from the form's class against the
+// simulated model and drive (stubs/FuncCode, stubs/SimDrive, stubs/FLoader).
+[Collection("SimDrive")]
+public class FuncCodeFormTests
+{
+	private readonly FuncCodeForm form;
+	private readonly List<string> messages = new List<string>();
+
+	public FuncCodeFormTests()
+	{
+		SimDrive.Reset();
+		WrapCSharpAPI.CommDelayMs = 0;
+		form = new FuncCodeForm();
+		form.FileNamePath = FuncCodeDefineTable.SIM_DEFINE_FILE;
+		Assert.Equal(0, form.InitForm(0));
+	}
+
+	private static object Field(object o, string name)
+	{
+		return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+	}
+
+	private static object Call(object o, string name, params object[] args)
+	{
+		return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+	}
+
+	private DataGridView Grid { get { return (DataGridView)Field(form, "LET_dataGridView"); } }
+	private WrapFuncCode Code(string code) { return ((WrapFuncCodeCollection)Field(form, "funcCodeCollection")).getFuncCode(code); }
+	private DataGridViewRow Row(string code) { return Grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == code); }
+	private string[] VisibleCodes() { return Grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => (string)r.Cells[1].Value).ToArray(); }
+
+	// Runs a job and answers its modal windows: OK to questions and choices, a wrong password to
+	// the password checks (then Cancel); the texts of the message boxes are kept in messages.
+	private void Run(Action job)
+	{
+		HashSet<Form> tried = new HashSet<Form>();
+		Timer timer = new Timer { Interval = 50 };
+		timer.Tick += (s, e) =>
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+			{
+				if (!f.Modal || f.GetType().Name.StartsWith("InfoDialog")) continue;
+				string name = f.GetType().Name;
+				if (name == "MessageBoxForm")
+				{
+					messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+						.Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)).Where(x => !string.IsNullOrEmpty(x)).ToArray()));
+					f.DialogResult = DialogResult.OK;
+				}
+				else if ((name == "Dialog_PasswordInput" || name == "Dialog_FuncSafeUnlock") && tried.Add(f))
+				{
+					foreach (TextBox box in f.Controls.OfType<TextBox>()) box.Text = "12345678";
+					Button ok = f.AcceptButton as Button ?? f.Controls.OfType<Button>().First(b => b.Text == "OK");
+					f.BeginInvoke((Action)(() => ok.PerformClick()));
+				}
+				else if (name == "Dialog_FuncWriteSelect" || name == "Dialog_FuncInit")
+				{
+					f.DialogResult = DialogResult.OK;
+				}
+				else
+				{
+					f.Close();
+				}
+			}
+		};
+		timer.Start();
+		try { job(); }
+		finally { timer.Stop(); timer.Dispose(); }
+	}
+
+	private void Edit(string code, string text)
+	{
+		Grid.CurrentCell = Row(code).Cells[3];
+		Grid.BeginEdit(true);
+		Grid.EditingControl.Text = text;
+		Run(() => Grid.EndEdit());
+	}
+
+	private void Select(string name)
+	{
+		TreeView tree = (TreeView)Field(form, "LET_treeView_FuncCode");
+		tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Name == name);
+		form.treeView_Upload();
+	}
+
+	[Fact]
+	public void NewSetShowsTheModelsCodesInTheirGroups()
+	{
+		Assert.Equal(((WrapFuncCodeCollection)Field(form, "funcCodeCollection")).getSizeAllFuncCode(), Grid.Rows.Count);
+		Select("PCode");
+		Assert.Contains("P04", VisibleCodes());
+		Assert.DoesNotContain("F07", VisibleCodes());
+	}
+
+	[Fact]
+	public void EditRefusesOutOfRangeAndGoesBackToFactoryAndUndo()
+	{
+		Edit("F07", "12.34");
+		Assert.Equal(12.34, Code("F07").getValue());
+		Assert.Equal("*", Row("F07").Cells[0].Value);
+		Edit("F03", "900");
+		Assert.Equal(60.0, Code("F03").getValue());
+		Assert.NotEmpty(messages);
+		Grid.CurrentCell = Row("F07").Cells[3];
+		form.LET_SetFactoryValue();
+		Assert.Equal(6.0, Code("F07").getValue());
+		form.LET_DataGridView_Undo();
+		Assert.Equal(12.34, Code("F07").getValue());
+	}
+
+	[Fact]
+	public void UserGroupAndSearchFilterTheList()
+	{
+		Code("F08").setUserDefineBitArray(EnumUserDef.Define2);
+		Select("User2");
+		Assert.Equal(new[] { "F08" }, VisibleCodes());
+		Field(form, "retrievalStr");
+		form.GetType().GetField("retrievalStr", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "Deceleration");
+		form.Retrieval_FuncCodeForm();
+		Select("RetrievalNode");
+		Assert.Contains("F08", VisibleCodes());
+		Assert.DoesNotContain("F03", VisibleCodes());
+	}
+
+	[Fact]
+	public void SaveOpenAndNewWindowKeepValuesAndComment()
+	{
+		Edit("F07", "12.34");
+		((RichTextBox)Field(form, "FIT_richTextBox_Comment")).Text = "pump 3";
+		string fn1 = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".FN1");
+		form.OverwriteSaveFuncCode(fn1);
+		form.OverwriteSaveFuncCode(Path.ChangeExtension(fn1, ".csv"));
+
+		FuncCodeForm opened = new FuncCodeForm();
+		opened.SaveFilePath = fn1;
+		Assert.Equal(0, opened.InitForm(1));
+		WrapFuncCodeCollection data = (WrapFuncCodeCollection)Field(opened, "funcCodeCollection");
+		Assert.Equal(12.34, data.getFuncCode("F07").getValue());
+		Assert.Equal("pump 3", data.getComment());
+
+		File.WriteAllText(fn1, "no function codes");
+		FuncCodeForm wrong = new FuncCodeForm();
+		wrong.SaveFilePath = fn1;
+		Assert.Equal(1, wrong.InitForm(1));
+
+		FuncCodeForm copy = new FuncCodeForm();
+		Assert.Equal(0, copy.CreateNewWindow(form));
+		Assert.Equal(12.34, ((WrapFuncCodeCollection)Field(copy, "funcCodeCollection")).getFuncCode("F07").getValue());
+		File.Delete(fn1);
+		File.Delete(Path.ChangeExtension(fn1, ".csv"));
+	}
+
+	[Fact]
+	public void PrintPagesHoldTheVisibleCodes()
+	{
+		using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(850, 1100))
+		using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(page))
+		{
+			Call(form, "pd_BeginPrint", null, new System.Drawing.Printing.PrintEventArgs());
+			int pages = 0;
+			System.Drawing.Printing.PrintPageEventArgs e;
+			do
+			{
+				e = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(50, 50, 750, 400), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+				Call(form, "pd_PrintPage", null, e);
+				pages++;
+			} while (e.HasMorePages && pages < 20);
+			Call(form, "pd_EndPrint", null, new System.Drawing.Printing.PrintEventArgs());
+			Assert.True(pages > 1);
+			Assert.False(e.HasMorePages);
+		}
+	}
+
+	[Fact]
+	public void DriveReadWriteCompareAndInitialise()
+	{
+		SimDrive.Write(1, "F08", 1500);
+		Run(() => form.InverterReadingPreparation());
+		Assert.Equal(15.0, Code("F08").getValue());
+
+		Edit("F07", "12.34");
+		Run(() => form.InverterWritingPreparation());
+		Assert.Equal(1234, SimDrive.Read(1, "F07"));
+
+		SimDrive.Write(1, "F09", 55);
+		Run(() => Call(form, "Comp_InverterReading_Preparation"));
+		Assert.Equal(1, Code("F09").getComparisonFlg());
+		Assert.Equal(new[] { "F09" }, VisibleCodes());
+
+		Assert.Equal(0, form.FuncSafe_Initialize_Inverter(0, "H03=1 Factory values", 0));
+		Assert.Equal(600, SimDrive.Read(1, "F07"));
+	}
+
+	[Fact]
+	public void UnlocksRefuseAWrongPassword()
+	{
+		Run(() => Call(form, "LET_SpecialInputKey", (byte)1));
+		Assert.False(form.isDecodeSecretCode1());
+		Run(() => form.FuncSafeUnlock());
+		Assert.Equal("NO", Field(form, "stateSecretFuncSafe").ToString());
+		Assert.True(messages.Count >= 2);
+	}
+}
