@@ -297,10 +297,26 @@ public static unsafe partial class WrapCSharpAPI
     #endregion
 
     #region drive
-    /// <summary>Station of the drive behind an amp index of the editor's drive list.</summary>
+    [DllImport("FLoader.dll")]
+    private static extern int Loader_Com_ConectSetGet(byte[] table);
+
+    /// <summary>
+    /// Station of the drive behind an amp index of the editor's drive list: the station number of
+    /// the index-th checked row of the loader's connection table (4-byte count, 32 rows of 81 bytes,
+    /// check at +4, station at +77); 0 when there is none.
+    /// </summary>
     public static short stationOf(int nAmpIndex)
     {
-        return (short)(nAmpIndex + 1);
+        byte[] table = new byte[4 + 32 * 81];
+        if (Loader_Com_ConectSetGet(table) != 0) return 0;
+        int count = BitConverter.ToInt32(table, 0);
+        for (int i = 0; i < count && i < 32; i++)
+        {
+            int row = 4 + i * 81;
+            int station = BitConverter.ToInt32(table, row + 77);
+            if (station != 0 && BitConverter.ToInt32(table, row + 4) != 0 && nAmpIndex-- == 0) return (short)station;
+        }
+        return 0;
     }
 
     public static ushort toRaw(FuncCodeDefine row, double value)
