@@ -182,6 +182,17 @@ public class FuncCodeFormTests
 	}
 
 	[Fact]
+	public void ReadDriveIntoANewWindow()
+	{
+		SimDrive.Write(1, "F07", 777);
+		FuncCodeForm read = new FuncCodeForm();
+		int result = -1;
+		Run(() => result = read.InitForm(2));
+		Assert.Equal(0, result);
+		Assert.Equal(7.77, ((WrapFuncCodeCollection)Field(read, "funcCodeCollection")).getFuncCode("F07").getValue());
+	}
+
+	[Fact]
 	public void DriveReadWriteCompareAndInitialise()
 	{
 		SimDrive.Write(1, "F08", 1500);
