@@ -83,6 +83,22 @@ public class FuncCodeCollectionTests
 	}
 
 	[Fact]
+	public void CancelStopsAWriteWithTheUserCancelCode()
+	{
+		WrapFuncCodeCollection c = NewSet();
+		WrapCSharpAPI.CommDelayMs = 20;
+		int result = -1;
+		System.Threading.Thread writer = new System.Threading.Thread(() => result = c.writeToInverter(null, 0, 0, 1, 0));
+		writer.Start();
+		while (c.getSizeEndCommData() < 3) System.Threading.Thread.Sleep(5);
+		c.setUserCancelFlg(WrapCSharpAPI.SRV_PRD_RET_ERR_USER_CANCEL);
+		writer.Join();
+		WrapCSharpAPI.CommDelayMs = 0;
+		Assert.Equal(WrapCSharpAPI.ERR_USER_CANCEL, result);
+		Assert.True(c.getSizeEndCommData() < c.getSizeAllCommData());
+	}
+
+	[Fact]
 	public void CompareAndReadAgainstTheDrive()
 	{
 		WrapFuncCodeCollection c = NewSet();

@@ -14,6 +14,7 @@ public class FuncCodeFormTests
 {
 	private readonly FuncCodeForm form;
 	private readonly List<string> messages = new List<string>();
+	private readonly List<string> windows = new List<string>();
 
 	public FuncCodeFormTests()
 	{
@@ -51,6 +52,7 @@ public class FuncCodeFormTests
 			{
 				if (!f.Modal || f.GetType().Name.StartsWith("InfoDialog")) continue;
 				string name = f.GetType().Name;
+				windows.Add(name);
 				if (name == "MessageBoxForm")
 				{
 					messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
@@ -61,6 +63,12 @@ public class FuncCodeFormTests
 				{
 					foreach (TextBox box in f.Controls.OfType<TextBox>()) box.Text = "12345678";
 					Button ok = f.AcceptButton as Button ?? f.Controls.OfType<Button>().First(b => b.Text == "OK");
+					f.BeginInvoke((Action)(() => ok.PerformClick()));
+				}
+				else if (name == "Dialog_FuncCodeSet" && tried.Add(f))
+				{
+					f.Controls.OfType<NumericUpDown>().First().Value = 12.5m;
+					Button ok = f.Controls.OfType<Button>().First(b => b.Name == "button_OK");
 					f.BeginInvoke((Action)(() => ok.PerformClick()));
 				}
 				else if (name == "Dialog_FuncWriteSelect" || name == "Dialog_FuncInit")
@@ -116,6 +124,10 @@ public class FuncCodeFormTests
 		Assert.Equal(6.0, Code("F07").getValue());
 		form.LET_DataGridView_Undo();
 		Assert.Equal(12.34, Code("F07").getValue());
+
+		Grid.CurrentCell = Row("F08").Cells[3];
+		Run(() => Call(form, "LET_DataGridView_ChangeSetValue", false));   // the setting dialog
+		Assert.Equal(12.5, Code("F08").getValue());
 	}
 
 	[Fact]
@@ -158,6 +170,16 @@ public class FuncCodeFormTests
 		Assert.Equal(12.34, ((WrapFuncCodeCollection)Field(copy, "funcCodeCollection")).getFuncCode("F07").getValue());
 		File.Delete(fn1);
 		File.Delete(Path.ChangeExtension(fn1, ".csv"));
+	}
+
+	[Fact]
+	public void ClosingAChangedWindowAsksToSave()
+	{
+		Edit("F07", "12.34");
+		int result = 0;
+		Run(() => result = (int)Call(form, "FuncCodeForm_Close"));
+		Assert.Contains("Dialog_SaveConfirmation", windows);
+		Assert.Equal(-1, result);    // the question was closed: the window stays
 	}
 
 	[Fact]
