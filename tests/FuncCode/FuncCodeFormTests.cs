@@ -71,6 +71,13 @@ public class FuncCodeFormTests
 					Button ok = f.Controls.OfType<Button>().First(b => b.Name == "button_OK");
 					f.BeginInvoke((Action)(() => ok.PerformClick()));
 				}
+				else if (name == "Dialog_DetailsSet" && tried.Add(f))
+				{
+					CheckBox first = f.Controls.OfType<CheckBox>().First();
+					first.Checked = !first.Checked;
+					Button ok = f.Controls.OfType<Button>().First(b => b.Text == "OK");
+					f.BeginInvoke((Action)(() => ok.PerformClick()));
+				}
 				else if (name == "Dialog_FuncWriteSelect" || name == "Dialog_FuncInit")
 				{
 					f.DialogResult = DialogResult.OK;
@@ -180,6 +187,16 @@ public class FuncCodeFormTests
 		Run(() => result = (int)Call(form, "FuncCodeForm_Close"));
 		Assert.Contains("Dialog_SaveConfirmation", windows);
 		Assert.Equal(-1, result);    // the question was closed: the window stays
+	}
+
+	[Fact]
+	public void DetailsDialogSwitchesAColumn()
+	{
+		bool shown = Grid.Columns[6].Visible;
+		Run(() => Call(form, "button_Detailed_Click", null, EventArgs.Empty));
+		Assert.Equal(!shown, Grid.Columns[6].Visible);
+		Run(() => Call(form, "button_Detailed_Click", null, EventArgs.Empty));
+		Assert.Equal(shown, Grid.Columns[6].Visible);
 	}
 
 	[Fact]
