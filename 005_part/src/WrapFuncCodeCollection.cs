@@ -117,7 +117,7 @@ public class WrapFuncCodeCollection : IDisposable
                         dst->defIndex = defIndex;
                     }
                 }
-                WrapCSharpAPI.setModelValues( _data );
+                WrapCSharpAPI.applyModelIndices( _data, nKisyuIndex, nRegion, nVolt, nCapa );
                 WrapCSharpAPI.setString( _data->sz_filePath, 260, System.IO.Path.GetFileName( pathDefineFile ) );
                 afterLoad();
             }

@@ -255,8 +255,25 @@ public static unsafe partial class WrapCSharpAPI
         setString(data->sz_defineFile, 260, def.Path);
         setString(data->sz_openDspFile, 260, def.Path);
         data->int_region = region;
-        setModelValues(data);
+        applyModelIndices(data, kisyu, region, volt, capa);
         return 0;
+    }
+
+    [DllImport("FLoader.dll")]
+    private static extern int Loader_Func_Volt_Format17_Get(int nVolt, int nInitSetVal, int nKisyu, ushort* pwVoltage);
+
+    /// <summary>
+    /// Sets the system codes from the catalogue indices (destination u97 = region, voltage u96 = the
+    /// catalogue's voltage code, capacity u98 = capacity index) and the header from them.
+    /// </summary>
+    public static void applyModelIndices(SPrdPara_Data* data, int kisyu, int region, int volt, int capa)
+    {
+        SPrdFuncData* fc;
+        ushort voltage;
+        if ((fc = find(data, new string(getInvTypeInitSetValFuncCode()))) != null) fc->value = region;
+        if ((fc = find(data, VOLTAGE_CODE)) != null && Loader_Func_Volt_Format17_Get(volt, region, kisyu, &voltage) == 0) fc->value = voltage;
+        if ((fc = find(data, new string(getInvTypeCapacityFuncCode()))) != null) fc->value = capa;
+        setModelValues(data);
     }
 
     /// <summary>Takes model, region, voltage and capacity from the system codes of the memory.</summary>

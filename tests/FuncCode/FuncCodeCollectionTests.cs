@@ -140,7 +140,10 @@ public class FuncCodeInitTests
 		Assert.Equal(WrapCSharpAPI.ERR_PASSWORD_LOCKED, c.FuncSafeInit(0, 0, 0, 0, "n215=1 Safety codes"));
 
 		c.getFuncCode("F08").setValue(20);
-		Assert.Equal(0, c.changeDefineFile(FuncCodeDefineTable.SIM_DEFINE_FILE, 0, 0, 0, 0));
+		Assert.Equal(0, c.changeDefineFile(FuncCodeDefineTable.SIM_DEFINE_FILE, 0, 1, 1, 2));   // Domestic, 400 V, 1.5 kW
 		Assert.Equal(20, c.getFuncCode("F08").getValue());
+		Assert.Equal(1, c.getRegion());
+		Assert.Equal(4, c.getVoltage());
+		Assert.Equal(2, c.getCapacity());
 	}
 }
