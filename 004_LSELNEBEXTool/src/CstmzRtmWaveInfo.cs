@@ -99,6 +99,60 @@ public partial class CstmzRtmWaveInfo
     }
 
     /// <summary>
+    /// Save definition of waveform to a file.
+    /// </summary>
+    /// <param name="strFilePath">Path of file.</param>
+    /// <returns>TRUE:success to save, FALSE:failed to save.</returns>
+    [
+    return: MarshalAs(UnmanagedType.U1)
+    ]
+    public bool Save(string strFilePath)
+    {
+        try
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            using (XmlWriter xmlWriter = XmlWriter.Create(strFilePath, settings))
+            {
+                xmlWriter.WriteStartDocument();
+                xmlWriter.WriteStartElement(XML_TAG_ROOT);
+                WriteXmlElement(xmlWriter);
+                xmlWriter.WriteEndElement();
+                xmlWriter.WriteEndDocument();
+            }
+            return true;
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+    }
+
+    /// <summary>
+    /// Load definition of waveform from a file.
+    /// </summary>
+    /// <param name="strFilePath">Path of file.</param>
+    /// <returns>TRUE:success to load, FALSE:failed to load.</returns>
+    [
+    return: MarshalAs(UnmanagedType.U1)
+    ]
+    public bool Load(string strFilePath)
+    {
+        try
+        {
+            using (XmlReader xmlReader = XmlReader.Create(strFilePath))
+            {
+                CstmzXmlLoopReader.ReadXmlElement(xmlReader, ReadXmlElement);
+            }
+            return true;
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+    }
+
+    /// <summary>
     /// Sort item lists.
     /// </summary>
     public void Sort()

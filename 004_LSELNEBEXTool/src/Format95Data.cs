@@ -45,6 +45,36 @@ public partial class Format95Data
     }
 
     /// <summary>
+    /// Set I/O data: bit 0 digital input 1, bit 1 digital input 2, bit 2 digital output,
+    /// bits 4-5 input type 1, bits 6-7 input type 2, bits 8-9 output type (0 none, 1 digital,
+    /// 2 analog), bit 15 step enabled.
+    /// </summary>
+    /// <param name="wValue">I/O data.</param>
+    public void SetValue(ushort wValue)
+    {
+        m_bDigitalInput1 = (wValue & 0x0001) != 0;
+        m_bDigitalInput2 = (wValue & 0x0002) != 0;
+        m_bDigitalOutput = (wValue & 0x0004) != 0;
+        m_nInputType1 = ToIoType(wValue >> 4);
+        m_nInputType2 = ToIoType(wValue >> 6);
+        m_nOutputType = ToIoType(wValue >> 8);
+        m_bStepEnabled = (wValue & 0x8000) != 0;
+    }
+
+    private static IoType ToIoType(int nBits)
+    {
+        switch (nBits & 0x03)
+        {
+            case 1:
+                return IoType.Digital;
+            case 2:
+                return IoType.Analog;
+            default:
+                return IoType.None;
+        }
+    }
+
+    /// <summary>
     /// Digital Input 1.
     /// </summary>
     public bool DigitalInput1

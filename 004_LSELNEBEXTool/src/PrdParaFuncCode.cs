@@ -226,6 +226,67 @@ public partial class PrdParaFuncCode : IComparable<PrdParaFuncCode>
         return (bResult);
     }
     /// <summary>
+    /// ファンクションコードを先頭のアルファベットと番号の文字列に分割して取得します。
+    /// 取得結果が失敗だった場合は変数は変更されません。
+    /// </summary>
+    public static bool ParseFuncCode(string strFuncCode,
+        ref string strInitial,
+        ref string strNumber)
+    {
+        if (string.IsNullOrEmpty(strFuncCode))
+        {
+            return false;
+        }
+        int nSplit = 0;
+        while (nSplit < strFuncCode.Length && !char.IsDigit(strFuncCode[nSplit]))
+        {
+            nSplit++;
+        }
+        if (nSplit == 0 || nSplit == strFuncCode.Length)
+        {
+            return false;
+        }
+        for (int i = nSplit; i < strFuncCode.Length; i++)
+        {
+            if (!char.IsDigit(strFuncCode[i]))
+            {
+                return false;
+            }
+        }
+        strInitial = strFuncCode.Substring(0, nSplit);
+        strNumber = strFuncCode.Substring(nSplit);
+        return true;
+    }
+    // 上位アドレス表 (先頭のアルファベット → 表の位置)
+    private static readonly string[] s_astrAddressH =
+    {
+        "F", "E", "C", "P", "H", "A", "b", "r", "J", "d", "U", "u", "y", "Y", "o", "K",
+        "k", "S", "M", "n", "X", "W", "Z", "L", "T", "SF", "SJ", "SO", "CL", "WA", "WB", "WC",
+    };
+    /// <summary>
+    /// ファンクションコード(または先頭のアルファベット)の上位アドレスを取得します。
+    /// 取得結果が失敗だった場合は変数は変更されません。
+    /// </summary>
+    public static bool GetAddressH(string strFuncCode, ref byte byAddressH)
+    {
+        if (string.IsNullOrEmpty(strFuncCode))
+        {
+            return false;
+        }
+        int nSplit = 0;
+        while (nSplit < strFuncCode.Length && !char.IsDigit(strFuncCode[nSplit]))
+        {
+            nSplit++;
+        }
+        int nIndex = Array.IndexOf(s_astrAddressH, strFuncCode.Substring(0, nSplit));
+        if (nIndex < 0)
+        {
+            return false;
+        }
+        byAddressH = (byte)nIndex;
+        return true;
+    }
+    /// <summary>
     /// ファンクションコードを番号に分割して取得します。
     /// </summary>
     /// <param name="byAddressH">

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Microsoft.VisualC;
+using LS_ELNEBEX_Tool;
 using System.Collections.Generic;
-using TBC_NS;
+using WaveMonitoring;
 
 public class RtmDoc : IDisposable
 {
@@ -23,7 +23,123 @@ public class RtmDoc : IDisposable
         Error = 5,
         NoData = 6,
         Cancel = 3,
-        Nothing = 0
+        Nothing = 0,
+        // names the trace window uses
+        idle = Nothing,
+        access = Tracing,
+        update = Terminate,
+        fine = Cancel,
+        err = Error,
+        not_sel_bank = NoData,
+        timeout = 7
+    };
+
+    // Alarm code of a trace-back bank (low byte of the bank's alarm word; ALnnn = nnn)
+    public enum AlarmCode : byte
+    {
+        NoData = 0,
+        AL001 = 1,
+        AL003 = 3,
+        AL004 = 4,
+        AL005 = 5,
+        AL006 = 6,
+        AL007 = 7,
+        AL008 = 8,
+        AL009 = 9,
+        AL010 = 10,
+        AL011 = 11,
+        AL012 = 12,
+        AL013 = 13,
+        AL014 = 14,
+        AL015 = 15,
+        AL016 = 16,
+        AL017 = 17,
+        AL018 = 18,
+        AL019 = 19,
+        AL020 = 20,
+        AL021 = 21,
+        AL022 = 22,
+        AL023 = 23,
+        AL024 = 24,
+        AL025 = 25,
+        AL026 = 26,
+        AL027 = 27,
+        AL028 = 28,
+        AL029 = 29,
+        AL031 = 31,
+        AL032 = 32,
+        AL033 = 33,
+        AL034 = 34,
+        AL035 = 35,
+        AL036 = 36,
+        AL037 = 37,
+        AL038 = 38,
+        AL039 = 39,
+        AL040 = 40,
+        AL041 = 41,
+        AL042 = 42,
+        AL043 = 43,
+        AL044 = 44,
+        AL045 = 45,
+        AL046 = 46,
+        AL047 = 47,
+        AL048 = 48,
+        AL049 = 49,
+        AL050 = 50,
+        AL051 = 51,
+        AL052 = 52,
+        AL053 = 53,
+        AL054 = 54,
+        AL055 = 55,
+        AL056 = 56,
+        AL057 = 57,
+        AL074 = 74,
+        AL080 = 80,
+        AL095 = 95,
+        AL096 = 96,
+        AL097 = 97,
+        AL098 = 98,
+        AL099 = 99,
+        AL100 = 100,
+    };
+
+    // Bank status
+    public enum AlarmSts
+    {
+        NoData = 0,
+        Accumed = 1
+    };
+
+    // Sampling kind of a trace-back bank (high: index of the high-speed time, low: nSamplingIndex)
+    public enum SamplingKind
+    {
+        High1 = 0,
+        High2 = 1,
+        Low = 2,
+        Low1MS = 3,
+        Low2MS = 4,
+        Low5MS = 5,
+        Low10MS = 6,
+        Low20MS = 7,
+        Low30MS = 8,
+        Low50MS = 9,
+        Low100MS = 10,
+        Low200MS = 11,
+        Low500MS = 12,
+        Low1000MS = 13
+    };
+
+    // Own station / other station
+    public enum TsuuhouCode
+    {
+        Own = 0,
+        Other = 1
+    };
+
+    // Result of RtmWaveInfo.CheckSampleData
+    public enum errCheckKind
+    {
+        errDiff = 0
     };
 
     public TrgAccess Access
@@ -1130,32 +1246,32 @@ public class RtmDoc : IDisposable
         }
 
         //アナログ
-        ptr1Val = Access.Data.Ch1Reference;
-        ptr2Val = Access.Data.Ch2Reference;
-        ptr3Val = Access.Data.Ch3Reference;
-        ptr4Val = Access.Data.Ch4Reference;
-        ptr5Val = Access.Data.Ch5Reference;
-        ptr6Val = Access.Data.Ch6Reference;
-        ptr7Val = Access.Data.Ch7Reference;
-        ptr8Val = Access.Data.Ch8Reference;
+        ptr1Val = (Int32*)Module1.Address(Access.Data.Ch1Reference);
+        ptr2Val = (Int32*)Module1.Address(Access.Data.Ch2Reference);
+        ptr3Val = (Int32*)Module1.Address(Access.Data.Ch3Reference);
+        ptr4Val = (Int32*)Module1.Address(Access.Data.Ch4Reference);
+        ptr5Val = (Int32*)Module1.Address(Access.Data.Ch5Reference);
+        ptr6Val = (Int32*)Module1.Address(Access.Data.Ch6Reference);
+        ptr7Val = (Int32*)Module1.Address(Access.Data.Ch7Reference);
+        ptr8Val = (Int32*)Module1.Address(Access.Data.Ch8Reference);
 
         //デジタル
-        ptrDgt1Val = Access.DigitalData.Ch1Reference;
-        ptrDgt2Val = Access.DigitalData.Ch2Reference;
-        ptrDgt3Val = Access.DigitalData.Ch3Reference;
-        ptrDgt4Val = Access.DigitalData.Ch4Reference;
-        ptrDgt5Val = Access.DigitalData.Ch5Reference;
-        ptrDgt6Val = Access.DigitalData.Ch6Reference;
-        ptrDgt7Val = Access.DigitalData.Ch7Reference;
-        ptrDgt8Val = Access.DigitalData.Ch8Reference;
-        ptrDgt9Val = Access.DigitalData.Ch9Reference;
-        ptrDgt10Val = Access.DigitalData.Ch10Reference;
-        ptrDgt11Val = Access.DigitalData.Ch11Reference;
-        ptrDgt12Val = Access.DigitalData.Ch12Reference;
-        ptrDgt13Val = Access.DigitalData.Ch13Reference;
-        ptrDgt14Val = Access.DigitalData.Ch14Reference;
-        ptrDgt15Val = Access.DigitalData.Ch15Reference;
-        ptrDgt16Val = Access.DigitalData.Ch16Reference;
+        ptrDgt1Val = (Byte*)Module1.Address(Access.DigitalData.Ch1Reference);
+        ptrDgt2Val = (Byte*)Module1.Address(Access.DigitalData.Ch2Reference);
+        ptrDgt3Val = (Byte*)Module1.Address(Access.DigitalData.Ch3Reference);
+        ptrDgt4Val = (Byte*)Module1.Address(Access.DigitalData.Ch4Reference);
+        ptrDgt5Val = (Byte*)Module1.Address(Access.DigitalData.Ch5Reference);
+        ptrDgt6Val = (Byte*)Module1.Address(Access.DigitalData.Ch6Reference);
+        ptrDgt7Val = (Byte*)Module1.Address(Access.DigitalData.Ch7Reference);
+        ptrDgt8Val = (Byte*)Module1.Address(Access.DigitalData.Ch8Reference);
+        ptrDgt9Val = (Byte*)Module1.Address(Access.DigitalData.Ch9Reference);
+        ptrDgt10Val = (Byte*)Module1.Address(Access.DigitalData.Ch10Reference);
+        ptrDgt11Val = (Byte*)Module1.Address(Access.DigitalData.Ch11Reference);
+        ptrDgt12Val = (Byte*)Module1.Address(Access.DigitalData.Ch12Reference);
+        ptrDgt13Val = (Byte*)Module1.Address(Access.DigitalData.Ch13Reference);
+        ptrDgt14Val = (Byte*)Module1.Address(Access.DigitalData.Ch14Reference);
+        ptrDgt15Val = (Byte*)Module1.Address(Access.DigitalData.Ch15Reference);
+        ptrDgt16Val = (Byte*)Module1.Address(Access.DigitalData.Ch16Reference);
 
 
         //アナログのビュー情報
@@ -1164,28 +1280,28 @@ public class RtmDoc : IDisposable
             switch (i)
             {
                 case 0:
-                    ptr1 = Access.Data.Ch1ViewReference;
+                    ptr1 = (Int32*)Module1.Address(Access.Data.Ch1ViewReference);
                     break;
                 case 1:
-                    ptr2 = Access.Data.Ch2ViewReference;
+                    ptr2 = (Int32*)Module1.Address(Access.Data.Ch2ViewReference);
                     break;
                 case 2:
-                    ptr3 = Access.Data.Ch3ViewReference;
+                    ptr3 = (Int32*)Module1.Address(Access.Data.Ch3ViewReference);
                     break;
                 case 3:
-                    ptr4 = Access.Data.Ch4ViewReference;
+                    ptr4 = (Int32*)Module1.Address(Access.Data.Ch4ViewReference);
                     break;
                 case 4:
-                    ptr5 = Access.Data.Ch5ViewReference;
+                    ptr5 = (Int32*)Module1.Address(Access.Data.Ch5ViewReference);
                     break;
                 case 5:
-                    ptr6 = Access.Data.Ch6ViewReference;
+                    ptr6 = (Int32*)Module1.Address(Access.Data.Ch6ViewReference);
                     break;
                 case 6:
-                    ptr7 = Access.Data.Ch7ViewReference;
+                    ptr7 = (Int32*)Module1.Address(Access.Data.Ch7ViewReference);
                     break;
                 case 7:
-                    ptr8 = Access.Data.Ch8ViewReference;
+                    ptr8 = (Int32*)Module1.Address(Access.Data.Ch8ViewReference);
                     break;
                 default:
                     break;
@@ -1198,52 +1314,52 @@ public class RtmDoc : IDisposable
             switch (i)
             {
                 case 0:
-                    ptrDgt1 = Access.DigitalData.Ch1ViewReference;
+                    ptrDgt1 = (Byte*)Module1.Address(Access.DigitalData.Ch1ViewReference);
                     break;
                 case 1:
-                    ptrDgt2 = Access.DigitalData.Ch2ViewReference;
+                    ptrDgt2 = (Byte*)Module1.Address(Access.DigitalData.Ch2ViewReference);
                     break;
                 case 2:
-                    ptrDgt3 = Access.DigitalData.Ch3ViewReference;
+                    ptrDgt3 = (Byte*)Module1.Address(Access.DigitalData.Ch3ViewReference);
                     break;
                 case 3:
-                    ptrDgt4 = Access.DigitalData.Ch4ViewReference;
+                    ptrDgt4 = (Byte*)Module1.Address(Access.DigitalData.Ch4ViewReference);
                     break;
                 case 4:
-                    ptrDgt5 = Access.DigitalData.Ch5ViewReference;
+                    ptrDgt5 = (Byte*)Module1.Address(Access.DigitalData.Ch5ViewReference);
                     break;
                 case 5:
-                    ptrDgt6 = Access.DigitalData.Ch6ViewReference;
+                    ptrDgt6 = (Byte*)Module1.Address(Access.DigitalData.Ch6ViewReference);
                     break;
                 case 6:
-                    ptrDgt7 = Access.DigitalData.Ch7ViewReference;
+                    ptrDgt7 = (Byte*)Module1.Address(Access.DigitalData.Ch7ViewReference);
                     break;
                 case 7:
-                    ptrDgt8 = Access.DigitalData.Ch8ViewReference;
+                    ptrDgt8 = (Byte*)Module1.Address(Access.DigitalData.Ch8ViewReference);
                     break;
                 case 8:
-                    ptrDgt9 = Access.DigitalData.Ch9ViewReference;
+                    ptrDgt9 = (Byte*)Module1.Address(Access.DigitalData.Ch9ViewReference);
                     break;
                 case 9:
-                    ptrDgt10 = Access.DigitalData.Ch10ViewReference;
+                    ptrDgt10 = (Byte*)Module1.Address(Access.DigitalData.Ch10ViewReference);
                     break;
                 case 10:
-                    ptrDgt11 = Access.DigitalData.Ch11ViewReference;
+                    ptrDgt11 = (Byte*)Module1.Address(Access.DigitalData.Ch11ViewReference);
                     break;
                 case 11:
-                    ptrDgt12 = Access.DigitalData.Ch12ViewReference;
+                    ptrDgt12 = (Byte*)Module1.Address(Access.DigitalData.Ch12ViewReference);
                     break;
                 case 12:
-                    ptrDgt13 = Access.DigitalData.Ch13ViewReference;
+                    ptrDgt13 = (Byte*)Module1.Address(Access.DigitalData.Ch13ViewReference);
                     break;
                 case 13:
-                    ptrDgt14 = Access.DigitalData.Ch14ViewReference;
+                    ptrDgt14 = (Byte*)Module1.Address(Access.DigitalData.Ch14ViewReference);
                     break;
                 case 14:
-                    ptrDgt15 = Access.DigitalData.Ch15ViewReference;
+                    ptrDgt15 = (Byte*)Module1.Address(Access.DigitalData.Ch15ViewReference);
                     break;
                 case 15:
-                    ptrDgt16 = Access.DigitalData.Ch16ViewReference;
+                    ptrDgt16 = (Byte*)Module1.Address(Access.DigitalData.Ch16ViewReference);
                     break;
                 default:
                     break;

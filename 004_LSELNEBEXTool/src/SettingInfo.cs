@@ -1,5 +1,4 @@
 using System;
-using MDILoader;
 using System.IO;
 using System.Runtime.InteropServices;
 
@@ -295,6 +294,122 @@ public partial class SettingInfo : IDisposable
 	public static bool IsCstmzRtmWaveInfoImportSucceeded( CstmzRtmWaveInfoImportResult eResult )
 	{
 		return ( eResult & CstmzRtmWaveInfoImportResult.Failed ) == 0;
+	}
+
+	private const string DigitalSection = "DIGITALINF";
+	private const string DigitalKey = "Digital";
+
+	// 機種ＩＮＩファイルのパス
+	private string getKisyuFilePath( int i )
+	{
+		return Utility.GetApplicationDirectoryPath() + "\\" + m_invInfo[i].m_kisyuInfo.szFileName;
+	}
+
+	// アナログ表示情報の読込
+	public unsafe void readAnalogSourceInfo( TraceMode mode )
+	{
+		m_stAnalogueInf = new ANALOGUEINF[m_nNumofKisyuInf];
+		string szSection = ( TraceMode.TBM == mode ) ? TBMAnalogSection : AnalogSection;
+		for( int i=0; i<m_nNumofKisyuInf; i++ ){
+			m_stAnalogueInf[i] = new ANALOGUEINF();
+			string szFileName = getKisyuFilePath(i);
+			string szNum = Utility.ReadStringFromIniFile( szFileName, szSection, AnalogKey + "_List" );
+			int nNum = ( szNum == "" ) ? 0 : Math.Min( int.Parse(szNum), m_stAnalogueInf[i].astAnalogItem.Length );
+			IntPtr pFileName = Marshal.StringToHGlobalAnsi(szFileName);
+			try {
+				setAnalogSourceInfo( m_stAnalogueInf[i], (sbyte*)pFileName, &nNum, TraceMode.TBM == mode ? TraceMode.TBM : TraceMode.MM );
+			}
+			finally {
+				Marshal.FreeHGlobal(pFileName);
+			}
+		}
+	}
+
+	// デジタル表示情報の読込 ([DIGITALINF] Digital_BlockList, DigitalBlock{b}_Name, DigitalBlock{b}_List,
+	// DigitalBlock{b}_Item{n}_Name/FncKind/FncNo/FileNo/BitPosi)
+	public void readDigitalSourceInfo( TraceMode mode )
+	{
+		m_stDigitalInf = new DIGITALINF[m_nNumofKisyuInf];
+		for( int i=0; i<m_nNumofKisyuInf; i++ ){
+			DIGITALINF info = new DIGITALINF();
+			m_stDigitalInf[i] = info;
+			string szFileName = getKisyuFilePath(i);
+			string szNum = Utility.ReadStringFromIniFile( szFileName, DigitalSection, DigitalKey + "_BlockList" );
+			info.nNumofBlock = ( szNum == "" ) ? 0 : Math.Min( int.Parse(szNum), info.astDigitalBlock.Length );
+			for( int b=0; b<info.nNumofBlock; b++ ){
+				DIGITALBLOCK block = info.astDigitalBlock[b];
+				string szBlockKey = DigitalKey + "Block" + b.ToString() + "_";
+				block.szBlockName = Utility.ReadStringFromIniFile( szFileName, DigitalSection, szBlockKey + "Name" );
+				szNum = Utility.ReadStringFromIniFile( szFileName, DigitalSection, szBlockKey + "List" );
+				block.nNumofItem = ( szNum == "" ) ? 0 : Math.Min( int.Parse(szNum), block.astDigitaItem.Length );
+				for( int n=0; n<block.nNumofItem; n++ ){
+					DIGITALITEM item = block.astDigitaItem[n];
+					string szKey = szBlockKey + "Item" + n.ToString() + "_";
+					item.byIndex = (byte)n;
+					item.szName = Utility.ReadStringFromIniFile( szFileName, DigitalSection, szKey + "Name" );
+					item.byFuncCodeKind = (byte)GetAnalogAddress( Utility.ReadStringFromIniFile( szFileName, DigitalSection, szKey + "FncKind" ) );
+					string szValue = Utility.ReadStringFromIniFile( szFileName, DigitalSection, szKey + "FncNo" );
+					item.byFuncCodeNo = ( szValue == "" ) ? (byte)0 : byte.Parse(szValue);
+					szValue = Utility.ReadStringFromIniFile( szFileName, DigitalSection, szKey + "FileNo" );
+					item.byFileNo = ( szValue == "" ) ? (byte)0 : byte.Parse(szValue);
+					szValue = Utility.ReadStringFromIniFile( szFileName, DigitalSection, szKey + "BitPosi" );
+					item.byBitPosi = ( szValue == "" ) ? (byte)0 : byte.Parse(szValue);
+				}
+			}
+		}
+	}
+
+	// トレース情報の読込
+	public unsafe void readRealTimeTraceInfo( TraceMode mode )
+	{
+		m_stRealTimeInf = new REALTIMEINF[m_nNumofKisyuInf];
+		for( int i=0; i<m_nNumofKisyuInf; i++ ){
+			m_stRealTimeInf[i] = new REALTIMEINF();
+			IntPtr pFileName = Marshal.StringToHGlobalAnsi(getKisyuFilePath(i));
+			try {
+				setRealTimeTraceInfo( m_stRealTimeInf[i], (sbyte*)pFileName, mode );
+			}
+			finally {
+				Marshal.FreeHGlobal(pFileName);
+			}
+		}
+	}
+
+	// トレースバックバンク設定の読込
+	public unsafe void readTraceBackBankSetting()
+	{
+		m_stTraceBackBankInfo = new TRACE_BACK_BANK_INFO[m_nNumofKisyuInf];
+		for( int i=0; i<m_nNumofKisyuInf; i++ ){
+			m_stTraceBackBankInfo[i] = new TRACE_BACK_BANK_INFO();
+			IntPtr pFileName = Marshal.StringToHGlobalAnsi(getKisyuFilePath(i));
+			try {
+				setTraceBackBankInfo( m_stTraceBackBankInfo[i], (sbyte*)pFileName );
+			}
+			finally {
+				Marshal.FreeHGlobal(pFileName);
+			}
+			m_invInfo[i].m_kisyuInfo.pstTraceBackBankInfo = m_stTraceBackBankInfo[i];
+		}
+	}
+
+	// カスタマイズ情報の機種が指定の機種と一致するか (0,0 は取り込んだ情報の機種と比べない)
+	[return: MarshalAs(UnmanagedType.U1)]
+	public bool isMatchCstmzRtmWaveKisyu( byte byKisyuCode, byte byGenerationCode )
+	{
+		if( 0 == byKisyuCode && 0 == byGenerationCode ){
+			return true;
+		}
+		return m_byCstmzKisyuCode == byKisyuCode && m_byCstmzGenerationCode == byGenerationCode;
+	}
+
+	// 機能コード種別の文字 ("F", "K" …) の上位アドレス、不明なら 0xFF
+	public int GetAnalogAddress( string szFncKind )
+	{
+		byte byAddressH = 0;
+		if( !PrdParaFuncCode.GetAddressH( szFncKind, ref byAddressH ) ){
+			return 0xFF;
+		}
+		return byAddressH;
 	}
 
 	private unsafe void setAnalogSourceInfo(ANALOGUEINF analog, sbyte* fileName, int* index, TraceMode mode)

@@ -28,6 +28,16 @@ public partial class TrgAdaptor {
         this.code = code;
         Open();
     }
+    private unsafe void Open() {
+        int result = NativeMethods.TrgNetOpen(code, data.GetReference(), digitalDataArea.GetReference(), digitalGritchArea.GetReference());
+        if (result >= 0) {
+            id = result;
+            adaptorId = result;
+            isOpen = true;
+        } else {
+            isOpen = false;
+        }
+    }
     private void Release() {
     }
     public void Close() {

@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 using System.IO;
 using System.Reflection;
@@ -38,6 +39,24 @@ public partial class Utility
         string filePath = typeStr + ".ini";
         string modelPath = Path.Combine(exePath, filePath);
         return modelPath;
+    }
+
+    /// <summary>
+    /// Reads a key of an ini file; "" when the file, section or key is absent.
+    /// </summary>
+    public static string ReadStringFromIniFile(string path, string section, string key)
+    {
+        string file = (path ?? "").Replace('\\', Path.DirectorySeparatorChar);
+        return new ALRIRIO.Class.CINIread.cIni(file).GetIniString(section, key);
+    }
+
+    /// <summary>
+    /// Local date and time as seconds since 1970-01-01 00:00:00 UTC.
+    /// </summary>
+    public static long GetTime(int year, int month, int day, int hour, int minute, int second)
+    {
+        DateTime time = new DateTime(year, month, day, hour, minute, second, DateTimeKind.Local);
+        return (long)(time.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
     }
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

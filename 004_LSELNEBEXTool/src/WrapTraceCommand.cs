@@ -3,6 +3,25 @@ public class WrapTraceCommand : System.IDisposable {
     private WrapTraceBackBankReadInfo traceBackBankReadInfo;
     private unsafe sbyte* pathApplicationDirectory;
     public unsafe stTRACECOMMANDPRM* data;
+    public unsafe WrapTraceCommand() {
+        data = (stTRACECOMMANDPRM*)NativeMethods.@new((uint)sizeof(stTRACECOMMANDPRM));
+        ltrs = new WrapLTRS();
+        traceBackBankReadInfo = new WrapTraceBackBankReadInfo();
+        NativeMethods.TrgSetCommandTables(data, ltrs.GetReference(), traceBackBankReadInfo.GetReference());
+    }
+    public unsafe string ApplicationDirectoryPath {
+        get {
+            return pathApplicationDirectory == null ? string.Empty : new string(pathApplicationDirectory);
+        }
+        set {
+            if (pathApplicationDirectory != null) {
+                NativeMethods.delete((void*)pathApplicationDirectory);
+            }
+            byte[] bytes = System.Text.Encoding.GetEncoding(932).GetBytes(value ?? string.Empty);
+            pathApplicationDirectory = (sbyte*)NativeMethods.@new((uint)bytes.Length + 1u);
+            System.Runtime.InteropServices.Marshal.Copy(bytes, 0, (System.IntPtr)pathApplicationDirectory, bytes.Length);
+        }
+    }
     ~WrapTraceCommand() {
         Dispose(false);
     }
@@ -24,7 +43,7 @@ public class WrapTraceCommand : System.IDisposable {
         return result;
     }
     public unsafe LTRSMEMTBL* GetLTRSReference() {
-        LTRSMEMTBL* result = *(LTRSMEMTBL**)((nint)data + 244);
+        LTRSMEMTBL* result = ltrs.GetReference();
         return result;
     }
     public unsafe int CommandType {

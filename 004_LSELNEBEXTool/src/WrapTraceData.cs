@@ -17,6 +17,12 @@ public class WrapTraceData : IDisposable
 
 	public int traceBufferSize;
 
+	public unsafe WrapTraceData()
+	{
+		data = (tagTRC_DATA*)Module1.@new((uint)sizeof(tagTRC_DATA));
+		traceBufferSize = 0;
+	}
+
 	private void Destroy()
 	{
 		ReleaseNative();
@@ -37,9 +43,15 @@ public class WrapTraceData : IDisposable
 		return (int*)((byte*)data + offset);
 	}
 
+	// Buffer address of the 32-bit layout's int word at the given offset.
+	private unsafe ref IntPtr Slot(int offset)
+	{
+		return ref ((IntPtr*)data->Slot)[(offset - tagTRC_DATA.SlotBase) / 4];
+	}
+
 	private unsafe int* Element(int slotOffset, int i)
 	{
-		return (int*)*Field(slotOffset) + i;
+		return (int*)Slot(slotOffset) + i;
 	}
 
 	public unsafe tagTRC_DATA* GetReference()
@@ -52,12 +64,12 @@ public class WrapTraceData : IDisposable
 		DeleteChannelBuffer();
 		for (int offset = CaptureSlotOffset; offset < SaveSlotOffset; offset += 4)
 		{
-			*Field(offset) = (int)Module1.gyj((uint)bufferSize);
+			Slot(offset) = (IntPtr)Module1.gyj((uint)bufferSize);
 		}
 		traceBufferSize = bufferSize;
 		for (int offset = SaveSlotOffset; offset <= LastSlotOffset; offset += 4)
 		{
-			*Field(offset) = (int)Module1.gyj((uint)(bufferSize / 2));
+			Slot(offset) = (IntPtr)Module1.gyj((uint)(bufferSize / 2));
 		}
 	}
 
@@ -70,10 +82,10 @@ public class WrapTraceData : IDisposable
 		}
 		for (int offset = CaptureSlotOffset; offset <= LastSlotOffset; offset += 4)
 		{
-			if (*Field(offset) != 0)
+			if (Slot(offset) != IntPtr.Zero)
 			{
-				Module1.gwz((void*)*Field(offset));
-				*Field(offset) = 0;
+				Module1.gwz(Slot(offset));
+				Slot(offset) = IntPtr.Zero;
 			}
 		}
 	}
@@ -89,14 +101,14 @@ public class WrapTraceData : IDisposable
 		{
 			throw new ArgumentException();
 		}
-		return *Field(ViewSlotOffset + ChannelNumber * 4);
+		return Module1.Handle(Slot(ViewSlotOffset + ChannelNumber * 4));
 	}
 
 	public unsafe void MakeVisibleBuffer()
 	{
 		for (int channel = 0; channel < ChannelSlotCount; channel++)
 		{
-			Module1.memcpy_s((void*)*Field(ViewSlotOffset + channel * 4), (uint)traceBufferSize, (void*)*Field(CaptureSlotOffset + channel * 4), (uint)traceBufferSize);
+			Module1.memcpy_s(Slot(ViewSlotOffset + channel * 4), (uint)traceBufferSize, Slot(CaptureSlotOffset + channel * 4), (uint)traceBufferSize);
 		}
 	}
 
@@ -113,7 +125,7 @@ public class WrapTraceData : IDisposable
 
 	public unsafe int CountReference
 	{
-		get { return (int)Field(14); }
+		get { return Module1.Handle(Field(14)); }
 	}
 
 	public unsafe uint StartPosition
@@ -151,87 +163,87 @@ public class WrapTraceData : IDisposable
 
 	public unsafe int Ch1Reference
 	{
-		get { return *Field(80); }
+		get { return Module1.Handle(Slot(80)); }
 	}
 
 	public unsafe int Ch2Reference
 	{
-		get { return *Field(84); }
+		get { return Module1.Handle(Slot(84)); }
 	}
 
 	public unsafe int Ch3Reference
 	{
-		get { return *Field(88); }
+		get { return Module1.Handle(Slot(88)); }
 	}
 
 	public unsafe int Ch4Reference
 	{
-		get { return *Field(92); }
+		get { return Module1.Handle(Slot(92)); }
 	}
 
 	public unsafe int Ch5Reference
 	{
-		get { return *Field(96); }
+		get { return Module1.Handle(Slot(96)); }
 	}
 
 	public unsafe int Ch6Reference
 	{
-		get { return *Field(100); }
+		get { return Module1.Handle(Slot(100)); }
 	}
 
 	public unsafe int Ch7Reference
 	{
-		get { return *Field(104); }
+		get { return Module1.Handle(Slot(104)); }
 	}
 
 	public unsafe int Ch8Reference
 	{
-		get { return *Field(108); }
+		get { return Module1.Handle(Slot(108)); }
 	}
 
 	public unsafe int ChdReference
 	{
-		get { return *Field(112); }
+		get { return Module1.Handle(Slot(112)); }
 	}
 
 	public unsafe int Ch1ViewReference
 	{
-		get { return *Field(116); }
+		get { return Module1.Handle(Slot(116)); }
 	}
 
 	public unsafe int Ch2ViewReference
 	{
-		get { return *Field(120); }
+		get { return Module1.Handle(Slot(120)); }
 	}
 
 	public unsafe int Ch3ViewReference
 	{
-		get { return *Field(124); }
+		get { return Module1.Handle(Slot(124)); }
 	}
 
 	public unsafe int Ch4ViewReference
 	{
-		get { return *Field(128); }
+		get { return Module1.Handle(Slot(128)); }
 	}
 
 	public unsafe int Ch5ViewReference
 	{
-		get { return *Field(132); }
+		get { return Module1.Handle(Slot(132)); }
 	}
 
 	public unsafe int Ch6ViewReference
 	{
-		get { return *Field(136); }
+		get { return Module1.Handle(Slot(136)); }
 	}
 
 	public unsafe int Ch7ViewReference
 	{
-		get { return *Field(140); }
+		get { return Module1.Handle(Slot(140)); }
 	}
 
 	public unsafe int Ch8ViewReference
 	{
-		get { return *Field(144); }
+		get { return Module1.Handle(Slot(144)); }
 	}
 
 	public unsafe int get_Ch1Data(int i)

@@ -9,9 +9,9 @@ public class WrapTraceDigitalDataArea : IDisposable
 
 	public unsafe WrapTraceDigitalDataArea()
 	{
-		tagDGT_DATA* intPtr = (tagDGT_DATA*)Module1.@new(154u);
+		tagDGT_DATA* intPtr = (tagDGT_DATA*)Module1.@new((uint)sizeof(tagDGT_DATA));
 		data = intPtr;
-		Module1.memset(data, 0, 154u);
+		Module1.memset(data, 0, (uint)sizeof(tagDGT_DATA));
 		traceBufferSize = 0;
 	}
 
@@ -36,237 +36,243 @@ public class WrapTraceDigitalDataArea : IDisposable
 		return intPtr;
 	}
 
+	// Buffer address of the 32-bit layout's int word at the given offset.
+	private unsafe ref IntPtr Slot(int offset)
+	{
+		return ref ((IntPtr*)data->Slot)[(offset - tagDGT_DATA.SlotBase) / 4];
+	}
+
 	public unsafe void CreateBuffer(int size)
 	{
 		DeleteBuffer();
 		byte* intPtr = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 26) = (int)intPtr;
+		Slot(26) = (IntPtr)intPtr;
 		byte* intPtr2 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 30) = (int)intPtr2;
+		Slot(30) = (IntPtr)intPtr2;
 		byte* intPtr3 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 34) = (int)intPtr3;
+		Slot(34) = (IntPtr)intPtr3;
 		byte* intPtr4 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 38) = (int)intPtr4;
+		Slot(38) = (IntPtr)intPtr4;
 		byte* intPtr5 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 42) = (int)intPtr5;
+		Slot(42) = (IntPtr)intPtr5;
 		byte* intPtr6 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 46) = (int)intPtr6;
+		Slot(46) = (IntPtr)intPtr6;
 		byte* intPtr7 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 50) = (int)intPtr7;
+		Slot(50) = (IntPtr)intPtr7;
 		byte* intPtr8 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 54) = (int)intPtr8;
+		Slot(54) = (IntPtr)intPtr8;
 		byte* intPtr9 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 58) = (int)intPtr9;
+		Slot(58) = (IntPtr)intPtr9;
 		byte* intPtr10 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 62) = (int)intPtr10;
+		Slot(62) = (IntPtr)intPtr10;
 		byte* intPtr11 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 66) = (int)intPtr11;
+		Slot(66) = (IntPtr)intPtr11;
 		byte* intPtr12 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 70) = (int)intPtr12;
+		Slot(70) = (IntPtr)intPtr12;
 		byte* intPtr13 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 74) = (int)intPtr13;
+		Slot(74) = (IntPtr)intPtr13;
 		byte* intPtr14 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 78) = (int)intPtr14;
+		Slot(78) = (IntPtr)intPtr14;
 		byte* intPtr15 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 82) = (int)intPtr15;
+		Slot(82) = (IntPtr)intPtr15;
 		byte* intPtr16 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 86) = (int)intPtr16;
+		Slot(86) = (IntPtr)intPtr16;
 		byte* intPtr17 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 90) = (int)intPtr17;
+		Slot(90) = (IntPtr)intPtr17;
 		byte* intPtr18 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 94) = (int)intPtr18;
+		Slot(94) = (IntPtr)intPtr18;
 		byte* intPtr19 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 98) = (int)intPtr19;
+		Slot(98) = (IntPtr)intPtr19;
 		byte* intPtr20 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 102) = (int)intPtr20;
+		Slot(102) = (IntPtr)intPtr20;
 		byte* intPtr21 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 106) = (int)intPtr21;
+		Slot(106) = (IntPtr)intPtr21;
 		byte* intPtr22 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 110) = (int)intPtr22;
+		Slot(110) = (IntPtr)intPtr22;
 		byte* intPtr23 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 114) = (int)intPtr23;
+		Slot(114) = (IntPtr)intPtr23;
 		byte* intPtr24 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 118) = (int)intPtr24;
+		Slot(118) = (IntPtr)intPtr24;
 		byte* intPtr25 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 122) = (int)intPtr25;
+		Slot(122) = (IntPtr)intPtr25;
 		byte* intPtr26 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 126) = (int)intPtr26;
+		Slot(126) = (IntPtr)intPtr26;
 		byte* intPtr27 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 130) = (int)intPtr27;
+		Slot(130) = (IntPtr)intPtr27;
 		byte* intPtr28 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 134) = (int)intPtr28;
+		Slot(134) = (IntPtr)intPtr28;
 		byte* intPtr29 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 138) = (int)intPtr29;
+		Slot(138) = (IntPtr)intPtr29;
 		byte* intPtr30 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 142) = (int)intPtr30;
+		Slot(142) = (IntPtr)intPtr30;
 		byte* intPtr31 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 146) = (int)intPtr31;
+		Slot(146) = (IntPtr)intPtr31;
 		byte* intPtr32 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 150) = (int)intPtr32;
+		Slot(150) = (IntPtr)intPtr32;
 		traceBufferSize = size;
 	}
 
 	public unsafe void DeleteBuffer()
 	{
-		if (*(int*)((byte*)data + 26) != 0)
+		if (Slot(26) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 26));
-			*(int*)((byte*)data + 26) = 0;
+			Module1.gwz(Slot(26));
+			Slot(26) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 30) != 0)
+		if (Slot(30) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 30));
-			*(int*)((byte*)data + 30) = 0;
+			Module1.gwz(Slot(30));
+			Slot(30) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 34) != 0)
+		if (Slot(34) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 34));
-			*(int*)((byte*)data + 34) = 0;
+			Module1.gwz(Slot(34));
+			Slot(34) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 38) != 0)
+		if (Slot(38) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 38));
-			*(int*)((byte*)data + 38) = 0;
+			Module1.gwz(Slot(38));
+			Slot(38) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 42) != 0)
+		if (Slot(42) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 42));
-			*(int*)((byte*)data + 42) = 0;
+			Module1.gwz(Slot(42));
+			Slot(42) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 46) != 0)
+		if (Slot(46) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 46));
-			*(int*)((byte*)data + 46) = 0;
+			Module1.gwz(Slot(46));
+			Slot(46) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 50) != 0)
+		if (Slot(50) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 50));
-			*(int*)((byte*)data + 50) = 0;
+			Module1.gwz(Slot(50));
+			Slot(50) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 54) != 0)
+		if (Slot(54) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 54));
-			*(int*)((byte*)data + 54) = 0;
+			Module1.gwz(Slot(54));
+			Slot(54) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 58) != 0)
+		if (Slot(58) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 58));
-			*(int*)((byte*)data + 58) = 0;
+			Module1.gwz(Slot(58));
+			Slot(58) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 62) != 0)
+		if (Slot(62) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 62));
-			*(int*)((byte*)data + 62) = 0;
+			Module1.gwz(Slot(62));
+			Slot(62) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 66) != 0)
+		if (Slot(66) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 66));
-			*(int*)((byte*)data + 66) = 0;
+			Module1.gwz(Slot(66));
+			Slot(66) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 70) != 0)
+		if (Slot(70) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 70));
-			*(int*)((byte*)data + 70) = 0;
+			Module1.gwz(Slot(70));
+			Slot(70) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 74) != 0)
+		if (Slot(74) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 74));
-			*(int*)((byte*)data + 74) = 0;
+			Module1.gwz(Slot(74));
+			Slot(74) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 78) != 0)
+		if (Slot(78) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 78));
-			*(int*)((byte*)data + 78) = 0;
+			Module1.gwz(Slot(78));
+			Slot(78) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 82) != 0)
+		if (Slot(82) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 82));
-			*(int*)((byte*)data + 82) = 0;
+			Module1.gwz(Slot(82));
+			Slot(82) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 86) != 0)
+		if (Slot(86) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 86));
-			*(int*)((byte*)data + 86) = 0;
+			Module1.gwz(Slot(86));
+			Slot(86) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 90) != 0)
+		if (Slot(90) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 90));
-			*(int*)((byte*)data + 90) = 0;
+			Module1.gwz(Slot(90));
+			Slot(90) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 94) != 0)
+		if (Slot(94) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 94));
-			*(int*)((byte*)data + 94) = 0;
+			Module1.gwz(Slot(94));
+			Slot(94) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 98) != 0)
+		if (Slot(98) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 98));
-			*(int*)((byte*)data + 98) = 0;
+			Module1.gwz(Slot(98));
+			Slot(98) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 102) != 0)
+		if (Slot(102) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 102));
-			*(int*)((byte*)data + 102) = 0;
+			Module1.gwz(Slot(102));
+			Slot(102) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 106) != 0)
+		if (Slot(106) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 106));
-			*(int*)((byte*)data + 106) = 0;
+			Module1.gwz(Slot(106));
+			Slot(106) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 110) != 0)
+		if (Slot(110) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 110));
-			*(int*)((byte*)data + 110) = 0;
+			Module1.gwz(Slot(110));
+			Slot(110) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 114) != 0)
+		if (Slot(114) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 114));
-			*(int*)((byte*)data + 114) = 0;
+			Module1.gwz(Slot(114));
+			Slot(114) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 118) != 0)
+		if (Slot(118) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 118));
-			*(int*)((byte*)data + 118) = 0;
+			Module1.gwz(Slot(118));
+			Slot(118) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 122) != 0)
+		if (Slot(122) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 122));
-			*(int*)((byte*)data + 122) = 0;
+			Module1.gwz(Slot(122));
+			Slot(122) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 126) != 0)
+		if (Slot(126) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 126));
-			*(int*)((byte*)data + 126) = 0;
+			Module1.gwz(Slot(126));
+			Slot(126) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 130) != 0)
+		if (Slot(130) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 130));
-			*(int*)((byte*)data + 130) = 0;
+			Module1.gwz(Slot(130));
+			Slot(130) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 134) != 0)
+		if (Slot(134) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 134));
-			*(int*)((byte*)data + 134) = 0;
+			Module1.gwz(Slot(134));
+			Slot(134) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 138) != 0)
+		if (Slot(138) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 138));
-			*(int*)((byte*)data + 138) = 0;
+			Module1.gwz(Slot(138));
+			Slot(138) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 142) != 0)
+		if (Slot(142) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 142));
-			*(int*)((byte*)data + 142) = 0;
+			Module1.gwz(Slot(142));
+			Slot(142) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 146) != 0)
+		if (Slot(146) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 146));
-			*(int*)((byte*)data + 146) = 0;
+			Module1.gwz(Slot(146));
+			Slot(146) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 150) != 0)
+		if (Slot(150) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 150));
-			*(int*)((byte*)data + 150) = 0;
+			Module1.gwz(Slot(150));
+			Slot(150) = IntPtr.Zero;
 		}
 	}
 
@@ -276,52 +282,52 @@ public class WrapTraceDigitalDataArea : IDisposable
 		switch (ChannelNumber)
 		{
 		case 0:
-			result = *(int*)((byte*)data + 90);
+			result = Module1.Handle(Slot(90));
 			break;
 		case 1:
-			result = *(int*)((byte*)data + 94);
+			result = Module1.Handle(Slot(94));
 			break;
 		case 2:
-			result = *(int*)((byte*)data + 98);
+			result = Module1.Handle(Slot(98));
 			break;
 		case 3:
-			result = *(int*)((byte*)data + 102);
+			result = Module1.Handle(Slot(102));
 			break;
 		case 4:
-			result = *(int*)((byte*)data + 106);
+			result = Module1.Handle(Slot(106));
 			break;
 		case 5:
-			result = *(int*)((byte*)data + 110);
+			result = Module1.Handle(Slot(110));
 			break;
 		case 6:
-			result = *(int*)((byte*)data + 114);
+			result = Module1.Handle(Slot(114));
 			break;
 		case 7:
-			result = *(int*)((byte*)data + 118);
+			result = Module1.Handle(Slot(118));
 			break;
 		case 8:
-			result = *(int*)((byte*)data + 122);
+			result = Module1.Handle(Slot(122));
 			break;
 		case 9:
-			result = *(int*)((byte*)data + 126);
+			result = Module1.Handle(Slot(126));
 			break;
 		case 10:
-			result = *(int*)((byte*)data + 130);
+			result = Module1.Handle(Slot(130));
 			break;
 		case 11:
-			result = *(int*)((byte*)data + 134);
+			result = Module1.Handle(Slot(134));
 			break;
 		case 12:
-			result = *(int*)((byte*)data + 138);
+			result = Module1.Handle(Slot(138));
 			break;
 		case 13:
-			result = *(int*)((byte*)data + 142);
+			result = Module1.Handle(Slot(142));
 			break;
 		case 14:
-			result = *(int*)((byte*)data + 146);
+			result = Module1.Handle(Slot(146));
 			break;
 		case 15:
-			result = *(int*)((byte*)data + 150);
+			result = Module1.Handle(Slot(150));
 			break;
 		default:
 			throw new ArgumentException();
@@ -331,22 +337,22 @@ public class WrapTraceDigitalDataArea : IDisposable
 
 	public unsafe void MakeVisibleBuffer()
 	{
-		Module1.memcpy_s(*(int*)((byte*)data + 90), (uint)traceBufferSize, *(int*)((byte*)data + 26), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 94), (uint)traceBufferSize, *(int*)((byte*)data + 30), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 98), (uint)traceBufferSize, *(int*)((byte*)data + 34), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 102), (uint)traceBufferSize, *(int*)((byte*)data + 38), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 106), (uint)traceBufferSize, *(int*)((byte*)data + 42), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 110), (uint)traceBufferSize, *(int*)((byte*)data + 46), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 114), (uint)traceBufferSize, *(int*)((byte*)data + 50), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 118), (uint)traceBufferSize, *(int*)((byte*)data + 54), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 122), (uint)traceBufferSize, *(int*)((byte*)data + 58), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 126), (uint)traceBufferSize, *(int*)((byte*)data + 62), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 130), (uint)traceBufferSize, *(int*)((byte*)data + 66), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 134), (uint)traceBufferSize, *(int*)((byte*)data + 70), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 138), (uint)traceBufferSize, *(int*)((byte*)data + 74), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 142), (uint)traceBufferSize, *(int*)((byte*)data + 78), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 146), (uint)traceBufferSize, *(int*)((byte*)data + 82), (uint)traceBufferSize);
-		Module1.memcpy_s(*(int*)((byte*)data + 150), (uint)traceBufferSize, *(int*)((byte*)data + 86), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(90), (uint)traceBufferSize, Slot(26), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(94), (uint)traceBufferSize, Slot(30), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(98), (uint)traceBufferSize, Slot(34), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(102), (uint)traceBufferSize, Slot(38), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(106), (uint)traceBufferSize, Slot(42), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(110), (uint)traceBufferSize, Slot(46), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(114), (uint)traceBufferSize, Slot(50), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(118), (uint)traceBufferSize, Slot(54), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(122), (uint)traceBufferSize, Slot(58), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(126), (uint)traceBufferSize, Slot(62), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(130), (uint)traceBufferSize, Slot(66), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(134), (uint)traceBufferSize, Slot(70), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(138), (uint)traceBufferSize, Slot(74), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(142), (uint)traceBufferSize, Slot(78), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(146), (uint)traceBufferSize, Slot(82), (uint)traceBufferSize);
+		Module1.memcpy_s(Slot(150), (uint)traceBufferSize, Slot(86), (uint)traceBufferSize);
 	}
 
 	public unsafe int MaxSize
@@ -402,7 +408,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 26);
+			int result = Module1.Handle(Slot(26));
 			return result;
 		}
 	}
@@ -411,7 +417,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 30);
+			int result = Module1.Handle(Slot(30));
 			return result;
 		}
 	}
@@ -420,7 +426,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 34);
+			int result = Module1.Handle(Slot(34));
 			return result;
 		}
 	}
@@ -429,7 +435,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 38);
+			int result = Module1.Handle(Slot(38));
 			return result;
 		}
 	}
@@ -438,7 +444,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 42);
+			int result = Module1.Handle(Slot(42));
 			return result;
 		}
 	}
@@ -447,7 +453,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 46);
+			int result = Module1.Handle(Slot(46));
 			return result;
 		}
 	}
@@ -456,7 +462,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 50);
+			int result = Module1.Handle(Slot(50));
 			return result;
 		}
 	}
@@ -465,7 +471,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 54);
+			int result = Module1.Handle(Slot(54));
 			return result;
 		}
 	}
@@ -474,7 +480,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 58);
+			int result = Module1.Handle(Slot(58));
 			return result;
 		}
 	}
@@ -483,7 +489,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 62);
+			int result = Module1.Handle(Slot(62));
 			return result;
 		}
 	}
@@ -492,7 +498,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 66);
+			int result = Module1.Handle(Slot(66));
 			return result;
 		}
 	}
@@ -501,7 +507,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 70);
+			int result = Module1.Handle(Slot(70));
 			return result;
 		}
 	}
@@ -510,7 +516,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 74);
+			int result = Module1.Handle(Slot(74));
 			return result;
 		}
 	}
@@ -519,7 +525,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 78);
+			int result = Module1.Handle(Slot(78));
 			return result;
 		}
 	}
@@ -528,7 +534,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 82);
+			int result = Module1.Handle(Slot(82));
 			return result;
 		}
 	}
@@ -537,7 +543,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 86);
+			int result = Module1.Handle(Slot(86));
 			return result;
 		}
 	}
@@ -546,7 +552,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 90);
+			int result = Module1.Handle(Slot(90));
 			return result;
 		}
 	}
@@ -555,7 +561,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 94);
+			int result = Module1.Handle(Slot(94));
 			return result;
 		}
 	}
@@ -564,7 +570,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 98);
+			int result = Module1.Handle(Slot(98));
 			return result;
 		}
 	}
@@ -573,7 +579,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 102);
+			int result = Module1.Handle(Slot(102));
 			return result;
 		}
 	}
@@ -582,7 +588,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 106);
+			int result = Module1.Handle(Slot(106));
 			return result;
 		}
 	}
@@ -591,7 +597,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 110);
+			int result = Module1.Handle(Slot(110));
 			return result;
 		}
 	}
@@ -600,7 +606,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 114);
+			int result = Module1.Handle(Slot(114));
 			return result;
 		}
 	}
@@ -609,7 +615,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 118);
+			int result = Module1.Handle(Slot(118));
 			return result;
 		}
 	}
@@ -618,7 +624,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 122);
+			int result = Module1.Handle(Slot(122));
 			return result;
 		}
 	}
@@ -627,7 +633,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 126);
+			int result = Module1.Handle(Slot(126));
 			return result;
 		}
 	}
@@ -636,7 +642,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 130);
+			int result = Module1.Handle(Slot(130));
 			return result;
 		}
 	}
@@ -645,7 +651,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 134);
+			int result = Module1.Handle(Slot(134));
 			return result;
 		}
 	}
@@ -654,7 +660,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 138);
+			int result = Module1.Handle(Slot(138));
 			return result;
 		}
 	}
@@ -663,7 +669,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 142);
+			int result = Module1.Handle(Slot(142));
 			return result;
 		}
 	}
@@ -672,7 +678,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 146);
+			int result = Module1.Handle(Slot(146));
 			return result;
 		}
 	}
@@ -681,9 +687,109 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 150);
+			int result = Module1.Handle(Slot(150));
 			return result;
 		}
+	}
+
+	public unsafe byte get_Ch1ViewBitData(int i)
+	{
+		return ((byte*)Slot(90))[i];
+	}
+
+	public unsafe byte get_Ch2ViewBitData(int i)
+	{
+		return ((byte*)Slot(94))[i];
+	}
+
+	public unsafe byte get_Ch3ViewBitData(int i)
+	{
+		return ((byte*)Slot(98))[i];
+	}
+
+	public unsafe byte get_Ch4ViewBitData(int i)
+	{
+		return ((byte*)Slot(102))[i];
+	}
+
+	public unsafe byte get_Ch5ViewBitData(int i)
+	{
+		return ((byte*)Slot(106))[i];
+	}
+
+	public unsafe byte get_Ch6ViewBitData(int i)
+	{
+		return ((byte*)Slot(110))[i];
+	}
+
+	public unsafe byte get_Ch7ViewBitData(int i)
+	{
+		return ((byte*)Slot(114))[i];
+	}
+
+	public unsafe byte get_Ch8ViewBitData(int i)
+	{
+		return ((byte*)Slot(118))[i];
+	}
+
+	public unsafe byte get_Ch9ViewBitData(int i)
+	{
+		return ((byte*)Slot(122))[i];
+	}
+
+	public unsafe byte get_Ch10ViewBitData(int i)
+	{
+		return ((byte*)Slot(126))[i];
+	}
+
+	public unsafe byte get_Ch11ViewBitData(int i)
+	{
+		return ((byte*)Slot(130))[i];
+	}
+
+	public unsafe byte get_Ch12ViewBitData(int i)
+	{
+		return ((byte*)Slot(134))[i];
+	}
+
+	public unsafe byte get_Ch13ViewBitData(int i)
+	{
+		return ((byte*)Slot(138))[i];
+	}
+
+	public unsafe byte get_Ch14ViewBitData(int i)
+	{
+		return ((byte*)Slot(142))[i];
+	}
+
+	public unsafe byte get_Ch15ViewBitData(int i)
+	{
+		return ((byte*)Slot(146))[i];
+	}
+
+	public unsafe byte get_Ch16ViewBitData(int i)
+	{
+		return ((byte*)Slot(150))[i];
+	}
+
+	/// <summary>Unpacks the digital words (bit n = channel n+1) into the channel buffers.</summary>
+	public unsafe void SetData(int chdRef, int count)
+	{
+		int* chd = (int*)Module1.Address(chdRef);
+		if (chd == null || Slot(26) == IntPtr.Zero)
+		{
+			return;
+		}
+		count = Math.Min(count, traceBufferSize);
+		for (int ch = 0; ch < 16; ch++)
+		{
+			byte* buffer = (byte*)Slot(26 + ch * 4);
+			for (int i = 0; i < count; i++)
+			{
+				buffer[i] = (byte)((chd[i] >> ch) & 1);
+			}
+		}
+		Count = (uint)count;
 	}
 
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)

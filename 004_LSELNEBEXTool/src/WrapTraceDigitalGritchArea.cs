@@ -5,11 +5,13 @@ public class WrapTraceDigitalGritchArea : IDisposable
 {
 	private unsafe tagGGT_DATA* data;
 
+	private int traceBufferSize;
+
 	public unsafe WrapTraceDigitalGritchArea()
 	{
-		tagGGT_DATA* intPtr = (tagGGT_DATA*)Module1.@new(90u);
+		tagGGT_DATA* intPtr = (tagGGT_DATA*)Module1.@new((uint)sizeof(tagGGT_DATA));
 		data = intPtr;
-		Module1.memset(data, 0, 90u);
+		Module1.memset(data, 0, (uint)sizeof(tagGGT_DATA));
 	}
 
 	private void Destroy()
@@ -33,124 +35,131 @@ public class WrapTraceDigitalGritchArea : IDisposable
 		return intPtr;
 	}
 
+	// Buffer address of the 32-bit layout's int word at the given offset.
+	private unsafe ref IntPtr Slot(int offset)
+	{
+		return ref ((IntPtr*)data->Slot)[(offset - tagGGT_DATA.SlotBase) / 4];
+	}
+
 	public unsafe void CreateBuffer(int size)
 	{
 		DeleteBuffer();
 		byte* intPtr = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 26) = (int)intPtr;
+		Slot(26) = (IntPtr)intPtr;
 		byte* intPtr2 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 30) = (int)intPtr2;
+		Slot(30) = (IntPtr)intPtr2;
 		byte* intPtr3 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 34) = (int)intPtr3;
+		Slot(34) = (IntPtr)intPtr3;
 		byte* intPtr4 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 38) = (int)intPtr4;
+		Slot(38) = (IntPtr)intPtr4;
 		byte* intPtr5 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 42) = (int)intPtr5;
+		Slot(42) = (IntPtr)intPtr5;
 		byte* intPtr6 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 46) = (int)intPtr6;
+		Slot(46) = (IntPtr)intPtr6;
 		byte* intPtr7 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 50) = (int)intPtr7;
+		Slot(50) = (IntPtr)intPtr7;
 		byte* intPtr8 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 54) = (int)intPtr8;
+		Slot(54) = (IntPtr)intPtr8;
 		byte* intPtr9 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 58) = (int)intPtr9;
+		Slot(58) = (IntPtr)intPtr9;
 		byte* intPtr10 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 62) = (int)intPtr10;
+		Slot(62) = (IntPtr)intPtr10;
 		byte* intPtr11 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 66) = (int)intPtr11;
+		Slot(66) = (IntPtr)intPtr11;
 		byte* intPtr12 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 70) = (int)intPtr12;
+		Slot(70) = (IntPtr)intPtr12;
 		byte* intPtr13 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 74) = (int)intPtr13;
+		Slot(74) = (IntPtr)intPtr13;
 		byte* intPtr14 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 78) = (int)intPtr14;
+		Slot(78) = (IntPtr)intPtr14;
 		byte* intPtr15 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 82) = (int)intPtr15;
+		Slot(82) = (IntPtr)intPtr15;
 		byte* intPtr16 = (byte*)Module1.gyj((uint)size);
-		*(int*)((byte*)data + 86) = (int)intPtr16;
+		Slot(86) = (IntPtr)intPtr16;
+		traceBufferSize = size;
 	}
 
 	public unsafe void DeleteBuffer()
 	{
-		if (*(int*)((byte*)data + 26) != 0)
+		if (Slot(26) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 26));
-			*(int*)((byte*)data + 26) = 0;
+			Module1.gwz(Slot(26));
+			Slot(26) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 30) != 0)
+		if (Slot(30) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 30));
-			*(int*)((byte*)data + 30) = 0;
+			Module1.gwz(Slot(30));
+			Slot(30) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 34) != 0)
+		if (Slot(34) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 34));
-			*(int*)((byte*)data + 34) = 0;
+			Module1.gwz(Slot(34));
+			Slot(34) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 38) != 0)
+		if (Slot(38) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 38));
-			*(int*)((byte*)data + 38) = 0;
+			Module1.gwz(Slot(38));
+			Slot(38) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 42) != 0)
+		if (Slot(42) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 42));
-			*(int*)((byte*)data + 42) = 0;
+			Module1.gwz(Slot(42));
+			Slot(42) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 46) != 0)
+		if (Slot(46) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 46));
-			*(int*)((byte*)data + 46) = 0;
+			Module1.gwz(Slot(46));
+			Slot(46) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 50) != 0)
+		if (Slot(50) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 50));
-			*(int*)((byte*)data + 50) = 0;
+			Module1.gwz(Slot(50));
+			Slot(50) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 54) != 0)
+		if (Slot(54) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 54));
-			*(int*)((byte*)data + 54) = 0;
+			Module1.gwz(Slot(54));
+			Slot(54) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 58) != 0)
+		if (Slot(58) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 58));
-			*(int*)((byte*)data + 58) = 0;
+			Module1.gwz(Slot(58));
+			Slot(58) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 62) != 0)
+		if (Slot(62) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 62));
-			*(int*)((byte*)data + 62) = 0;
+			Module1.gwz(Slot(62));
+			Slot(62) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 66) != 0)
+		if (Slot(66) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 66));
-			*(int*)((byte*)data + 66) = 0;
+			Module1.gwz(Slot(66));
+			Slot(66) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 70) != 0)
+		if (Slot(70) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 70));
-			*(int*)((byte*)data + 70) = 0;
+			Module1.gwz(Slot(70));
+			Slot(70) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 74) != 0)
+		if (Slot(74) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 74));
-			*(int*)((byte*)data + 74) = 0;
+			Module1.gwz(Slot(74));
+			Slot(74) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 78) != 0)
+		if (Slot(78) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 78));
-			*(int*)((byte*)data + 78) = 0;
+			Module1.gwz(Slot(78));
+			Slot(78) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 82) != 0)
+		if (Slot(82) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 82));
-			*(int*)((byte*)data + 82) = 0;
+			Module1.gwz(Slot(82));
+			Slot(82) = IntPtr.Zero;
 		}
-		if (*(int*)((byte*)data + 86) != 0)
+		if (Slot(86) != IntPtr.Zero)
 		{
-			Module1.gwz(*(int*)((byte*)data + 86));
-			*(int*)((byte*)data + 86) = 0;
+			Module1.gwz(Slot(86));
+			Slot(86) = IntPtr.Zero;
 		}
 	}
 
@@ -203,7 +212,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 26);
+			int result = Module1.Handle(Slot(26));
 			return result;
 		}
 	}
@@ -212,7 +221,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 30);
+			int result = Module1.Handle(Slot(30));
 			return result;
 		}
 	}
@@ -221,7 +230,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 34);
+			int result = Module1.Handle(Slot(34));
 			return result;
 		}
 	}
@@ -230,7 +239,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 38);
+			int result = Module1.Handle(Slot(38));
 			return result;
 		}
 	}
@@ -239,7 +248,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 42);
+			int result = Module1.Handle(Slot(42));
 			return result;
 		}
 	}
@@ -248,7 +257,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 46);
+			int result = Module1.Handle(Slot(46));
 			return result;
 		}
 	}
@@ -257,7 +266,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 50);
+			int result = Module1.Handle(Slot(50));
 			return result;
 		}
 	}
@@ -266,7 +275,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 54);
+			int result = Module1.Handle(Slot(54));
 			return result;
 		}
 	}
@@ -275,7 +284,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 58);
+			int result = Module1.Handle(Slot(58));
 			return result;
 		}
 	}
@@ -284,7 +293,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 62);
+			int result = Module1.Handle(Slot(62));
 			return result;
 		}
 	}
@@ -293,7 +302,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 66);
+			int result = Module1.Handle(Slot(66));
 			return result;
 		}
 	}
@@ -302,7 +311,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 70);
+			int result = Module1.Handle(Slot(70));
 			return result;
 		}
 	}
@@ -311,7 +320,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 74);
+			int result = Module1.Handle(Slot(74));
 			return result;
 		}
 	}
@@ -320,7 +329,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 78);
+			int result = Module1.Handle(Slot(78));
 			return result;
 		}
 	}
@@ -329,7 +338,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 82);
+			int result = Module1.Handle(Slot(82));
 			return result;
 		}
 	}
@@ -338,9 +347,29 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 86);
+			int result = Module1.Handle(Slot(86));
 			return result;
 		}
+	}
+
+	/// <summary>Unpacks the glitch bits of the digital words (bit n+16 = channel n+1).</summary>
+	public unsafe void SetData(int chdRef, int count)
+	{
+		int* chd = (int*)Module1.Address(chdRef);
+		if (chd == null || Slot(26) == IntPtr.Zero)
+		{
+			return;
+		}
+		count = Math.Min(count, traceBufferSize);
+		for (int ch = 0; ch < 16; ch++)
+		{
+			byte* buffer = (byte*)Slot(26 + ch * 4);
+			for (int i = 0; i < count; i++)
+			{
+				buffer[i] = (byte)((chd[i] >> (16 + ch)) & 1);
+			}
+		}
+		*(int*)((byte*)data + 14) = count;
 	}
 
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)

@@ -531,6 +531,190 @@ namespace WaveMonitoring
             return ((lRet) ? (1) : (0));
         }
 
+        /// <summary>
+        /// 波形設定をトレースコマンドに設定し、トレースバッファを作成します。
+        /// </summary>
+        /// <param name="waveData">波形情報</param>
+        /// <param name="mode">トレースモード</param>
+        /// <returns>設定の成否</returns>
+        public unsafe bool SetWaveData(RTM_WAVEINF waveData, TraceMode mode)
+        {
+            if (this.isTracing)
+                return false;
+
+            this.waveData = waveData;
+            if (waveData.nNumOfAnalogCh <= 0 && waveData.nNumOfDigitalCh <= 0)
+                return false;
+
+            byte kisyu, generation;
+            short invNo;
+            if (waveData.nNumOfAnalogCh > 0)
+            {
+                invNo = waveData.astAnalogCh[0].nInvNo;
+                kisyu = waveData.astAnalogCh[0].byKisyuCode;
+                generation = waveData.astAnalogCh[0].byGenerationCode;
+            }
+            else
+            {
+                invNo = waveData.astDigitalCh[0].nInvNo;
+                kisyu = waveData.astDigitalCh[0].byKisyuCode;
+                generation = waveData.astDigitalCh[0].byGenerationCode;
+            }
+
+            // 取得データ数
+            SettingInfo si = new SettingInfo();
+            si.readInvInfo();
+            si.readDigitalSourceInfo(mode);
+            si.readRealTimeTraceInfo(mode);
+            REALTIMEINF traceInfo = si.getRealTimeTraceInfo(kisyu, generation) ?? si.getRealTimeTraceInfo(1, 3);
+            if (traceInfo == null || traceInfo.nNumOfRealMaxData <= 0)
+                return false;
+            int numOfData = traceInfo.nNumOfRealMaxData;
+
+            for (int i = 0; i < channels.Length; i++)
+            {
+                channels[i].Code = invNo;
+            }
+            this.traceCommand.set_RS485No(0, invNo);
+            this.traceCommand.NumberOfAnalog = waveData.nNumOfAnalogCh;
+            this.traceCommand.NumberOfDigital = waveData.nNumOfDigitalCh;
+            this.traceCommand.MaxTraceBufferSize = (uint)numOfData;
+            switch (mode)
+            {
+                case TraceMode.RTM:
+                    this.traceCommand.TraceType = WrapTraceCommand.Trace.RealTime;
+                    break;
+                case TraceMode.HIM:
+                    this.traceCommand.TraceType = WrapTraceCommand.Trace.Histrical;
+                    break;
+                default:
+                    this.traceCommand.TraceType = WrapTraceCommand.Trace.TraceBack;
+                    break;
+            }
+
+            // アナログ：機能コード、符号、ビットマスク
+            short aTrgCh = -1;
+            short aTrgEdge = 0;
+            short aDataFormat = 0;
+            float aTrgValue = 0f;
+            for (int ch = 0; ch < waveData.astAnalogCh.Length; ch++)
+            {
+                ANALOG_WAVEINF analog = waveData.astAnalogCh[ch];
+                this.traceCommand.set_FuncCodeAddress(ch, analog.byFuncCodeKind);
+                this.traceCommand.set_FuncCodeNumber(ch, analog.byFuncCodeNo);
+                this.traceCommand.set_ChType(ch, analog.nSign);
+                this.traceCommand.set_BitMask(ch, analog.wBitMask);
+                this.traceCommand[ch] = analog.szBitShift;
+                if (aTrgCh < 0 && ch < waveData.nNumOfAnalogCh && analog.bTrgFlg != 0)
+                {
+                    aTrgCh = (short)ch;
+                    aTrgEdge = analog.byTrgEdge;
+                    aTrgValue = analog.fTrgValue;
+                    aDataFormat = analog.nDataFomat;
+                }
+            }
+
+            // デジタル：機能コードとビット位置
+            short* dTrgCh = stackalloc short[16];
+            short* dTrgType = stackalloc short[16];
+            DIGITALINF digitalInf = si.getDigitalSourceInfo(kisyu, generation) ?? si.getDigitalSourceInfo(1, 3);
+            for (int ch = 0; ch < waveData.astDigitalCh.Length; ch++)
+            {
+                DIGITAL_WAVEINF digital = waveData.astDigitalCh[ch];
+                DIGITALITEM item = null;
+                if (digitalInf != null && digital.byBlock < digitalInf.astDigitalBlock.Length
+                    && digital.byItem < digitalInf.astDigitalBlock[digital.byBlock].astDigitaItem.Length)
+                {
+                    item = digitalInf.astDigitalBlock[digital.byBlock].astDigitaItem[digital.byItem];
+                }
+                this.traceCommand.set_FuncCodeAddress(8 + ch, item == null ? (byte)0 : item.byFuncCodeKind);
+                this.traceCommand.set_FuncCodeNumber(8 + ch, item == null ? (byte)0 : item.byFuncCodeNo);
+                this.traceCommand.set_FuncCodeBitPosition(8 + ch, digital.byBitPosi);
+                dTrgCh[ch] = (short)(ch < waveData.nNumOfDigitalCh && digital.bTrgFlg != 0 ? 1 : 0);
+                dTrgType[ch] = digital.byTrgEdge;
+            }
+
+            // サンプリング
+            LTRSMEMTBL* ltrs = this.traceCommand.GetLTRSReference();
+            ltrs->SamplingTime_us = (int)(waveData.nSamplingTime * 1000.0);
+            ltrs->HighSamplingTime_us = (int)(waveData.nHighSamplingTime * 1000.0);
+            ltrs->NumOfData = numOfData;
+            ltrs->NumOfPreTrig = waveData.nNumOfPreTrig;
+            ltrs->NumOfHighPreTrig = waveData.nNumOfHighPreTrig;
+
+            // トリガ
+            this.adaptor.WriteSourceInf(aTrgCh, aDataFormat, aTrgValue, aTrgEdge, waveData.nNumOfPreTrig, dTrgCh, dTrgType);
+
+            // バッファ
+            data.CreateChannelBuffer(numOfData * 4);
+            digitalDataArea.CreateBuffer(numOfData);
+            digitalGritchArea.CreateBuffer(numOfData);
+            return true;
+        }
+
+        /// <summary>
+        /// トレースを開始します。
+        /// </summary>
+        /// <param name="kind">取得開始種類</param>
+        /// <param name="bankNo">トレースバックのバンク番号</param>
+        /// <returns>0:成功 -2:コマンド送信失敗 -3:開始失敗 -7:トレース中</returns>
+        public int Start(StartKind kind, int bankNo)
+        {
+            if (this.isTracing && IsRunningThread() != 0)
+                return -7;
+
+            switch (kind)
+            {
+                case StartKind.RealTimeTrace:
+                    this.traceCommand.TraceType = WrapTraceCommand.Trace.RealTime;
+                    break;
+                case StartKind.HistoricalTrace:
+                    this.traceCommand.TraceType = WrapTraceCommand.Trace.Histrical;
+                    break;
+                default:
+                    this.traceCommand.TraceType = WrapTraceCommand.Trace.TraceBack;
+                    break;
+            }
+            this.traceCommand.TraceBackBank = (short)bankNo;
+
+            AllClose();
+            AllOpen();
+
+            this.traceCommand.CommandType = WrapTraceCommand.Type.Write;
+            if (!this.adaptor.SendCommand(this.traceCommand))
+                return -2;
+
+            this.traceCommand.CommandType = WrapTraceCommand.Type.Start;
+            if (!this.adaptor.SendCommand(this.traceCommand))
+                return -3;
+
+            this.isTracing = true;
+            return 0;
+        }
+
+        /// <summary>
+        /// リトリガーでトレースを再開します。
+        /// </summary>
+        /// <param name="waveData">波形情報</param>
+        /// <returns>0:成功 負:失敗(Startと同じ)</returns>
+        public int ReStart(RTM_WAVEINF waveData)
+        {
+            this.isTracing = false;
+            this.data.ClearCountReference();
+            return Start(StartKind.RealTimeTrace, 0);
+        }
+
+        /// <summary>
+        /// 取得済みの波形情報(データ数)を波形設定に反映します。
+        /// </summary>
+        /// <param name="waveData">波形情報</param>
+        /// <returns>取得データがあるか</returns>
+        public bool GetWaveData(RTM_WAVEINF waveData)
+        {
+            this.waveData = waveData;
+            return this.data.Count > 0;
+        }
+
         public WrapTraceData Data
         {
             [SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
