@@ -17,6 +17,181 @@ public partial class RtmWaveInfo : IDisposable
 
 	public TraceMode Mode => m_mode;
 
+	// トリガチェックフラグ
+	public enum TRG_FLG
+	{
+		OFF = 0,
+		ON = 1
+	}
+
+	// 波形情報の保存ファイル名 (モード毎)
+	static unsafe RtmWaveInfo()
+	{
+		cszRtmWaveInfoFile = (sbyte*)Marshal.StringToHGlobalAnsi("RtmWaveInfo.dat");
+		cszHimWaveInfoFile = (sbyte*)Marshal.StringToHGlobalAnsi("HimWaveInfo.dat");
+		cszTbmWaveInfoFile = (sbyte*)Marshal.StringToHGlobalAnsi("TbmWaveInfo.dat");
+	}
+
+	private unsafe string getRtmWaveFilePath()
+	{
+		sbyte* fileName = cszRtmWaveInfoFile;
+		if (m_mode == TraceMode.HIM)
+		{
+			fileName = cszHimWaveInfoFile;
+		}
+		else if (m_mode == TraceMode.TBM)
+		{
+			fileName = cszTbmWaveInfoFile;
+		}
+		return Path.Combine(Utility.GetApplicationDirectoryPath(), new string(fileName));
+	}
+
+	// 保存した波形情報の読込 (0:無し)
+	private int readRtmWaveFile()
+	{
+		string path = getRtmWaveFilePath();
+		if (!File.Exists(path))
+		{
+			return 0;
+		}
+		try
+		{
+			RTM_WAVEINF waveInf = LoadFromBinaryFile(path) as RTM_WAVEINF;
+			if (waveInf == null)
+			{
+				return 0;
+			}
+			m_stRtmWaveInf = waveInf;
+			return 1;
+		}
+		catch (Exception)
+		{
+			return 0;
+		}
+	}
+
+	// 波形情報の保存
+	private void saveRtmWaveFile()
+	{
+		try
+		{
+			SaveToBinaryFile(m_stRtmWaveInf, getRtmWaveFilePath());
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	// 波形情報の初期値
+	private void initData()
+	{
+		RTM_WAVEINF inf = m_stRtmWaveInf;
+		inf.nNumOfAnalogCh = 4;
+		inf.nNumOfDigitalCh = 4;
+		for (int i = 0; i < inf.astAnalogCh.Length; i++)
+		{
+			ANALOG_WAVEINF analog = inf.astAnalogCh[i];
+			analog.nInvNo = 1;
+			analog.byItem = (byte)i;
+			analog.bDispFlg = 1;
+			analog.bTrgFlg = (int)TRG_FLG.OFF;
+			analog.fTrgValue = 0f;
+			analog.byTrgEdge = 0;
+			analog.conversionFormula = new ConversionFormula();
+		}
+		for (int i = 0; i < inf.astDigitalCh.Length; i++)
+		{
+			DIGITAL_WAVEINF digital = inf.astDigitalCh[i];
+			digital.nInvNo = 1;
+			digital.byBlock = 0;
+			digital.byItem = (byte)i;
+			digital.bDispFlg = 1;
+			digital.bTrgFlg = (int)TRG_FLG.OFF;
+		}
+		inf.nSamplingSettingIndex = 0;
+		inf.nSamplingIndex = 3;
+		inf.nSamplingTime = 1.0;
+		inf.nHighSamplingIndex = 0;
+		inf.nNumOfPreTrig = 0;
+		inf.nNumOfHighPreTrig = 0;
+		inf.byTrgCondition = 0;
+		inf.INVModel = string.Empty;
+		inf.Starttime = string.Empty;
+		inf.Triggertime = string.Empty;
+		inf.Fileinfo = string.Empty;
+
+		AUTO_TRACEINF auto = inf.stAutoTrace;
+		auto.bAuto = 0;
+		auto.tStartTime = 0;
+		auto.bSave = 0;
+		auto.bSaveSize = 0;
+		auto.szSaveFile = string.Empty;
+		auto.nSaveSize = 1000;
+		auto.nSaveSizeAll = 10;
+
+		uint[] colors = { 0x0000FF, 0x00FF00, 0xFF0000, 0x00FFFF, 0xFF00FF, 0xFFFF00, 0x0080FF, 0xFF8080 };
+		GRAPH_LINEINF line = inf.stGrpLine;
+		for (int i = 0; i < line.dwChLineColor.Length; i++)
+		{
+			line.dwChLineColor[i] = colors[i % colors.Length];
+			line.nChLineKind[i] = 0;
+			line.nChLineThickness[i] = 1;
+		}
+		line.dwGridLineColor = 0x808080;
+		line.nGridLineKind = 2;
+		line.nGridLineThickness = 1;
+		line.dwCurALineColor = 0x00FFFF;
+		line.nCurALineKind = 0;
+		line.nCurALineThickness = 1;
+		line.dwCurBLineColor = 0xFFFF00;
+		line.nCurBLineKind = 0;
+		line.nCurBLineThickness = 1;
+		line.dwGrpBackColor = 0x000000;
+		line.nGridSubAxisLineNum = 4;
+		line.dwCurtriggerLineColor = 0x0000FF;
+		line.nCurtriggerLineKind = 1;
+		line.nCurtriggerLineThickness = 1;
+
+		GRAPH_POSITIONINF pos = inf.stGrpPos;
+		for (int i = 0; i < pos.nChZoom.Length; i++)
+		{
+			pos.nChYBias[i] = 0;
+			pos.nChXBias[i] = 0;
+			pos.nChZoom[i] = 1f;
+			pos.fChScale[i] = 100;
+		}
+		pos.byGraphTime = 0;
+	}
+
+	// 読み込んだ波形情報の範囲確認
+	private void checkData()
+	{
+		RTM_WAVEINF inf = m_stRtmWaveInf;
+		if (inf.astAnalogCh == null || inf.astAnalogCh.Length != 8 || inf.astDigitalCh == null || inf.astDigitalCh.Length != 16)
+		{
+			m_stRtmWaveInf = new RTM_WAVEINF();
+			initData();
+			return;
+		}
+		inf.nNumOfAnalogCh = (short)Math.Max(0, Math.Min(8, (int)inf.nNumOfAnalogCh));
+		inf.nNumOfDigitalCh = (short)Math.Max(0, Math.Min(16, (int)inf.nNumOfDigitalCh));
+		if (inf.nSamplingTime <= 0.0)
+		{
+			inf.nSamplingTime = 1.0;
+		}
+		if (inf.nNumOfPreTrig < 0)
+		{
+			inf.nNumOfPreTrig = 0;
+		}
+		foreach (ANALOG_WAVEINF analog in inf.astAnalogCh)
+		{
+			if (analog.conversionFormula == null)
+			{
+				analog.conversionFormula = new ConversionFormula();
+			}
+		}
+	}
+
 	private RtmWaveInfo()
 	{
 	}

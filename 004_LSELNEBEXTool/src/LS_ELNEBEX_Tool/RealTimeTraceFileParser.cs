@@ -297,6 +297,208 @@ namespace LS_ELNEBEX_Tool
         }
 
         /// <summary>
+        /// RT1/HT1/TB1ファイル読み込み処理
+        /// 1行目: 識別子,トレース開始時刻,トリガ発生時刻。以降、タグ行の次の行から各部:
+        /// BaseInfo(8項目) ChannelInfo(2項目) BankInfo(11項目) ChannelInfoAnalog(8行x11項目)
+        /// ChannelInfoDigital(16行x7項目) WaveDisp(データ数,時間/div) WaveDispChannel(Ch行の次からY,X,振幅,目盛)
+        /// WaveDispData(見出し行の次から 時刻,A-Ch1..8,デジタル) Comment(見出し行の次から)
+        /// </summary>
+        /// <param name="path">ファイルパス</param>
+        /// <param name="mode">トレースモード</param>
+        /// <param name="lineOffset">識別子行の位置</param>
+        /// <returns>バンク情報(11項目)</returns>
+        private string[] ReadRTX(string path, TraceMode mode, int lineOffset)
+        {
+            string[] returncode = new string[11];
+            for (int i = 0; i < returncode.Length; i++)
+            {
+                returncode[i] = "";
+            }
+            Path = path;
+            string[] lines = System.IO.File.ReadAllLines(Path, Encoding.GetEncoding("Shift_JIS"));
+            if (lines.Length <= lineOffset || lines[lineOffset].Split(',')[0] != Identifier)
+            {
+                throw new InvalidDataException(ReadErrorMsg);
+            }
+
+            RTM_WAVEINF targetObj = rtmWave.m_stRtmWaveInf;
+            string[] values = lines[lineOffset].Split(',');
+            targetObj.Starttime = values.Length > 1 ? values[1] : defaulttime;
+            targetObj.Triggertime = (values.Length > 2 && 0 != values[2].CompareTo(nottime)) ? values[2] : defaulttime;
+
+            ReadBaseInfo(lines[SearchTag(BaseInfomationTag, lines) + 1]);
+            ReadChannelInfo(lines[SearchTag(ChannelInfomationTag, lines) + 1]);
+            string[] bank = ReadBankInfo(lines[SearchTag(BankInfomationTag, lines) + 1]);
+            Array.Copy(bank, returncode, Math.Min(bank.Length, returncode.Length));
+            ReadAnnalogChannelInfo(Section(lines, ChannelInfomationAnalogTag, 1, 8));
+            ReadDigitalChannelInfo(Section(lines, ChannelInfomationDigitalTag, 1, 16));
+            ReadWaveDisp(lines[SearchTag(WaveDispInfomationTag, lines) + 1]);
+            ReadWaveDispChannel(Section(lines, WaveDispInfomationChannelTag, 2, 4));
+
+            traceData.CreateChannelBuffer((int)traceData.Count * 4);
+            traceDigitalData.CreateBuffer((int)traceData.Count);
+            traceDigitalGritch.CreateBuffer((int)traceData.Count);
+
+            int start = SearchTag(WaveDispInfomationDataTag, lines) + 2;
+            for (int i = 0; i < (int)traceData.Count; i++)
+            {
+                values = lines[start + i].Split(',');
+                for (int ch = 0; ch < 8; ch++)
+                {
+                    SetAnalog(ch, i, Convert.ToInt32(values[ch + 1]));
+                }
+                traceData.set_ChdData(i, Convert.ToInt32(values[9]));
+            }
+
+            int comment = SearchTag(FileInfoTag, lines) + 2;
+            List<string> info = new List<string>();
+            for (int i = comment; i < lines.Length; i++)
+            {
+                info.Add(lines[i]);
+            }
+            targetObj.Fileinfo = string.Join(Environment.NewLine, info.ToArray());
+            return returncode;
+        }
+
+        /// <summary>
+        /// RT1/HT1/TB1ファイル書き込み処理 (レイアウトはReadRTXを参照)
+        /// </summary>
+        /// <param name="path">ファイルパス</param>
+        /// <param name="startPos">保存開始位置</param>
+        /// <param name="endPos">保存終了位置</param>
+        /// <param name="bank">バンク情報</param>
+        /// <param name="count">1ファイルの保存データ数(0:全て)</param>
+        /// <param name="size">保存可能サイズ</param>
+        /// <param name="autosave">自動保存(保存用バッファから保存)</param>
+        /// <returns>書き込んだバイト数(0:失敗)</returns>
+        private int WriteRTX(string path, int startPos, int endPos, string[] bank, int count, int size, int autosave, string starttime, string triggertime, string fileinfo)
+        {
+            Path = path;
+            RTM_WAVEINF targetObj = rtmWave.m_stRtmWaveInf;
+            bool save = (autosave == 1);
+            int last = Math.Min(endPos, save ? traceData.Savecount : (int)traceData.Count);
+            int first = Math.Max(0, startPos);
+            if (count > 0)
+            {
+                last = Math.Min(last, first + count);
+            }
+            int num = Math.Max(0, last - first);
+
+            List<string> Contents = new List<string>();
+            Contents.Add(string.Join(",", new string[] { Identifier, starttime,
+                (0 == triggertime.CompareTo(defaulttime)) ? nottime : triggertime }));
+
+            Contents.Add(ToTag(BaseInfomationTag));
+            Contents.Add(string.Join(",", new string[] { targetObj.INVModel, targetObj.nSamplingTime.ToString(),
+                targetObj.nSamplingIndex.ToString(), targetObj.nHighSamplingTime.ToString(), targetObj.nHighSamplingIndex.ToString(),
+                targetObj.nNumOfPreTrig.ToString(), targetObj.byTrgCondition.ToString(), autosave.ToString() }));
+            Contents.Add("");
+
+            Contents.Add(ToTag(ChannelInfomationTag));
+            Contents.Add(targetObj.nNumOfAnalogCh.ToString() + "," + targetObj.nNumOfDigitalCh.ToString());
+            Contents.Add("");
+
+            string[] bankValues = new string[11];
+            for (int i = 0; i < bankValues.Length; i++)
+            {
+                bankValues[i] = (bank != null && i < bank.Length && bank[i] != null) ? bank[i] : "";
+            }
+            Contents.Add(ToTag(BankInfomationTag));
+            Contents.Add(CreateBankInfo(bankValues));
+            Contents.Add("");
+
+            Contents.Add(ToTag(ChannelInfomationAnalogTag));
+            for (int i = 0; i < 8; i++)
+            {
+                ANALOG_WAVEINF a = targetObj.astAnalogCh[i];
+                Contents.Add(string.Join(",", new string[] { (i + 1).ToString(), a.nInvNo.ToString(), a.szWaveName,
+                    a.byItem.ToString(), a.bDispFlg.ToString(), a.byFunc.ToString(), a.fLpf.ToString(), a.bTrgFlg.ToString(),
+                    a.fTrgValue.ToString(), a.byTrgEdge.ToString(), a.isHighSampling.ToString() }));
+            }
+            Contents.Add("");
+
+            Contents.Add(ToTag(ChannelInfomationDigitalTag));
+            Contents.Add(CreateDigitalChannelInfo());
+            Contents.Add("");
+
+            Contents.Add(ToTag(WaveDispInfomationTag));
+            Contents.Add(num.ToString() + "," + rtmWave.getGraphPosInf().byGraphTime.ToString());
+            Contents.Add("");
+
+            Contents.Add(ToTag(WaveDispInfomationChannelTag));
+            Contents.Add(CreateWaveDispChannel(0, 0));
+            Contents.Add("");
+
+            Contents.Add(ToTag(WaveDispInfomationDataTag));
+            Contents.Add("Time,A-Ch1,A-Ch2,A-Ch3,A-Ch4,A-Ch5,A-Ch6,A-Ch7,A-Ch8,D-Ch");
+            for (int i = first; i < last; i++)
+            {
+                List<string> row = new List<string>();
+                row.Add((targetObj.nSamplingTime * (i - first)).ToString("0.000"));
+                for (int ch = 0; ch < 8; ch++)
+                {
+                    row.Add(GetAnalog(ch, i, save).ToString());
+                }
+                row.Add((save ? traceData[i] : traceData.get_ChdData(i)).ToString());
+                Contents.Add(string.Join(",", row.ToArray()));
+            }
+            Contents.Add("");
+
+            Contents.Add(ToTag(FileInfoTag));
+            Contents.Add(CreateFileHeader());
+            Contents.Add(CreateFileInfo(fileinfo));
+
+            Encoding encoding = Encoding.GetEncoding("Shift_JIS");
+            try
+            {
+                System.IO.File.WriteAllLines(Path, Contents.ToArray(), encoding);
+            }
+            catch (System.Exception)
+            {
+                return 0;
+            }
+            return (int)new FileInfo(Path).Length;
+        }
+
+        // タグ行からoffset行目以降のcount行
+        private string[] Section(string[] lines, string tag, int offset, int count)
+        {
+            string[] section = new string[count];
+            Array.Copy(lines, SearchTag(tag, lines) + offset, section, 0, count);
+            return section;
+        }
+
+        private int GetAnalog(int ch, int i, bool save)
+        {
+            switch (ch)
+            {
+                case 0: return save ? traceData.get_Ch1SaveData(i) : traceData.get_Ch1Data(i);
+                case 1: return save ? traceData.get_Ch2SaveData(i) : traceData.get_Ch2Data(i);
+                case 2: return save ? traceData.get_Ch3SaveData(i) : traceData.get_Ch3Data(i);
+                case 3: return save ? traceData.get_Ch4SaveData(i) : traceData.get_Ch4Data(i);
+                case 4: return save ? traceData.get_Ch5SaveData(i) : traceData.get_Ch5Data(i);
+                case 5: return save ? traceData.get_Ch6SaveData(i) : traceData.get_Ch6Data(i);
+                case 6: return save ? traceData.get_Ch7SaveData(i) : traceData.get_Ch7Data(i);
+                default: return save ? traceData.get_Ch8SaveData(i) : traceData.get_Ch8Data(i);
+            }
+        }
+
+        private void SetAnalog(int ch, int i, int value)
+        {
+            switch (ch)
+            {
+                case 0: traceData.set_Ch1Data(i, value); break;
+                case 1: traceData.set_Ch2Data(i, value); break;
+                case 2: traceData.set_Ch3Data(i, value); break;
+                case 3: traceData.set_Ch4Data(i, value); break;
+                case 4: traceData.set_Ch5Data(i, value); break;
+                case 5: traceData.set_Ch6Data(i, value); break;
+                case 6: traceData.set_Ch7Data(i, value); break;
+                default: traceData.set_Ch8Data(i, value); break;
+            }
+        }
+
+        /// <summary>
         /// 1行目ファイルチェック
         /// </summary>
         /// <param name="path"></param>
