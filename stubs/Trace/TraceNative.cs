@@ -63,13 +63,6 @@ public unsafe struct stTRACECOMMANDPRM
     public fixed byte Data[720];
 }
 
-/// <summary>Connection table: 16 bytes, then 32 drives of 79 bytes each.</summary>
-[StructLayout(LayoutKind.Sequential, Pack = 1)]
-public unsafe struct stConnectedSetData
-{
-    public fixed byte Data[16 + 32 * 79];
-}
-
 /// <summary>Trigger settings kept by TrgAccess (82 bytes).</summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public unsafe struct Trigger
