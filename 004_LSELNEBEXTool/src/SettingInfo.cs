@@ -315,10 +315,14 @@ public partial class SettingInfo : IDisposable
 	private const string DigitalSection = "DIGITALINF";
 	private const string DigitalKey = "Digital";
 
-	// 機種ＩＮＩファイルのパス
+	// 機種のトレース設定ＩＮＩファイルのパス (機種ファイル名の拡張子を .ini にしたもの)
 	private string getKisyuFilePath( int i )
 	{
-		return Utility.GetApplicationDirectoryPath() + "\\" + m_invInfo[i].m_kisyuInfo.szFileName;
+		string szFileName = m_invInfo[i].m_kisyuInfo.szFileName;
+		if( string.IsNullOrEmpty(szFileName) ){
+			return string.Empty;
+		}
+		return Utility.GetApplicationDirectoryPath() + "\\" + Path.ChangeExtension( szFileName, ".ini" );
 	}
 
 	// アナログ表示情報の読込

@@ -25,7 +25,7 @@ public partial class Utility
     {
         string dir;
 
-        Assembly assm = Assembly.GetEntryAssembly();
+        Assembly assm = Assembly.GetEntryAssembly() ?? typeof(Utility).Assembly;
         dir = Path.GetDirectoryName(assm.Location);
         return dir;
     }

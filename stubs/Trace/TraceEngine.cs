@@ -17,9 +17,8 @@ public static unsafe class NativeMethods
     public const int TRS_TRGLATCH = 0x0002;
     public const int TRS_STOP = 0x0004;
     public const int TRS_RINGWRAP = 1 << 13;
-    // Trace status bits (RealTimeTraceForm.TRACE_STATUS)
+    // Trace status bit (RealTimeTraceForm.TRACE_STATUS): the command was refused
     public const ushort TRACE_STS_ERR = 0x1000;
-    public const ushort USER_STOP_ERR = 0x2000;
 
     // Data.Status (RtmDoc.TraceBackStatus): 1 tracing, 2 terminated, 3 cancelled
     private const int TrcCount = 14, TrcStart = 18, TrcEnd = 22, TrcStatus = 40;
@@ -275,9 +274,7 @@ public static unsafe class NativeMethods
         }
         if (traceType == 1)
         {
-            IntPtr cmdCopy = (IntPtr)Module1.@new((uint)sizeof(stTRACECOMMANDPRM));
-            Buffer.MemoryCopy(cmd, (void*)cmdCopy, sizeof(stTRACECOMMANDPRM), sizeof(stTRACECOMMANDPRM));
-            thread = new Thread(() => RealTime(s, (stTRACECOMMANDPRM*)cmdCopy, src, ltrs));
+            thread = new Thread(() => RealTime(s, src, ltrs));
             thread.IsBackground = true;
             thread.Start();
             return;
@@ -296,11 +293,10 @@ public static unsafe class NativeMethods
     }
 
     // Real-time trace: samples until the trigger, then until the buffer is full.
-    private static void RealTime(Session s, stTRACECOMMANDPRM* cmd, Source src, LTRSMEMTBL ltrs)
+    private static void RealTime(Session s, Source src, LTRSMEMTBL ltrs)
     {
-        try
         {
-            int capacity = Capacity(s, cmd);
+            int capacity = Math.Max(0, ltrs.NumOfData);
             int pre = Math.Max(0, Math.Min(ltrs.NumOfPreTrig > 0 ? ltrs.NumOfPreTrig : preTrg, capacity - 1));
             int period = Math.Max(1, ltrs.SamplingTime_us / 1000);
             bool triggered = !HasTrigger();
@@ -346,14 +342,9 @@ public static unsafe class NativeMethods
             }
             lock (sync)
             {
-                traceStatus |= USER_STOP_ERR;
                 triggerStatus = (triggerStatus & ~(TRS_START | TRS_TRGLATCH)) | TRS_STOP;
                 *(int*)((byte*)s.Data + TrcStatus) = 3;
             }
-        }
-        finally
-        {
-            Module1.delete(cmd);
         }
     }
 

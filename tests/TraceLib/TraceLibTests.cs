@@ -1,0 +1,178 @@
+using System;
+using System.IO;
+using System.Threading;
+using LS_ELNEBEX_Tool;
+using WaveMonitoring;
+using Xunit;
+
+// Trace library (004): the model's trace ini, trace files written and read back, and a real-time
+// run of the simulated trace engine over the simulated drive's function-code store.
+[Collection("SimDrive")]
+public class TraceLibTests
+{
+	private static string TempFile(string extension)
+	{
+		return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+	}
+
+	[Fact]
+	public void ModelTraceIniReadersFillTheSourceTables()
+	{
+		SettingInfo info = new SettingInfo();
+		info.readInvInfo();
+		info.readAnalogSourceInfo(TraceMode.RTM);
+		info.readDigitalSourceInfo(TraceMode.RTM);
+		info.readRealTimeTraceInfo(TraceMode.HIM);
+		info.readTraceBackBankSetting();
+
+		ANALOGUEINF analog = info.getAnalogSourceInfo(1, 2);
+		Assert.Equal(4, analog.nNumofItem);
+		Assert.Equal("Output frequency", analog.astAnalogItem[0].szName);
+		Assert.Equal(info.GetAnalogAddress("M"), analog.astAnalogItem[0].byFuncCodeKind);
+		Assert.Equal(1, analog.astAnalogItem[0].byFuncCodeNo);
+		Assert.Equal(0xFF, info.GetAnalogAddress("?"));
+		Assert.Equal(7, info.getDigitalSourceInfo(1, 2).astDigitalBlock[0].astDigitaItem[7].byBitPosi);
+		Assert.Equal(500, info.getRealTimeTraceInfo(1, 3).nNumOfRealMaxData);
+
+		// the fallback model's bank items: K75 first, names as the trace window compares them
+		TRACE_BACK_BANK_INFO bank = info.getTraceBackBankSetting(1, 3);
+		Assert.Equal(12, bank.items.Length);
+		Assert.Equal(75, bank.items[0].funcNo);
+		Assert.Equal(info.GetAnalogAddress("K"), bank.items[0].funcKind);
+
+		// trace-back analog sources name the upper address as a number
+		info.readAnalogSourceInfo(TraceMode.TBM);
+		Assert.Equal(21, info.getAnalogSourceInfo(3, 3).astAnalogItem[3].byFuncCodeKind);
+		Assert.Equal("", Utility.ReadStringFromIniFile(TempFile(".ini"), "A", "B"));
+	}
+
+	[Fact]
+	public void RealTimeTraceFileWrittenAndReadBack()
+	{
+		string path = TempFile(RealTimeTraceFileParser.ExtentionRTX);
+		using (RtmDoc doc = new RtmDoc(TraceMode.RTM))
+		{
+			RTM_WAVEINF wave = doc.getRtmWaveInfo().m_stRtmWaveInf;
+			WrapTraceData data = doc.Access.Data;
+			for (int i = 0; i < 10; i++)
+			{
+				data.set_Ch1Data(i, i * 10);
+				data.set_Ch8Data(i, -i);
+				data.set_ChdData(i, i & 3);
+			}
+			data.Count = 10;
+			string[] bank = { "1", "2026/12/18", "10:30:00", "IPE", "50", "1ms", "Own", "3", "4", "5", "6" };
+			int written = doc.SaveFile(path, TraceMode.RTM, 2, 10, 0, 0, bank, 0, 1 << 20, "ja", 0, "2026/12/18 10:00:00", "0001/01/01 00:00:00", "note");
+			Assert.Equal(new FileInfo(path).Length, written);
+			Assert.True(RealTimeTraceFileParser.EqualTraceFile(path, TraceMode.RTM));
+
+			data.Count = 0;
+			data.set_Ch1Data(0, 0);
+			string[] read = doc.OpenFile(path, TraceMode.RTM);
+			Assert.Equal(bank, read);
+			Assert.Equal(8u, data.Count);
+			Assert.Equal(20, data.get_Ch1Data(0));
+			Assert.Equal(-9, data.get_Ch8Data(7));
+			doc.Access.MakeVisibleWaveData();
+			Assert.Equal(1, doc.Access.DigitalData.get_Ch2ViewBitData(0));
+			Assert.Equal(0, doc.Access.DigitalData.get_Ch1ViewBitData(0));
+			Assert.Equal("note", wave.Fileinfo);
+			Assert.Equal("0001/01/01 00:00:00", wave.Triggertime);
+
+			// a file of another mode is refused
+			string other = CopyAs(path, RealTimeTraceFileParser.ExtentionHTX);
+			Assert.Throws<InvalidDataException>(() => doc.OpenFile(other, TraceMode.HIM));
+			File.Delete(other);
+		}
+		File.Delete(path);
+	}
+
+	private static string CopyAs(string path, string extension)
+	{
+		string copy = Path.ChangeExtension(path, extension);
+		File.Copy(path, copy, true);
+		return copy;
+	}
+
+	[Fact]
+	public void CsvTraceFileWrittenAndReadBack()
+	{
+		string path = TempFile(".CSV");
+		using (RtmDoc doc = new RtmDoc(TraceMode.RTM))
+		{
+			RTM_WAVEINF wave = doc.getRtmWaveInfo().m_stRtmWaveInf;
+			wave.nNumOfAnalogCh = 2;
+			wave.nNumOfDigitalCh = 6;
+			WrapTraceData data = doc.Access.Data;
+			for (int i = 0; i < 5; i++)
+			{
+				data.set_Ch1Data(i, 100 + i);
+				data.set_Ch2Data(i, -i);
+				data.set_ChdData(i, 0x21);
+			}
+			data.Count = 5;
+			Assert.Equal(1, doc.SaveFile(path, TraceMode.RTM, 0, 5, 0, 0, null, 0, 0, "ja", 0, "2026/12/18 10:00:00", "2026/12/18 10:00:01", "csv"));
+
+			data.Count = 0;
+			doc.OpenFile(path, TraceMode.RTM);
+			doc.Access.MakeVisibleWaveData();
+			Assert.Equal(5u, data.Count);
+			Assert.Equal(104, data.get_Ch1Data(4));
+			Assert.Equal(-3, data.get_Ch2Data(3));
+			Assert.Equal(0x21, data.get_ChdData(2));
+			Assert.Equal(1, doc.Access.DigitalData.get_Ch6ViewBitData(2));
+			Assert.Equal(0, doc.Access.DigitalData.get_Ch2ViewBitData(2));
+			Assert.Equal("2026/12/18 10:00:01", wave.Triggertime);
+		}
+		File.Delete(path);
+	}
+
+	private static bool WaitFor(Func<bool> condition)
+	{
+		for (int i = 0; i < 500 && !condition(); i++)
+		{
+			Thread.Sleep(10);
+		}
+		return condition();
+	}
+
+	[Fact]
+	public void RealTimeRunSamplesTheDriveUntilTheBufferIsFull()
+	{
+		using (RtmDoc doc = new RtmDoc(TraceMode.RTM))
+		{
+			RTM_WAVEINF wave = doc.getRtmWaveInfo().m_stRtmWaveInf;
+			short station = wave.astAnalogCh[0].nInvNo;
+			wave.nSamplingTime = 1.0;
+			wave.nNumOfPreTrig = 20;
+			wave.astAnalogCh[0].bTrgFlg = (int)RtmWaveInfo.TRG_FLG.ON;
+			wave.astAnalogCh[0].fTrgValue = 100f;
+			wave.astAnalogCh[0].byTrgEdge = 0;
+			Assert.True(SimDrive.Write(station, "M01", 0));
+			Assert.True(SimDrive.Write(station, "M05", 0x0003));
+
+			TrgAccess access = doc.Access;
+			Assert.True(access.SetWaveData(wave, TraceMode.RTM));
+			Assert.Equal(0, access.Start(TrgAccess.StartKind.RealTimeTrace, 0));
+			Assert.Equal(-7, access.Start(TrgAccess.StartKind.RealTimeTrace, 0));
+
+			// waiting for the trigger: only the pre-trigger samples are kept
+			Assert.True(WaitFor(() => access.Data.Count == 20));
+			Assert.Equal(2, access.GetTriggerStatus() & 3);
+
+			SimDrive.Write(station, "M01", 250);
+			Assert.True(WaitFor(() => (access.GetTriggerStatus() & 4) != 0));
+			Assert.Equal(1000u, access.Data.Count);
+			Assert.Equal(0, access.Data.get_Ch1Data(0));
+			Assert.Equal(250, access.Data.get_Ch1Data(999));
+			Assert.False(access.WatchThread());
+
+			access.UpdateDigitalData();
+			access.MakeVisibleWaveData();
+			Assert.Equal(250, access.Data.get_Ch1ViewData(500));
+			Assert.Equal(1, access.DigitalData.get_Ch2ViewBitData(10));
+			Assert.Equal(0, access.DigitalData.get_Ch3ViewBitData(10));
+			SimDrive.Reset();
+		}
+	}
+}
