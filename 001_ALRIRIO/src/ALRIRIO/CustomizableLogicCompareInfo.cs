@@ -16,11 +16,12 @@ namespace ALRIRIO
         private CustomizableLogicCompareSource m_source = new CustomizableLogicCompareSource();
         private CustomizableLogicCompareTarget m_destination = new CustomizableLogicCompareTarget();
 
-        public CustomizableLogicCompareInfo(string strFunctionCode, ushort usDataFormat, ushort usDefaultValue)
+        /// <param name="dDefaultValue">初期値（表示値）</param>
+        public CustomizableLogicCompareInfo(string strFunctionCode, ushort usDataFormat, double dDefaultValue)
         {
             m_strFunctionCode = strFunctionCode;
             m_usDataFormat = usDataFormat;
-            m_usDefaultValue = usDefaultValue;
+            m_usDefaultValue = PrdAdaptor.ToUInt16(dDefaultValue, usDataFormat);
         }
 
         /// <summary>

@@ -11,7 +11,6 @@ namespace ALRIRIO {
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using VGX_MONITOR.Model.Data.ComSequence;
     using System.Xml;
 
     /// <summary>

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using ALRIRIO.CustomSymbol;
-using VIC_CommonClass;
 
 namespace ALRIRIO
 {

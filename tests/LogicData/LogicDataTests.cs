@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ALRIRIO;
+using Xunit;
+
+// Jobs of the customizable-logic data layer and drive session (issue 8) against the shipped
+// CstmLogic files and the simulated drive (model word M25 = 0x1200: model 1).
+[Collection("SimDrive")]
+public class LogicDataTests
+{
+	private static object Field(object o, string name)
+	{
+		return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+	}
+
+	// Runs a handler and closes the message boxes it shows; returns how many were shown.
+	private static int Click(object form, string handler)
+	{
+		int shown = 0;
+		Timer timer = new Timer { Interval = 50 };
+		timer.Tick += (s, e) =>
+		{
+			List<Form> open = new List<Form>();
+			foreach (Form f in Application.OpenForms) open.Add(f);
+			foreach (Form f in open)
+			{
+				if (f.GetType().Name == "MessageBoxForm") { shown++; f.Close(); }
+			}
+		};
+		timer.Start();
+		try { form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }); }
+		finally { timer.Stop(); timer.Dispose(); }
+		return shown;
+	}
+
+	private static string DataDir
+	{
+		get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CstmLogic"); }
+	}
+
+	// The program reads CstmLogic beside its exe (Application.StartupPath); under the test host that
+	// is the host's folder, so the sections are read here from the copy beside the test assembly.
+	private static CustomizableLogicKisyuIni ReadSettings()
+	{
+		Type readerType = typeof(CustomizableLogicIni).Assembly.GetType("ALRIRIO.CIniReadCustom");
+		object reader = Activator.CreateInstance(readerType, Path.Combine(DataDir, "CstmLogicInfo.ini"));
+		foreach (string section in new[] { "STARTUP", "CSTMINF", "LAYOUT", "MONITOR", "SIGNALINF", "LOG" })
+		{
+			typeof(CustomizableLogicIni).GetNestedType(section).GetMethod("Read", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new[] { reader });
+		}
+		CustomizableLogicIni.SIGNALINF.SignalFilePath[CustomizableLogicIni.Language] = DataDir;
+		CustomizableLogicKisyuIni ini = new CustomizableLogicKisyuIni();
+		ini.ReadFromFile(Path.Combine(DataDir, "Kisyu1_SimModel.ini"));
+		CustomizableLogicIni.KISYU.Ini.Clear();
+		CustomizableLogicIni.KISYU.Ini[new CustomizableLogicKisyuInfo { KisyuCode = 1 }] = ini;
+		return ini;
+	}
+
+	[Fact]
+	public void StartupReadsSettingsModelDataAndSignalFiles()
+	{
+		CustomizableLogicKisyuIni ini = ReadSettings();
+		Assert.Equal(0, CustomizableLogicIni.STARTUP.StartUp);
+		Assert.Equal(10, CustomizableLogicIni.STARTUP.Inverter.MaxNumStep);
+		Assert.NotNull(ini);
+		Assert.True(CustomizableLogicGlobal.LoadFixedImage());
+		Assert.True(CustomizableLogicGlobal.LoadSetting());
+		Assert.NotNull(CustomizableLogicGlobal.GetOutputSetting(3));
+		Assert.Equal("U00", ini.ModeFuncCode.Code);
+	}
+
+	[Fact]
+	public void ModelIniGivesTheCodesOfEachStep()
+	{
+		CustomizableLogicKisyuIni ini = ReadSettings();
+		CustomizableLogicStepFunctionCode step2 = ini.StepFunctionCodeGroup.GetFunctionCode(2);
+		Assert.Equal("U06,U07,U08,U09,U10", step2.ToString());
+		Assert.Null(ini.StepFunctionCodeGroup.GetFunctionCode(11));
+		Assert.Equal("WA05", ini.MonitorFunctionCodeGroup.GetFunctionCode(2).WA00FunctionCode);
+		CustomizableLogicOutputFunctionCode output = ini.OutputFunctionCodeGroup.GetFunctionCode(3);
+		Assert.Equal("U73", output.U71FunctionCode);
+		Assert.Equal("U83", output.U81FunctionCode);
+		List<int> steps = new List<int>();
+		foreach (CustomizableLogicSelectableStepNum n in ini.StepNumList) steps.Add(n.MaxNumStep);
+		Assert.Equal(new[] { 10, 5 }, steps);
+	}
+
+	[Fact]
+	public void MissingModelIniKeepsTheDefaults()
+	{
+		CustomizableLogicKisyuIni ini = new CustomizableLogicKisyuIni();
+		ini.ReadFromFile(Path.Combine(Path.GetTempPath(), "none_" + Path.GetRandomFileName() + ".ini"));
+		Assert.Equal(13, ini.InitFuncCode.InitValue);
+		Assert.Equal(1, ini.ModeFuncCode.GetValue(true));
+		Assert.Equal(0, ini.ModeFuncCode.GetValue(false));
+		Assert.False(ini.CanPluralityWrite);
+		Assert.Null(ini.StepFunctionCodeGroup.GetFunctionCode(1));
+		Assert.Empty(ini.StepNumList);
+	}
+
+	[Fact]
+	public void ModelIsIdentifiedFromTheModelWord()
+	{
+		ReadSettings();
+		SimDrive.Reset();
+		CustomizableLogicOnline online = new CustomizableLogicOnline(1);
+		CustomizableLogicInverterInfo info = new CustomizableLogicInverterInfo();
+		Assert.True(CustomizableLogicInverterInfoReader.ReadKisyu(online, info));
+		Assert.Equal(0x1200, info.Kisyu.GetFormat17Value());
+		Assert.NotNull(info.Kisyu.Ini);
+		Assert.Equal(CustomizableLogicInverterInfoReader.ResultCodes.Succeeded, CustomizableLogicInverterInfoReader.ReadKisyu(online, info, true));
+		Assert.Equal(1200, info.RomVersion);
+
+		SimDrive.Write(1, "M25", 0x5200);
+		Assert.Equal(CustomizableLogicInverterInfoReader.ResultCodes.Failed_UnknownKisyu, CustomizableLogicInverterInfoReader.ReadKisyu(online, info, false));
+		SimDrive.Reset();
+	}
+
+	[Fact]
+	public void U00StartAndStopChangeTheModeCode()
+	{
+		ReadSettings();
+		SimDrive.Reset();
+		using (CustomizableLogicStartStopDialog dialog = new CustomizableLogicStartStopDialog(1))
+		{
+			dialog.Show();
+			Assert.Equal(1, Click(dialog, "button_Start_Click"));
+			Assert.Equal(1, SimDrive.Read(1, "U00"));
+			Assert.Equal(1, Click(dialog, "button_Start_Click"));   // already started: warning, no write
+			Assert.Equal(1, SimDrive.Read(1, "U00"));
+		}
+		using (CustomizableLogicStartStopDialog dialog = new CustomizableLogicStartStopDialog(1))
+		{
+			dialog.Show();
+			Click(dialog, "button_Stop_Click");
+			Assert.Equal(0, SimDrive.Read(1, "U00"));
+		}
+		SimDrive.Write(1, "M25", 0x5200);   // a model with no logic data
+		using (CustomizableLogicStartStopDialog dialog = new CustomizableLogicStartStopDialog(1))
+		{
+			dialog.Show();
+			Assert.Equal(1, Click(dialog, "button_Start_Click"));
+			Assert.Equal(0, SimDrive.Read(1, "U00"));
+		}
+		SimDrive.Reset();
+	}
+
+	[Fact]
+	public void ModelSelectionListsTheSimulatedModel()
+	{
+		ReadSettings();
+		using (CustomizableLogicInverterSelectDialog dialog = new CustomizableLogicInverterSelectDialog())
+		{
+			dialog.Show();
+			Assert.NotEmpty(((ComboBox)Field(dialog, "comboBox_Model")).Items);
+			Assert.NotEmpty(((ComboBox)Field(dialog, "comboBox_Region")).Items);
+			Assert.NotEmpty(((ComboBox)Field(dialog, "comboBox_Voltage")).Items);
+			Assert.NotEmpty(((ComboBox)Field(dialog, "comboBox_Capacity")).Items);
+			ComboBox steps = (ComboBox)Field(dialog, "comboBox_StepNum");
+			Assert.Equal(2, steps.Items.Count);
+			Assert.Equal(10, dialog.InverterInfo.MaxNumStep);
+		}
+	}
+
+	[Fact]
+	public void CompareCountsUnusedCodesWithTheirDefault()
+	{
+		CustomizableLogicCompareInfo unused = new CustomizableLogicCompareInfo("U01", 0, 0);
+		unused.SetDestinationInfo(0);
+		Assert.False(unused.IsDifference);
+		unused.SetDestinationInfo(7);
+		Assert.True(unused.IsDifference);
+
+		CustomizableLogicCompareInfo written = new CustomizableLogicCompareInfo("U02", 0, 0);
+		written.SetSourceInfo(5, null);
+		Assert.True(written.IsDifference);
+		written.SetDestinationInfo(5);
+		Assert.False(written.IsDifference);
+	}
+}
