@@ -263,6 +263,7 @@ namespace ALRIRIO.FormSource.DriveMonitor
         private void DriveMonitorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             TimerStop();
+            this.backgroundWorker.CancelAsync();
             this.backgroundWorker.Dispose();
             Application.DoEvents();
             PrdAdaptor.EndCommunication(this);
