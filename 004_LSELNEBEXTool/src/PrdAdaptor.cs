@@ -206,8 +206,16 @@ public partial class PrdAdaptor
             sts = STATUS_REFUSED;
             ThrowError(code);
         }
-        sts = 0;
+        sts = LinkStatus(kyoku);
         return value;
+    }
+
+    // Drive status of the simulated drive: run command (bit 3) and frequency (bit 4) by link,
+    // as the link function H30 (bit 1 run command, bit 0 frequency) sets them
+    private static ushort LinkStatus(short kyoku)
+    {
+        ushort link;
+        return SimDrive.TryRead(kyoku, "H30", out link) ? (ushort)(((link & 2) << 2) | ((link & 1) << 4)) : (ushort)0;
     }
 
     public static ushort ReadFuncCode(string code)
