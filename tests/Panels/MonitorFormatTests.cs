@@ -30,3 +30,38 @@ public class MonitorFormatTests
 		Assert.Equal("[FormatErr]", DataFormater.FormatEx1(3, 4, list));
 	}
 }
+
+public class MonitorSettingsTests
+{
+	private static string Ini()
+	{
+		return System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DriveMonitor.ini");
+	}
+
+	// Display files name items by ID; an ID the settings lack gives an empty item.
+	[Fact]
+	public void ItemsAreFoundByTheirId()
+	{
+		IOMonitorDataCollection io = new IOMonitorDataCollection(Ini());
+		IOMonitorData x1 = io.GetInputData(2);
+		Assert.Equal("X1", x1.DisplayName);
+		Assert.Equal("S06", x1.FunctionCode);
+		Assert.Equal(2, x1.ReferenceBitPositon);
+		Assert.Equal("M52", io.GetOutputAnalogData(0).FunctionCode0);
+		Assert.Equal("", io.GetInputData(99).DisplayName);
+		OperationMonitorDataCollection ope = new OperationMonitorDataCollection(Ini());
+		Assert.Equal("S05", ope.GetData(0).Function);
+	}
+
+	// Each alarm history entry has its detail codes, shown in the display order of [AlarmDisp].
+	[Fact]
+	public void AlarmDetailsFollowTheDisplayOrder()
+	{
+		AlarmMonitorDataCollection alarm = new AlarmMonitorDataCollection(Ini());
+		Assert.Equal(10, alarm.HistoryCode.Count);
+		Assert.Equal("X11", alarm.HistoryCode[1].FunctionCode);
+		Assert.Equal("X71", alarm[1, 2].FunctionCode);
+		Assert.Equal("Output current", alarm.GetItemName(2));
+		Assert.Equal("A", alarm.GetUnit(2));
+	}
+}
