@@ -46,6 +46,10 @@ namespace ALRIRIO
             this.splitContainer_Output = new System.Windows.Forms.SplitContainer();
             this.tabControl = new ALRIRIO.CustomizableLogicTabControl();
             this.dataGridView_Output = new ALRIRIO.CustomizableLogicLogOutputDataGridView();
+            this.Column_Icon = new System.Windows.Forms.DataGridViewImageColumn();
+            this.Column_Type = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Code = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Message = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.toolStrip.SuspendLayout();
             this.splitContainer_Project.Panel1.SuspendLayout();
             this.splitContainer_Project.Panel2.SuspendLayout();
@@ -116,6 +120,7 @@ namespace ALRIRIO
             // 
             resources.ApplyResources(this.splitContainer_Project, "splitContainer_Project");
             this.splitContainer_Project.Name = "splitContainer_Project";
+            this.splitContainer_Project.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_Project.Panel1.Controls.Add(this.treeView);
             this.splitContainer_Project.Panel2.Controls.Add(this.splitContainer_Output);
             // 
@@ -126,9 +131,10 @@ namespace ALRIRIO
             // 
             // splitContainer_Output
             // 
+            this.splitContainer_Output.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer_Output.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
             resources.ApplyResources(this.splitContainer_Output, "splitContainer_Output");
             this.splitContainer_Output.Name = "splitContainer_Output";
-            this.splitContainer_Output.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer_Output.Panel1.Controls.Add(this.tabControl);
             this.splitContainer_Output.Panel2.Controls.Add(this.dataGridView_Output);
             // 
@@ -139,8 +145,43 @@ namespace ALRIRIO
             // 
             // dataGridView_Output
             // 
+            this.dataGridView_Output.AllowUserToAddRows = false;
+            this.dataGridView_Output.AllowUserToDeleteRows = false;
+            this.dataGridView_Output.ReadOnly = true;
+            this.dataGridView_Output.RowHeadersVisible = false;
+            this.dataGridView_Output.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView_Output.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Column_Icon,
+            this.Column_Type,
+            this.Column_Code,
+            this.Column_Message});
             resources.ApplyResources(this.dataGridView_Output, "dataGridView_Output");
             this.dataGridView_Output.Name = "dataGridView_Output";
+            // 
+            // Column_Icon
+            // 
+            this.Column_Icon.DataPropertyName = "Icon";
+            this.Column_Icon.Name = "Column_Icon";
+            resources.ApplyResources(this.Column_Icon, "Column_Icon");
+            // 
+            // Column_Type
+            // 
+            this.Column_Type.DataPropertyName = "LogTypeString";
+            this.Column_Type.Name = "Column_Type";
+            resources.ApplyResources(this.Column_Type, "Column_Type");
+            // 
+            // Column_Code
+            // 
+            this.Column_Code.DataPropertyName = "LogCode";
+            this.Column_Code.Name = "Column_Code";
+            resources.ApplyResources(this.Column_Code, "Column_Code");
+            // 
+            // Column_Message
+            // 
+            this.Column_Message.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Column_Message.DataPropertyName = "Message";
+            this.Column_Message.Name = "Column_Message";
+            resources.ApplyResources(this.Column_Message, "Column_Message");
             this.dataGridView_Output.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_Output_CellDoubleClick);
             // 
             // CustomizableLogicForm
@@ -179,5 +220,9 @@ namespace ALRIRIO
         private System.Windows.Forms.SplitContainer splitContainer_Output;
         private CustomizableLogicTabControl tabControl;
         private CustomizableLogicLogOutputDataGridView dataGridView_Output;
+        private System.Windows.Forms.DataGridViewImageColumn Column_Icon;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_Type;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_Code;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column_Message;
     }
 }

@@ -47,6 +47,7 @@ namespace ALRIRIO
         private const string XML_TAG_ROOT = "CustomizableLogic";
         private const string XML_TAG_TARGET_INVERTER = "TargetInverter";
         private const string XML_TAG_ASSIGNED = "Assigned";
+        private const int OUTPUT_WINDOW_HEIGHT = 120;
 
         #endregion
 
@@ -87,6 +88,7 @@ namespace ALRIRIO
         public CustomizableLogicForm(bool bCreateNew, CustomizableLogicInverterInfo inverterInfo)
         {
             InitializeComponent();
+            splitContainer_Output.SplitterDistance = Math.Max(0, splitContainer_Output.Height - OUTPUT_WINDOW_HEIGHT);
             m_formList.Add(this);
 
             treeView.CustomizableLogicTabControl = tabControl;
@@ -787,10 +789,18 @@ namespace ALRIRIO
 
         private void dataGridView_Output_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            CustomizableLogicLog log = dataGridView_Output.GetLog(e.RowIndex);
+            if (log == null || log.Canvas == null || log.Canvas.ParentTabPage == null)
             {
-                dataGridView_Output.JumpTo(e.RowIndex);
+                return;
             }
+            // Shows the tab of the logged symbol or line and scrolls to it.
+            CustomizableLogicTabPage tabPage = log.Canvas.ParentTabPage;
+            if (tabPage.CustomizableLogicTreeNode != null)
+            {
+                OpenProgram(tabPage.CustomizableLogicTreeNode);
+            }
+            tabControl.CoordinateSet(tabPage.Text, log.Symbol, log.LineConnector);
         }
 
         #endregion
