@@ -184,6 +184,21 @@ public partial class PrdParaFuncCode : IComparable<PrdParaFuncCode>
     }
 
     /// <summary>
+    /// 上位アドレスからファンクションコードの種別を取得します（該当なしは空文字列）。
+    /// </summary>
+    public static string GetInitial(byte byAddressH)
+    {
+        foreach (System.Collections.Generic.KeyValuePair<string, byte> pair in s_addressH)
+        {
+            if (pair.Value == byAddressH)
+            {
+                return pair.Key;
+            }
+        }
+        return string.Empty;
+    }
+
+    /// <summary>
     /// ファンクションコードから先頭のアルファベットと番号の文字列に分割して取得します。
     /// </summary>
     public static bool ParseFuncCode(string strFuncCode, ref string strInitial, ref string strNumber)

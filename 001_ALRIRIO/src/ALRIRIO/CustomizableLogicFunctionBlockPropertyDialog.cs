@@ -194,7 +194,7 @@ namespace ALRIRIO
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = CustomizableLogicResources.ToolBox_FunctionBlock;
+            Text = "Function block property";
             ResumeLayout(false);
             PerformLayout();
         }

@@ -87,7 +87,7 @@ namespace ALRIRIO
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = CustomizableLogicResources.ToolBox_In;
+            Text = "Input property";
             ResumeLayout(false);
             PerformLayout();
         }

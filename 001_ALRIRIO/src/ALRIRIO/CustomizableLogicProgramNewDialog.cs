@@ -111,7 +111,7 @@ namespace ALRIRIO
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = CustomizableLogicResources.Tree_Main;
+            Text = "New program";
             ResumeLayout(false);
             PerformLayout();
         }
