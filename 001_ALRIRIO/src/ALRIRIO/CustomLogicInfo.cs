@@ -77,7 +77,7 @@ namespace ALRIRIO
                     {
                         CustomizedLogicStep step = (CustomizedLogicStep)m_TargetControl;
 
-                        step.Label_ValueU02 = CommonFunc.ValueToString.ValToString(m_iU02Code, m_eU02Type, m_U02Value);
+                        step.Label_ValueU02 = ValueToString.ValToString(m_iU02Code, m_eU02Type, m_U02Value);
                     }
                 }
             }
@@ -92,7 +92,7 @@ namespace ALRIRIO
                     {
                         CustomizedLogicStep step = (CustomizedLogicStep)m_TargetControl;
 
-                        step.Label_ValueU03 = CommonFunc.ValueToString.ValToString(m_iU03Code, m_eU03Type, m_U03Value);
+                        step.Label_ValueU03 = ValueToString.ValToString(m_iU03Code, m_eU03Type, m_U03Value);
                     }
                 }
             }
@@ -136,7 +136,7 @@ namespace ALRIRIO
                     if (m_TargetControl != null && m_TargetControl is CustomizedLogicStep)
                     {
                         CustomizedLogicStep step = (CustomizedLogicStep)m_TargetControl;
-                        step.Label_ValueOutput = CommonFunc.ValueToString.ValToString(m_iU01Code, m_eU01Type, (ulong)m_OutValue);
+                        step.Label_ValueOutput = ValueToString.ValToString(m_iU01Code, m_eU01Type, (ulong)m_OutValue);
                     }
                 }
             }
@@ -253,7 +253,7 @@ namespace ALRIRIO
                     if (m_TargetControl != null && m_TargetControl is CustomizedLogicOutput)
                     {
                         CustomizedLogicOutput outtctl = (CustomizedLogicOutput)m_TargetControl;
-                        outtctl.Label_U71 = CommonFunc.ValueToString.ValToString(m_iU7xValue, SettingXMLLoader.SettingType.ANALOG, (long)m_iU7xValue);
+                        outtctl.Label_U71 = ValueToString.ValToString(m_iU7xValue, SettingXMLLoader.SettingType.ANALOG, (long)m_iU7xValue);
                     }
                 }
             }
@@ -271,7 +271,7 @@ namespace ALRIRIO
                     if (m_TargetControl != null && m_TargetControl is CustomizedLogicOutput)
                     {
                         CustomizedLogicOutput outtctl = (CustomizedLogicOutput)m_TargetControl;
-                        outtctl.Label_U81 = CommonFunc.ValueToString.ValToString(m_iU8xValue, SettingXMLLoader.SettingType.ANALOG, (long)m_iU8xValue);
+                        outtctl.Label_U81 = ValueToString.ValToString(m_iU8xValue, SettingXMLLoader.SettingType.ANALOG, (long)m_iU8xValue);
                     }
                 }
             }

@@ -44,6 +44,23 @@ namespace ALRIRIO
             Usually = 1,
         }
 
+        /// <summary>
+        /// 結線の形（旧エディタ）
+        /// </summary>
+        public enum LineType
+        {
+            VerticalHorizontalType,
+            HorizontalType,
+            VerticalType,
+        }
+
+        /// <summary>モニタ中のステップの背景色（旧エディタ、0xRRGGBB）</summary>
+        public static int m_RGBMonitoring = 0x90EE90;
+        /// <summary>モニタ停止中のステップの背景色（旧エディタ、0xRRGGBB）</summary>
+        public static int m_RGBStopping = 0xFFFFFF;
+        /// <summary>ヘルプテキストのパス（旧エディタ、実行フォルダからの相対パス）</summary>
+        public static string m_HelpTextPath = @"CstmLogic\Help.txt";
+
         private const string XML_TAG_ROOT = "CustomizableLogic";
         private const string XML_TAG_TARGET_INVERTER = "TargetInverter";
         private const string XML_TAG_ASSIGNED = "Assigned";

@@ -260,7 +260,8 @@ namespace ALRIRIO
             DIGITAL,
             ANALOG,
             DIGANA,
-            REPETITION
+            REPETITION,
+            ALL
         }
 
         public SettingXMLLoader(string strSiglanFilePath, string strStepFunctionPath, string strStepInputPath, string strOutputOperationPath, string strOutputFunctionPath)
