@@ -381,7 +381,6 @@ namespace ALRIRIO
 
             m_strFileName = strFullPath;
             m_bFileExists = true;
-            CustomizableLogicIni.CSTMINF.UpdateResumeSaveReadPath(strFullPath);
             SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Saved, true);
             SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Assigned, bAssigned);
 
