@@ -742,7 +742,7 @@ namespace ALRIRIO
         private void UpdateTitle()
         {
             string strName = m_bFileExists ? Path.GetFileName(m_strFileName) : m_strFileName;
-            Text = string.Format(CustomizableLogicResources.Form_Text_Format, strName) + (IsSaved ? string.Empty : " *");
+            Text = string.Format(CustomizableLogicResources.Form_Text_Format, strName);
             toolStripLabel_Scale.Text = string.Format(CustomizableLogicResources.DisplayScale_Format, tabControl.DisplayScale);
         }
 

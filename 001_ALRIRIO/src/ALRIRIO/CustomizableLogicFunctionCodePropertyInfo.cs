@@ -1,5 +1,4 @@
 using System;
-using VIC_CommonClass;
 
 namespace ALRIRIO
 {
