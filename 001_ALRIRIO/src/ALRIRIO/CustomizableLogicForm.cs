@@ -44,9 +44,27 @@ namespace ALRIRIO
             Usually = 1,
         }
 
+        /// <summary>
+        /// 結線の形（旧エディタ）
+        /// </summary>
+        public enum LineType
+        {
+            VerticalHorizontalType,
+            HorizontalType,
+            VerticalType,
+        }
+
+        /// <summary>モニタ中のステップの背景色（旧エディタ、0xRRGGBB）</summary>
+        public static int m_RGBMonitoring = 0x90EE90;
+        /// <summary>モニタ停止中のステップの背景色（旧エディタ、0xRRGGBB）</summary>
+        public static int m_RGBStopping = 0xFFFFFF;
+        /// <summary>ヘルプテキストのパス（旧エディタ、実行フォルダからの相対パス）</summary>
+        public static string m_HelpTextPath = @"CstmLogic\Help.txt";
+
         private const string XML_TAG_ROOT = "CustomizableLogic";
         private const string XML_TAG_TARGET_INVERTER = "TargetInverter";
         private const string XML_TAG_ASSIGNED = "Assigned";
+        private const int OUTPUT_WINDOW_HEIGHT = 120;
 
         #endregion
 
@@ -87,6 +105,7 @@ namespace ALRIRIO
         public CustomizableLogicForm(bool bCreateNew, CustomizableLogicInverterInfo inverterInfo)
         {
             InitializeComponent();
+            splitContainer_Output.SplitterDistance = Math.Max(0, splitContainer_Output.Height - OUTPUT_WINDOW_HEIGHT);
             m_formList.Add(this);
 
             treeView.CustomizableLogicTabControl = tabControl;
@@ -362,7 +381,6 @@ namespace ALRIRIO
 
             m_strFileName = strFullPath;
             m_bFileExists = true;
-            CustomizableLogicIni.CSTMINF.UpdateResumeSaveReadPath(strFullPath);
             SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Saved, true);
             SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Assigned, bAssigned);
 
@@ -724,7 +742,7 @@ namespace ALRIRIO
         private void UpdateTitle()
         {
             string strName = m_bFileExists ? Path.GetFileName(m_strFileName) : m_strFileName;
-            Text = string.Format(CustomizableLogicResources.Form_Text_Format, strName) + (IsSaved ? string.Empty : " *");
+            Text = string.Format(CustomizableLogicResources.Form_Text_Format, strName);
             toolStripLabel_Scale.Text = string.Format(CustomizableLogicResources.DisplayScale_Format, tabControl.DisplayScale);
         }
 
@@ -787,10 +805,18 @@ namespace ALRIRIO
 
         private void dataGridView_Output_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            CustomizableLogicLog log = dataGridView_Output.GetLog(e.RowIndex);
+            if (log == null || log.Canvas == null || log.Canvas.ParentTabPage == null)
             {
-                dataGridView_Output.JumpTo(e.RowIndex);
+                return;
             }
+            // Shows the tab of the logged symbol or line and scrolls to it.
+            CustomizableLogicTabPage tabPage = log.Canvas.ParentTabPage;
+            if (tabPage.CustomizableLogicTreeNode != null)
+            {
+                OpenProgram(tabPage.CustomizableLogicTreeNode);
+            }
+            tabControl.CoordinateSet(tabPage.Text, log.Symbol, log.LineConnector);
         }
 
         #endregion
