@@ -70,7 +70,7 @@ namespace ALRIRIO
 
         #region フィールド
 
-        /// <summary>開いている画面</summary>
+        /// <summary>表示中の画面</summary>
         private static List<CustomizableLogicForm> m_formList = new List<CustomizableLogicForm>();
 
         private CustomizableLogicInverterInfo m_inverterInfo = null;
@@ -106,7 +106,6 @@ namespace ALRIRIO
         {
             InitializeComponent();
             splitContainer_Output.SplitterDistance = Math.Max(0, splitContainer_Output.Height - OUTPUT_WINDOW_HEIGHT);
-            m_formList.Add(this);
 
             treeView.CustomizableLogicTabControl = tabControl;
             treeView.OpenProgram += new CustomizableLogicTreeView.OpenProgramEventHandler(treeView_OpenProgram);
@@ -642,6 +641,13 @@ namespace ALRIRIO
                 tabControl.SendKeyEvent(e);
             }
             base.OnKeyDown(e);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            // Only windows that are shown take part in the checks over all forms.
+            m_formList.Add(this);
+            base.OnLoad(e);
         }
 
         protected override void OnActivated(EventArgs e)
