@@ -78,6 +78,12 @@ public class FuncCodeFormTests
 					Button ok = f.Controls.OfType<Button>().First(b => b.Text == "OK");
 					f.BeginInvoke((Action)(() => ok.PerformClick()));
 				}
+				else if (name == "Dialog_FuncCode_SettingSelect" && tried.Add(f))
+				{
+					ComboBox capacity = f.Controls.OfType<ComboBox>().First(c => c.Name == "comboBox_Capacity");
+					capacity.SelectedIndex = capacity.Items.Count - 1;
+					f.DialogResult = DialogResult.OK;
+				}
 				else if (name == "Dialog_FuncWriteSelect" || name == "Dialog_FuncInit")
 				{
 					f.DialogResult = DialogResult.OK;
@@ -197,6 +203,14 @@ public class FuncCodeFormTests
 		Assert.Equal(!shown, Grid.Columns[6].Visible);
 		Run(() => Call(form, "button_Detailed_Click", null, EventArgs.Empty));
 		Assert.Equal(shown, Grid.Columns[6].Visible);
+	}
+
+	[Fact]
+	public void FileInformationChangesTheModelsCapacity()
+	{
+		Run(() => Call(form, "FIT_button_Setting_Click", null, EventArgs.Empty));
+		Assert.Equal(2, ((WrapFuncCodeCollection)Field(form, "funcCodeCollection")).getCapacity());
+		Assert.Equal(2.0, Code("u98").getValue());
 	}
 
 	[Fact]
