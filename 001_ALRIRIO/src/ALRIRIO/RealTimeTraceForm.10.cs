@@ -308,8 +308,8 @@ namespace ALRIRIO
                             doc.getSettingInfo().DigitalBlockMaxNum));
                 }
 
-                if((int)SettingInfo.CstmzRtmWaveInfoImportResult.DiffInv
-                         == ((int)SettingInfo.CstmzRtmWaveInfoImportResult.DiffInv & (int)eResult))
+                if((int)SettingInfo.CstmzRtmWaveInfoImportResult.DifferenceInverter
+                         == ((int)SettingInfo.CstmzRtmWaveInfoImportResult.DifferenceInverter & (int)eResult))
                 {
                     if(false == bStartupImport)
                     {
@@ -322,7 +322,7 @@ namespace ALRIRIO
             {
                 switch (eResult)
                 {
-                case SettingInfo.CstmzRtmWaveInfoImportResult.NG_NotExists:
+                case SettingInfo.CstmzRtmWaveInfoImportResult.FileNotFound:
                     if(false == bStartupImport)
                     {
                         Common.dispWarning(
@@ -332,7 +332,7 @@ namespace ALRIRIO
                     }
                     break;
                 
-                case SettingInfo.CstmzRtmWaveInfoImportResult.NG_Load:
+                case SettingInfo.CstmzRtmWaveInfoImportResult.FileReadFailed:
                     // クラスで表示しないと、同じメッセージが２回表示される
                     CustomizableLogicMsgBox.ShowFileReadFailed(
                                     CstmzRtmWaveInfo.GetFilePath());
