@@ -175,4 +175,30 @@ public class TraceLibTests
 			SimDrive.Reset();
 		}
 	}
+	[Fact]
+	public void TraceBackBankReadAndKeptBankTraced()
+	{
+		using (RtmDoc doc = new RtmDoc(TraceMode.TBM))
+		{
+			Assert.Equal(0, doc.ReadTraceBackBankInfo(1, TraceMode.TBM));
+			string[] bank = doc.GetTraceBackBankData("ja");
+			Assert.Equal(new[] { "データ有", "2026/12/18", "10:30:00", "IPE" }, new[] { bank[0], bank[1], bank[2], bank[3] });
+
+			RTM_WAVEINF wave = doc.getRtmWaveInfo().m_stRtmWaveInf;
+			short station = wave.astAnalogCh[0].nInvNo;
+			TrgAccess access = doc.Access;
+			Assert.True(access.SetWaveData(wave, TraceMode.TBM));
+			Assert.Equal(0, access.Start(TrgAccess.StartKind.TraceBack, 1));
+			Assert.Equal(RtmDoc.TraceBackStatus.update, doc.GetTraceStatus());
+			Assert.Equal(500u, access.Data.Count);
+			int kept = access.Data.get_Ch1Data(499);
+
+			// the bank keeps its samples; the drive's later values do not change it
+			SimDrive.Write(station, "M01", (ushort)(kept + 1));
+			access.Stop(2);
+			Assert.Equal(0, access.Start(TrgAccess.StartKind.TraceBack, 1));
+			Assert.Equal(kept, access.Data.get_Ch1Data(499));
+			SimDrive.Reset();
+		}
+	}
 }
