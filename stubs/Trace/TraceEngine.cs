@@ -21,7 +21,8 @@ public static unsafe class NativeMethods
     public const ushort TRACE_STS_ERR = 0x1000;
 
     // Data.Status (RtmDoc.TraceBackStatus): 1 tracing, 2 terminated, 3 cancelled
-    private const int TrcCount = 14, TrcStart = 18, TrcEnd = 22, TrcStatus = 40;
+    private const int TrcCount = 14, TrcStart = 18, TrcEnd = 22, TrcStatus = 40, TrcSavecount = 188;
+    private const int SaveSlot = 18;        // first save buffer: int word 152 of the 32-bit layout
     private const int HistoryMax = 65536;
 
     private class Session
@@ -274,7 +275,8 @@ public static unsafe class NativeMethods
         }
         if (traceType == 1)
         {
-            thread = new Thread(() => RealTime(s, src, ltrs));
+            IntPtr command = (IntPtr)cmd;
+            thread = new Thread(() => RealTime(s, command, src, ltrs));
             thread.IsBackground = true;
             thread.Start();
             return;
@@ -292,59 +294,96 @@ public static unsafe class NativeMethods
         Fill(s, cmd, frames);
     }
 
-    // Real-time trace: samples until the trigger, then until the buffer is full.
-    private static void RealTime(Session s, Source src, LTRSMEMTBL ltrs)
+    // Real-time trace. With a trigger set: samples until the trigger, then until the buffer is full
+    // (one shot). Without: samples until stopped, the buffer keeping the last samples (ring), and each
+    // half buffer of new samples is handed to the save buffers for the automatic save.
+    private static void RealTime(Session s, IntPtr cmd, Source src, LTRSMEMTBL ltrs)
     {
+        int capacity = Math.Max(0, ltrs.NumOfData);
+        int half = capacity / 2;
+        int pre = Math.Max(0, Math.Min(ltrs.NumOfPreTrig > 0 ? ltrs.NumOfPreTrig : preTrg, capacity - 1));
+        int period = Math.Max(1, ltrs.SamplingTime_us / 1000);
+        bool oneShot = HasTrigger();
+        bool triggered = !oneShot;
+        int unsaved = 0;
+        List<Frame> frames = new List<Frame>();
+        Frame last = null;
+        if (triggered)
         {
-            int capacity = Math.Max(0, ltrs.NumOfData);
-            int pre = Math.Max(0, Math.Min(ltrs.NumOfPreTrig > 0 ? ltrs.NumOfPreTrig : preTrg, capacity - 1));
-            int period = Math.Max(1, ltrs.SamplingTime_us / 1000);
-            bool triggered = !HasTrigger();
-            List<Frame> frames = new List<Frame>();
-            Frame last = null;
-            if (triggered)
+            SetTriggered();
+        }
+        while (!stopRequested)
+        {
+            Frame f = Sample(src);
+            Remember(src.Station, f);
+            frames.Add(f);
+            if (!triggered)
             {
-                SetTriggered();
+                if (frames.Count > pre)
+                {
+                    frames.RemoveAt(0);
+                }
+                if (last != null && Fires(last, f))
+                {
+                    triggered = true;
+                    SetTriggered();
+                }
             }
-            while (!stopRequested)
+            else if (!oneShot && frames.Count > capacity)
             {
-                Frame f = Sample(src);
-                Remember(src.Station, f);
-                if (!triggered)
+                frames.RemoveAt(0);
+                lock (sync)
                 {
-                    frames.Add(f);
-                    if (frames.Count > pre)
-                    {
-                        frames.RemoveAt(0);
-                    }
-                    if (last != null && Fires(last, f))
-                    {
-                        triggered = true;
-                        SetTriggered();
-                    }
+                    triggerStatus |= TRS_RINGWRAP;
                 }
-                else
-                {
-                    frames.Add(f);
-                }
-                last = f;
-                Write(s, frames, capacity);
-                if (triggered && frames.Count >= capacity)
-                {
-                    lock (sync)
-                    {
-                        triggerStatus = (triggerStatus & ~TRS_START) | TRS_STOP | TRS_RINGWRAP;
-                        *(int*)((byte*)s.Data + TrcStatus) = 2;
-                    }
-                    return;
-                }
-                Thread.Sleep(period);
             }
-            lock (sync)
+            last = f;
+            Write(s, frames, capacity);
+            if (!oneShot && half > 0 && ++unsaved >= half)
             {
-                triggerStatus = (triggerStatus & ~(TRS_START | TRS_TRGLATCH)) | TRS_STOP;
-                *(int*)((byte*)s.Data + TrcStatus) = 3;
+                unsaved = 0;
+                Save(s, (stTRACECOMMANDPRM*)cmd, frames.GetRange(frames.Count - half, half));
             }
+            if (oneShot && triggered && frames.Count >= capacity)
+            {
+                lock (sync)
+                {
+                    triggerStatus = (triggerStatus & ~TRS_START) | TRS_STOP | TRS_RINGWRAP;
+                    *(int*)((byte*)s.Data + TrcStatus) = 2;
+                }
+                return;
+            }
+            Thread.Sleep(period);
+        }
+        lock (sync)
+        {
+            triggerStatus = (triggerStatus & ~(TRS_START | TRS_TRGLATCH)) | TRS_STOP;
+            *(int*)((byte*)s.Data + TrcStatus) = 3;
+        }
+    }
+
+    // Copies samples into the save buffers: Savecount (offset 188), the command's IsBufferFull (252).
+    private static void Save(Session s, stTRACECOMMANDPRM* cmd, List<Frame> frames)
+    {
+        IntPtr* slot = (IntPtr*)s.Data->Slot + SaveSlot;
+        for (int i = 0; i < frames.Count; i++)
+        {
+            for (int ch = 0; ch < 8; ch++)
+            {
+                if (slot[ch] != IntPtr.Zero)
+                {
+                    ((int*)slot[ch])[i] = frames[i].Analog[ch];
+                }
+            }
+            if (slot[8] != IntPtr.Zero)
+            {
+                ((int*)slot[8])[i] = frames[i].Digital;
+            }
+        }
+        lock (sync)
+        {
+            *(int*)((byte*)s.Data + TrcSavecount) = frames.Count;
+            *(int*)((byte*)cmd + 252) = 1;
         }
     }
 
