@@ -14,6 +14,10 @@ public partial class SettingInfo : IDisposable
 		Failed                    = 0x1000,
 		FileNotFound              = Failed | 1,
 		FileReadFailed            = Failed | 2,
+		// names the trace window uses
+		DiffInv                   = DifferenceInverter,
+		NG_NotExists              = FileNotFound,
+		NG_Load                   = FileReadFailed,
 	}
 
 	private DateTime m_dtCstmzRtmWaveInfoFile;
