@@ -17,8 +17,6 @@ public static unsafe class NativeMethods
     public const int TRS_TRGLATCH = 0x0002;
     public const int TRS_STOP = 0x0004;
     public const int TRS_RINGWRAP = 1 << 13;
-    // Trace status bit (RealTimeTraceForm.TRACE_STATUS): the command was refused
-    public const ushort TRACE_STS_ERR = 0x1000;
 
     // Data.Status (RtmDoc.TraceBackStatus): 1 tracing, 2 terminated, 3 cancelled
     private const int TrcCount = 14, TrcStart = 18, TrcEnd = 22, TrcStatus = 40, TrcSavecount = 188;
@@ -231,10 +229,6 @@ public static unsafe class NativeMethods
         Session s = SessionOf(cmd);
         if (s == null || !SimDrive.Holds((short)s.Station, "K82"))
         {
-            lock (sync)
-            {
-                traceStatus |= TRACE_STS_ERR;
-            }
             return 0;
         }
         int type = *(int*)cmd;
