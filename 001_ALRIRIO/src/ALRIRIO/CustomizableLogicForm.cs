@@ -44,15 +44,33 @@ namespace ALRIRIO
             Usually = 1,
         }
 
+        /// <summary>
+        /// 結線の形（旧エディタ）
+        /// </summary>
+        public enum LineType
+        {
+            VerticalHorizontalType,
+            HorizontalType,
+            VerticalType,
+        }
+
+        /// <summary>モニタ中のステップの背景色（旧エディタ、0xRRGGBB）</summary>
+        public static int m_RGBMonitoring = 0x90EE90;
+        /// <summary>モニタ停止中のステップの背景色（旧エディタ、0xRRGGBB）</summary>
+        public static int m_RGBStopping = 0xFFFFFF;
+        /// <summary>ヘルプテキストのパス（旧エディタ、実行フォルダからの相対パス）</summary>
+        public static string m_HelpTextPath = @"CstmLogic\Help.txt";
+
         private const string XML_TAG_ROOT = "CustomizableLogic";
         private const string XML_TAG_TARGET_INVERTER = "TargetInverter";
         private const string XML_TAG_ASSIGNED = "Assigned";
+        private const int OUTPUT_WINDOW_HEIGHT = 120;
 
         #endregion
 
         #region フィールド
 
-        /// <summary>開いている画面</summary>
+        /// <summary>表示中の画面</summary>
         private static List<CustomizableLogicForm> m_formList = new List<CustomizableLogicForm>();
 
         private CustomizableLogicInverterInfo m_inverterInfo = null;
@@ -87,7 +105,7 @@ namespace ALRIRIO
         public CustomizableLogicForm(bool bCreateNew, CustomizableLogicInverterInfo inverterInfo)
         {
             InitializeComponent();
-            m_formList.Add(this);
+            splitContainer_Output.SplitterDistance = Math.Max(0, splitContainer_Output.Height - OUTPUT_WINDOW_HEIGHT);
 
             treeView.CustomizableLogicTabControl = tabControl;
             treeView.OpenProgram += new CustomizableLogicTreeView.OpenProgramEventHandler(treeView_OpenProgram);
@@ -362,7 +380,6 @@ namespace ALRIRIO
 
             m_strFileName = strFullPath;
             m_bFileExists = true;
-            CustomizableLogicIni.CSTMINF.UpdateResumeSaveReadPath(strFullPath);
             SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Saved, true);
             SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Assigned, bAssigned);
 
@@ -626,6 +643,13 @@ namespace ALRIRIO
             base.OnKeyDown(e);
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            // Only windows that are shown take part in the checks over all forms.
+            m_formList.Add(this);
+            base.OnLoad(e);
+        }
+
         protected override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);
@@ -724,7 +748,7 @@ namespace ALRIRIO
         private void UpdateTitle()
         {
             string strName = m_bFileExists ? Path.GetFileName(m_strFileName) : m_strFileName;
-            Text = string.Format(CustomizableLogicResources.Form_Text_Format, strName) + (IsSaved ? string.Empty : " *");
+            Text = string.Format(CustomizableLogicResources.Form_Text_Format, strName);
             toolStripLabel_Scale.Text = string.Format(CustomizableLogicResources.DisplayScale_Format, tabControl.DisplayScale);
         }
 
@@ -787,10 +811,18 @@ namespace ALRIRIO
 
         private void dataGridView_Output_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            CustomizableLogicLog log = dataGridView_Output.GetLog(e.RowIndex);
+            if (log == null || log.Canvas == null || log.Canvas.ParentTabPage == null)
             {
-                dataGridView_Output.JumpTo(e.RowIndex);
+                return;
             }
+            // Shows the tab of the logged symbol or line and scrolls to it.
+            CustomizableLogicTabPage tabPage = log.Canvas.ParentTabPage;
+            if (tabPage.CustomizableLogicTreeNode != null)
+            {
+                OpenProgram(tabPage.CustomizableLogicTreeNode);
+            }
+            tabControl.CoordinateSet(tabPage.Text, log.Symbol, log.LineConnector);
         }
 
         #endregion
