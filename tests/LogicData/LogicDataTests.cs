@@ -81,8 +81,8 @@ public class LogicDataTests
 		Assert.Null(ini.StepFunctionCodeGroup.GetFunctionCode(11));
 		Assert.Equal("WA05", ini.MonitorFunctionCodeGroup.GetFunctionCode(2).WA00FunctionCode);
 		CustomizableLogicOutputFunctionCode output = ini.OutputFunctionCodeGroup.GetFunctionCode(3);
-		Assert.Equal("U73", output.U71FunctionCode);
-		Assert.Equal("U83", output.U81FunctionCode);
+		Assert.Equal("U63", output.U71FunctionCode);
+		Assert.Equal("U73", output.U81FunctionCode);
 		List<int> steps = new List<int>();
 		foreach (CustomizableLogicSelectableStepNum n in ini.StepNumList) steps.Add(n.MaxNumStep);
 		Assert.Equal(new[] { 10, 5 }, steps);

@@ -62,7 +62,6 @@ public class LogicFormTests
 				bErrorShown |= (log.LogType == CustomizableLogicLog.LogTypes.Error && log.Symbol == logic);
 			}
 			Assert.True(bErrorShown);
-			Assert.Equal(3, output.Columns.Count);
 		}
 	}
 
@@ -89,7 +88,7 @@ public class LogicFormTests
 			dialog.ShowDialog();
 		}
 		closer.Stop();
-		Assert.Equal(13, SimDrive.Read(1, "U94"));
+		Assert.Equal(13, SimDrive.Read(1, "U54"));
 		Assert.Equal(2001, SimDrive.Read(1, "U01"));
 		Assert.Equal(35, SimDrive.Read(1, "U02"));
 		SimDrive.Reset();

@@ -590,35 +590,7 @@ namespace ALRIRIO
             {
                 return;
             }
-            if (dataGridView_Output.Columns.Count == 0)
-            {
-                AddOutputColumns();
-            }
             dataGridView_Output.Add(log);
-        }
-
-        /// <summary>
-        /// 出力ウィンドウの列（アイコン、種別、メッセージ）
-        /// </summary>
-        private void AddOutputColumns()
-        {
-            DataGridViewImageColumn iconColumn = new DataGridViewImageColumn();
-            iconColumn.DataPropertyName = "Icon";
-            iconColumn.HeaderText = string.Empty;
-            iconColumn.Width = 24;
-            dataGridView_Output.Columns.Add(iconColumn);
-
-            DataGridViewTextBoxColumn typeColumn = new DataGridViewTextBoxColumn();
-            typeColumn.DataPropertyName = "LogTypeString";
-            typeColumn.HeaderText = CustomizableLogicResources.Assign_DataGrid_Type;
-            typeColumn.Width = 90;
-            dataGridView_Output.Columns.Add(typeColumn);
-
-            DataGridViewTextBoxColumn messageColumn = new DataGridViewTextBoxColumn();
-            messageColumn.DataPropertyName = "Message";
-            messageColumn.HeaderText = string.Empty;
-            messageColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            dataGridView_Output.Columns.Add(messageColumn);
         }
 
         #endregion
