@@ -180,7 +180,10 @@ namespace ALRIRIO
                 }
             }
 
-            SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Assigned, (eResult == AssignResults.Succeeded) && !bCheckOnly);
+            if (!bCheckOnly)
+            {
+                SetLayoutFlag(CustomizableLogicDef.LayoutFlags.Assigned, eResult == AssignResults.Succeeded);
+            }
             return eResult;
         }
 
