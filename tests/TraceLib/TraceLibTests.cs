@@ -1,3 +1,4 @@
+using TraceMode = ALRIRIO.RealTimeTraceForm.TRACE_MODE;
 using System;
 using System.IO;
 using System.Threading;

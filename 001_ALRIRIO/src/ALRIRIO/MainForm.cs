@@ -9,6 +9,7 @@ using ALRIRIO.FormSource.MainForm;
 using ALRIRIO.FormSource.MainForm.SettingFile;
 using AlmeTo;
 using WeifenLuo.WinFormsUI.Docking;
+using LS_ELNEBEX_Tool;
 
 namespace ALRIRIO
 {
