@@ -6,7 +6,7 @@
  *
  * The simulated model (one model; every area uses these values):
  *   catalogue index 0, model name "SIM1", application model code 1 (function code u95 = 1)
- *   Format17: model code 1, generation 2; the drive's model word model<<12 | generation<<8 = 0x1200
+ *   Format17: model code 1, generation 3; the drive's model word model<<12 | generation<<8 = 0x1300
  *   is held in function code M25 (TrialRunKisyu in XLoader.ini) and at address 17h/08h ("@1708")
  *   regions  : 0 "Overseas" (Format17 0, u97 = 0), 1 "Domestic" (Format17 1)
  *   voltages : 0 "200V" (Format17 2, u96 = 2), 1 "400V" (Format17 4)
@@ -71,7 +71,7 @@ static const char *const MODEL_NAME = "SIM1";
 static const int MODEL_COUNT = 1;
 static const uint16_t MODEL_APPLY = 1;
 static const uint16_t MODEL_KISYU = 1;
-static const uint16_t MODEL_GENERATION = 2;
+static const uint16_t MODEL_GENERATION = 3;
 static const char *const REGIONS[] = { "Overseas", "Domestic" };
 static const uint16_t REGION_F17[] = { 0, 1 };
 static const char *const VOLTS[] = { "200V", "400V" };

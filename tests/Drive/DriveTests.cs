@@ -232,9 +232,9 @@ public class DriveTests
 		byte format = 0, generation = 0;
 		Assert.Equal(1, PrdAdaptor.ConvertInverterKisyuCodeToApply(PrdAdaptor.ReadFuncCode(1, kisyu.FuncNo), ref format, ref generation));
 		Assert.Equal(1, format);
-		Assert.Equal(2, generation);
+		Assert.Equal(3, generation);
 		Assert.Equal(1, PrdAdaptor.ConvertInverterKisyuCodeToApply(PrdAdaptor.ReadFuncCode(1, 0x17, 0x08)));
-		Assert.Equal("SIM1", PrdAdaptor.GetKisyuName(1, 2));
+		Assert.Equal("SIM1", PrdAdaptor.GetKisyuName(1, 3));
 		Assert.Equal(0xFFFF, PrdAdaptor.ConvertInverterKisyuCodeToApply(3, 2));
 		Assert.Equal(12.5, PrdAdaptor.ToDouble(1250, 5));
 		Assert.Equal(125, PrdAdaptor.ToUInt16(0, 12.5, 3));

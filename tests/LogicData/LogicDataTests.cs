@@ -7,7 +7,7 @@ using ALRIRIO;
 using Xunit;
 
 // Jobs of the customizable-logic data layer and drive session (issue 8) against the shipped
-// CstmLogic files and the simulated drive (model word M25 = 0x1200: model 1).
+// CstmLogic files and the simulated drive (model word M25 = 0x1300: model 1).
 [Collection("SimDrive")]
 public class LogicDataTests
 {
@@ -109,7 +109,7 @@ public class LogicDataTests
 		CustomizableLogicOnline online = new CustomizableLogicOnline(1);
 		CustomizableLogicInverterInfo info = new CustomizableLogicInverterInfo();
 		Assert.True(CustomizableLogicInverterInfoReader.ReadKisyu(online, info));
-		Assert.Equal(0x1200, info.Kisyu.GetFormat17Value());
+		Assert.Equal(0x1300, info.Kisyu.GetFormat17Value());
 		Assert.NotNull(info.Kisyu.Ini);
 		Assert.Equal(CustomizableLogicInverterInfoReader.ResultCodes.Succeeded, CustomizableLogicInverterInfoReader.ReadKisyu(online, info, true));
 		Assert.Equal(1200, info.RomVersion);

@@ -65,7 +65,7 @@ public class LogicEditorTests
 		// Written indented, as the program writes its projects.
 		System.Xml.Linq.XDocument.Parse(
 			"<?xml version=\"1.0\" encoding=\"utf-8\"?><CustomizableLogic><TargetInverter>" +
-			"<KisyuCode>1</KisyuCode><GenerationCode>2</GenerationCode><RegionCode>0</RegionCode><VoltageCode>2</VoltageCode>" +
+			"<KisyuCode>1</KisyuCode><GenerationCode>3</GenerationCode><RegionCode>0</RegionCode><VoltageCode>2</VoltageCode>" +
 			"<Capacity>0.75</Capacity><MaxNumStep>10</MaxNumStep></TargetInverter><Assigned>False</Assigned>" +
 			"<Tree><Project><Explanation /></Project><Programs><Program><RelativePath>\\P1</RelativePath><Name>P1</Name>" +
 			"<Explanation>x</Explanation></Program><Expanded>True</Expanded></Programs><FunctionBlocks><Expanded>True</Expanded></FunctionBlocks></Tree>" +

@@ -25,13 +25,13 @@ public class TraceLibTests
 		info.readRealTimeTraceInfo(TraceMode.HIM);
 		info.readTraceBackBankSetting();
 
-		ANALOGUEINF analog = info.getAnalogSourceInfo(1, 2);
+		ANALOGUEINF analog = info.getAnalogSourceInfo(1, 3);
 		Assert.Equal(4, analog.nNumofItem);
 		Assert.Equal("Output frequency", analog.astAnalogItem[0].szName);
 		Assert.Equal(info.GetAnalogAddress("M"), analog.astAnalogItem[0].byFuncCodeKind);
 		Assert.Equal(1, analog.astAnalogItem[0].byFuncCodeNo);
 		Assert.Equal(0xFF, info.GetAnalogAddress("?"));
-		Assert.Equal(7, info.getDigitalSourceInfo(1, 2).astDigitalBlock[0].astDigitaItem[7].byBitPosi);
+		Assert.Equal(7, info.getDigitalSourceInfo(1, 3).astDigitalBlock[0].astDigitaItem[7].byBitPosi);
 		Assert.Equal(500, info.getRealTimeTraceInfo(1, 3).nNumOfRealMaxData);
 
 		// the fallback model's bank items: K75 first, names as the trace window compares them
@@ -151,9 +151,11 @@ public class TraceLibTests
 			Assert.True(SimDrive.Write(station, "M01", 0));
 			Assert.True(SimDrive.Write(station, "M05", 0x0003));
 
+			// started as the trace window starts it: the simulated model (1,3) is not the refused
+			// binary-trace model (1,2)
 			TrgAccess access = doc.Access;
-			Assert.True(access.SetWaveData(wave, TraceMode.RTM));
-			Assert.Equal(0, access.Start(TrgAccess.StartKind.RealTimeTrace, 0));
+			Assert.Equal(3, doc.TraceGenerationCode);
+			Assert.Equal(0, doc.ReStart(TraceMode.RTM));
 			Assert.Equal(-7, access.Start(TrgAccess.StartKind.RealTimeTrace, 0));
 
 			// waiting for the trigger: only the pre-trigger samples are kept
