@@ -8,6 +8,7 @@ using ALRIRIO.FormSource.FuncCodeForm;
 using ALRIRIO.FormSource.MainForm;
 using ALRIRIO.FormSource.MainForm.SettingFile;
 using AlmeTo;
+using LS_ELNEBEX_Tool;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace ALRIRIO
