@@ -325,6 +325,8 @@ namespace ALRIRIO
                 // リモート接続でのConstrol数の問題に対応するイベント
                 // ToolWindow, DocumentWindowでMDIClient.Controls配下に無い気がするので
                 client.ControlRemoved += new ControlEventHandler(MainForm_MDIClient_ControlRemoved);
+                // Mono ignores the dock panel's region that lets the MDI area show through it
+                client.BringToFront();
             }
             #endregion
             if (WindowSize.Default.WindowState == true)
