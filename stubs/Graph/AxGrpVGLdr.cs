@@ -4,8 +4,8 @@
  * waves, cursors A/B and the trigger line from the trace data it is handed (see AxGrpVGLdr.Trace.cs),
  * and writes its picture to a file for save, copy and print.
  * Units: X in samples (SampleTime ms each, GridTime ms per 50 px division, AxisXOffset = left edge in ms);
- * Y in rows of a virtual canvas scrolled by ScrollY; a channel's zero line is at row Bias and one
- * division (50 px) holds ScaleValue.
+ * Y in rows of a virtual canvas scrolled by ScrollY; a channel's zero line is Bias rows above the
+ * channel's home row and one division (50 px) holds ScaleValue. Colours are drawn opaque (COLORREF).
  */
 using System;
 using System.ComponentModel;
@@ -642,7 +642,7 @@ namespace AxGRPVGLDRLib
             if (c == null) return -1;
             c.Shift = 0;
             c.Amplitude = 1f;
-            c.Bias = HomeRow(nCh - 1);
+            c.Bias = 0;
             Invalidate();
             return 0;
         }
@@ -665,7 +665,7 @@ namespace AxGRPVGLDRLib
                 }
                 if (!(ach[i].Enable && ach[i].Show)) continue;
                 ach[i].Amplitude = 1f;
-                ach[i].Bias = ScrollY + band * k + band / 2;
+                ach[i].Bias = HomeRow(i) - (ScrollY + band * k + band / 2);
                 k++;
             }
             Invalidate();
@@ -784,10 +784,22 @@ namespace AxGRPVGLDRLib
             return null;
         }
 
-        private int HomeRow(int index)
+        /// <summary>Row of a channel's zero line at Bias 0: analog channels 80 rows apart, digital ones below.</summary>
+        private static int HomeRow(int index)
         {
-            if (index < 8) return PlotHeight() / 2;
-            return PlotHeight() - 10 - (index - 8) * (DIGITAL_HEIGHT + 5);
+            if (index < 8) return 80 + 80 * index;
+            return 360 + (index - 8) * (DIGITAL_HEIGHT + 5);
+        }
+
+        /// <summary>Row of the zero line of channel index (0-7 analog, 8-23 digital).</summary>
+        private int ZeroRow(int index)
+        {
+            return HomeRow(index) - ChannelOf(index).Bias;
+        }
+
+        private static Color Opaque(Color color)
+        {
+            return Color.FromArgb(255, color);
         }
 
         private int DataCount()
@@ -825,7 +837,7 @@ namespace AxGRPVGLDRLib
         private float ValueAtRow(int ch, float row)
         {
             Channel c = ach[ch];
-            return (c.Bias - row) / DIV * c.ScaleValue;
+            return (ZeroRow(ch) - row) / DIV * c.ScaleValue;
         }
         #endregion
 
@@ -844,7 +856,7 @@ namespace AxGRPVGLDRLib
 
         private static Pen PenOf(Color color, int width, int kind)
         {
-            Pen pen = new Pen(color, Math.Max(1, width));
+            Pen pen = new Pen(Opaque(color), Math.Max(1, width));
             pen.DashStyle = DashOf(kind);
             return pen;
         }
@@ -855,9 +867,9 @@ namespace AxGRPVGLDRLib
             int left = PlotLeft();
             int bottom = PlotHeight();
             int right = Width;
-            g.Clear(GrpBackColor);
+            g.Clear(Opaque(GrpBackColor));
             using (Font font = new Font(FontFamily.GenericSansSerif, Math.Max(6f, XYTxtFontSize / 10f * 0.9f)))
-            using (Brush text = new SolidBrush(AxisColor))
+            using (Brush text = new SolidBrush(Opaque(AxisColor)))
             {
                 // Sub grid, grid and time labels.
                 int parts = Math.Max(1, SubXAxisPartValue);
@@ -885,16 +897,19 @@ namespace AxGRPVGLDRLib
                 {
                     Channel c = ach[i];
                     if (!(c.Enable && c.Show)) continue;
-                    using (Brush b = new SolidBrush(c.LnCl))
-                        g.DrawString(c.LnName + " " + c.WaveName + " " + c.ScaleValue + c.UnitText, font, b, new RectangleF(2, ly, left - 4, font.Height));
-                    ly += font.Height;
+                    using (Brush b = new SolidBrush(Opaque(c.LnCl)))
+                    {
+                        g.DrawString(c.LnName + " " + c.WaveName, font, b, new RectangleF(2, ly, left - 4, font.Height));
+                        g.DrawString(c.ScaleValue + c.UnitText, font, b, new RectangleF(2, ly + font.Height, left - 4, font.Height));
+                    }
+                    ly += font.Height * 2;
                 }
                 for (int i = 0; i < dch.Length; i++)
                 {
                     Channel c = dch[i];
                     if (!(c.Enable && c.Show)) continue;
-                    using (Brush b = new SolidBrush(c.LnCl))
-                        g.DrawString(c.LnName + " " + c.WaveName, font, b, new RectangleF(2, c.Bias - ScrollY - DIGITAL_HEIGHT, left - 4, font.Height));
+                    using (Brush b = new SolidBrush(Opaque(c.LnCl)))
+                        g.DrawString(c.LnName + " " + c.WaveName, font, b, new RectangleF(2, ZeroRow(i + 8) - ScrollY - DIGITAL_HEIGHT, left - 4, font.Height));
                 }
             }
 
@@ -909,14 +924,14 @@ namespace AxGRPVGLDRLib
                     Channel c = ach[ch];
                     if (!(c.Enable && c.Show) || c.ScaleValue == 0f) continue;
                     using (Pen pen = PenOf(c.LnCl, c.LnBor, c.Line))
-                        DrawWave(g, pen, c, first, last, i => c.Bias - ScrollY - AnalogValue(ch, i) / c.ScaleValue * DIV);
+                        DrawWave(g, pen, c, first, last, i => ZeroRow(ch) - ScrollY - AnalogValue(ch, i) / c.ScaleValue * DIV);
                 }
                 for (int ch = 0; ch < dch.Length && digitalData != null; ch++)
                 {
                     Channel c = dch[ch];
                     if (!(c.Enable && c.Show)) continue;
                     using (Pen pen = PenOf(c.LnCl, c.LnBor, c.Line))
-                        DrawWave(g, pen, c, first, last, i => c.Bias - ScrollY - (digitalData(ch, i) != 0 ? DIGITAL_HEIGHT : 0));
+                        DrawWave(g, pen, c, first, last, i => ZeroRow(ch + 8) - ScrollY - (digitalData(ch, i) != 0 ? DIGITAL_HEIGHT : 0));
                 }
             }
 
