@@ -83,6 +83,22 @@ public class FuncCodeCollectionTests
 	}
 
 	[Fact]
+	public void CancelStopsAWriteWithTheUserCancelCode()
+	{
+		WrapFuncCodeCollection c = NewSet();
+		WrapCSharpAPI.CommDelayMs = 20;
+		int result = -1;
+		System.Threading.Thread writer = new System.Threading.Thread(() => result = c.writeToInverter(null, 0, 0, 1, 0));
+		writer.Start();
+		while (c.getSizeEndCommData() < 3) System.Threading.Thread.Sleep(5);
+		c.setUserCancelFlg(WrapCSharpAPI.SRV_PRD_RET_ERR_USER_CANCEL);
+		writer.Join();
+		WrapCSharpAPI.CommDelayMs = 0;
+		Assert.Equal(WrapCSharpAPI.ERR_USER_CANCEL, result);
+		Assert.True(c.getSizeEndCommData() < c.getSizeAllCommData());
+	}
+
+	[Fact]
 	public void CompareAndReadAgainstTheDrive()
 	{
 		WrapFuncCodeCollection c = NewSet();
@@ -98,5 +114,36 @@ public class FuncCodeCollectionTests
 
 		c.setUserCancelFlg(WrapCSharpAPI.SRV_PRD_RET_ERR_USER_CANCEL);
 		Assert.Equal(0, c.readFromInverter(null, 0, 0));          // a new transfer clears the flag
+	}
+}
+
+[Collection("SimDrive")]
+public class FuncCodeInitTests
+{
+	[Fact]
+	public void InitialiseDriveFromTheInitListAndKeepValuesOnDefinitionChange()
+	{
+		SimDrive.Reset();
+		WrapCSharpAPI.CommDelayMs = 0;
+		WrapFuncCodeCollection c = new WrapFuncCodeCollection();
+		c.init(FuncCodeDefineTable.SIM_DEFINE_FILE, 0, 0, 0, 0);
+		SimDrive.Write(1, "F07", 1234);
+		SimDrive.Write(1, "P03", 500);
+
+		Assert.Equal(0, c.FuncSafeInit(1, 0, 0, 0, "H03=2 Motor constants"));   // motor codes only
+		Assert.Equal(1234, SimDrive.Read(1, "F07"));
+		Assert.Equal(320, SimDrive.Read(1, "P03"));
+		Assert.Equal(0, c.FuncSafeInit(0, 0, 0, 0, "H03=1 Factory values"));
+		Assert.Equal(600, SimDrive.Read(1, "F07"));
+		Assert.Equal(6.0, c.getFuncCode("F07").getValue());
+		Assert.Equal(-1, c.FuncSafeInit(0, 0, 0, 0, "SF03=1 Safety codes"));
+		Assert.Equal(WrapCSharpAPI.ERR_PASSWORD_LOCKED, c.FuncSafeInit(0, 0, 0, 0, "n215=1 Safety codes"));
+
+		c.getFuncCode("F08").setValue(20);
+		Assert.Equal(0, c.changeDefineFile(FuncCodeDefineTable.SIM_DEFINE_FILE, 0, 1, 1, 2));   // Domestic, 400 V, 1.5 kW
+		Assert.Equal(20, c.getFuncCode("F08").getValue());
+		Assert.Equal(1, c.getRegion());
+		Assert.Equal(4, c.getVoltage());
+		Assert.Equal(2, c.getCapacity());
 	}
 }
