@@ -47,7 +47,7 @@ namespace ALRIRIO
             gra.DrawImage(img, new Rectangle(iGpoX, iGpoY, img.Width - iCutTrim, img.Height), new Rectangle(iCutTrim, 0, img.Width - iCutTrim, img.Height), GraphicsUnit.Pixel); // 描画先サイズ・取得元サイズを指定
             gra.Dispose();
 
-            Clipboard.SetImage(bmp);
+            Clipboard.SetImage(new Bitmap(bmp));
             img.Dispose();
             bmp.Dispose();
         }
