@@ -14,6 +14,8 @@ namespace ALRIRIO
 
         ~ConsoleStopWatch()
         {
+            // Mono ends the process with a fatal error when a finalizer writes to the console at exit
+            if (System.Environment.HasShutdownStarted) return;
             _watch.Stop();
             System.Console.WriteLine("end : " + _watch.ElapsedMilliseconds.ToString() + "ms");
         }
