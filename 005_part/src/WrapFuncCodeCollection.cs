@@ -80,6 +80,7 @@ public class WrapFuncCodeCollection : IDisposable
     {
         unsafe
         {
+            pathDefineFile = WrapCSharpAPI.cstr( pathDefineFile );
             int ret = WrapCSharpAPI.initPrdData( pathDefineFile, nKisyuIndex, nRegion, nVolt, nCapa, _data );
             if ( ret != 0 )
             {
@@ -102,6 +103,7 @@ public class WrapFuncCodeCollection : IDisposable
     {
         unsafe
         {
+            pathDefineFile = WrapCSharpAPI.cstr( pathDefineFile );
             SPrdPara_Data* old = WrapCSharpAPI.copyPrdData( _data );
             int ret = WrapCSharpAPI.initPrdData( pathDefineFile, nKisyuIndex, nRegion, nVolt, nCapa, _data );
             if ( ret == 0 )

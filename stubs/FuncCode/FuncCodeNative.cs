@@ -189,6 +189,12 @@ public static unsafe partial class WrapCSharpAPI
     #endregion
 
     #region strings
+    /// <summary>A string as the native side sees it: up to its first NUL.</summary>
+    public static string cstr(string text)
+    {
+        return text == null ? null : text.Split('\0')[0];
+    }
+
     public static string getString(char* buffer)
     {
         return new string(buffer);

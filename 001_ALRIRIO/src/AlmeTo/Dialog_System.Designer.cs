@@ -445,6 +445,8 @@ namespace AlmeTo
         /// <returns>false:機種が無い</returns>
         public bool InitDialog()
         {
+            // the first model counts as chosen, so that its definition file is looked up
+            typeIndexNo = -1;
             InitComboBox();
             return comboBox_Type.Items.Count != 0;
         }
