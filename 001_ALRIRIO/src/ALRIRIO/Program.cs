@@ -1,6 +1,5 @@
 /*
- * Program start: the splash, then the main window. Stays out of the build (ALRIRIO.csproj,
- * "Out: main") until MainForm compiles.
+ * Program start: the splash, then the main window.
  */
 using System;
 using System.Windows.Forms;
