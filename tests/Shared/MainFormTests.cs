@@ -1,0 +1,136 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALRIRIO;
+using Xunit;
+
+[Collection("SimDrive")]
+public class MainFormTests : IDisposable
+{
+	private readonly Timer closer = new Timer();
+	private MainForm form;
+
+	public MainFormTests()
+	{
+		// Message boxes and dialogs a job raises are answered by closing them.
+		closer.Interval = 300;
+		closer.Tick += (s, e) =>
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+			{
+				f.BeginInvoke((Action)f.Close);
+			}
+		};
+		closer.Start();
+	}
+
+	public void Dispose()
+	{
+		if (form != null && !form.IsDisposed)
+		{
+			form.Close();
+		}
+		closer.Dispose();
+	}
+
+	/// <summary>The start as Program.Main builds it.</summary>
+	private static MainForm Start()
+	{
+		AlmeTo.Dialog_Opening.SetTopMost(true);
+		new AlmeTo.Dialog_Opening().Show();
+		MainForm f = new MainForm();
+		f.Show();
+		Application.DoEvents();
+		return f;
+	}
+
+	private static object Setting(string cls, string name)
+	{
+		Type t = typeof(MainForm).Assembly.GetType(cls);
+		return t.GetProperty(name).GetValue(t.GetProperty("Default").GetValue(null));
+	}
+
+	private static string Recent(int n)
+	{
+		return (string)Setting("ALRIRIO.FormSource.MainForm.SettingFile.MainSetting", "LatestFile_" + n);
+	}
+
+	private ToolStripMenuItem FileItem(string name)
+	{
+		return (ToolStripMenuItem)((ToolStripMenuItem)form.MainMenuStrip.Items[0]).DropDownItems[name];
+	}
+
+	private bool FileOpen(string path)
+	{
+		return (bool)typeof(MainForm).GetMethod("FileOpen", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { path });
+	}
+
+	private static string FunctionCodeFile()
+	{
+		SimDrive.Reset();
+		WrapFuncCodeCollection c = new WrapFuncCodeCollection();
+		Assert.Equal(0, c.init(FuncCodeDefineTable.SIM_DEFINE_FILE, 0, 0, 0, 0));
+		string fn1 = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".FN1");
+		Assert.Equal(0, c.writeToFile(fn1));
+		return fn1;
+	}
+
+	// Job 1: splash, main window with menus, toolbar, status bar and the easy menu; closing saves
+	// the window settings and the dock layout, and the next start uses them.
+	[Fact]
+	public void StartShowsTheMainWindowAndClosingSavesItsSettings()
+	{
+		form = Start();
+		Assert.Equal(new[] { "&File", "&Menu", "&Setup", "&Edit", "&View", "&Window", "&Help" },
+			form.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+		ToolStrip toolbar = form.Controls.OfType<ToolStrip>().Single(c => c.Name == "ToolStrip");
+		Assert.True(toolbar.Visible && toolbar.Items.Count > 20);
+		Assert.True(form.Controls.OfType<StatusStrip>().Single().Height > 10);
+		Assert.Contains(form.MdiChildren, c => c is EasyMenuForm);
+
+		form.Size = new Size(900, 700);
+		File.Delete(CustomizableLogicToolBox.LayoutFilePath);
+		form.Close();
+		Assert.True(form.IsDisposed);
+		Assert.Equal(new Size(900, 700), Setting("ALRIRIO.FormSource.MainForm.SettingFile.WindowSize", "MainForm_size"));
+		Assert.True(File.Exists(CustomizableLogicToolBox.LayoutFilePath));
+
+		form = Start();
+		Assert.Equal(new Size(900, 700), form.Size);
+	}
+
+	// Jobs 3 and 4: File > Open picks the screen by the extension; opened files join the recent
+	// list, open again from it, and a file that is gone is dropped from it.
+	[Fact]
+	public void FilesOpenByTypeAndTheRecentListFollows()
+	{
+		form = Start();
+		string fn1 = FunctionCodeFile();
+		Assert.True(FileOpen(fn1));
+		Assert.Contains(form.MdiChildren, c => c is FuncCodeForm);
+		Assert.False(FileOpen(Path.ChangeExtension(fn1, ".txt")));
+		Assert.False(FileOpen(Path.ChangeExtension(fn1, ".none.fn1")));
+
+		string gone = Path.ChangeExtension(fn1, ".gone.fn1");
+		form.LatestFileSet(fn1);
+		form.LatestFileSet(gone);
+		form.LatestFileSet(fn1);
+		Assert.Equal(gone, Recent(1));
+		Assert.Equal(fn1, Recent(2));
+		Assert.True(FileItem("LatestFile1_toolStripMenuItem").Available);
+		Assert.EndsWith(Path.GetFileName(gone), FileItem("LatestFile1_toolStripMenuItem").Text);
+
+		FileItem("LatestFile2_toolStripMenuItem").PerformClick();
+		Assert.Equal(fn1, Recent(1));
+		Assert.Equal(gone, Recent(2));
+		Assert.Equal(2, form.MdiChildren.Count(c => c is FuncCodeForm));
+
+		FileItem("LatestFile2_toolStripMenuItem").PerformClick();
+		Assert.Equal(fn1, Recent(1));
+		Assert.NotEqual(gone, Recent(2));
+		File.Delete(fn1);
+	}
+}
