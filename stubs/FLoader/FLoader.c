@@ -256,11 +256,12 @@ EXPORT int Loader_Func_ConnectInvList_Get(char *pszAmpList)
         stConnectedSet_View *row = &s_table.stData[i];
         if (row->nID == 0 || !row->bCheck)
             continue;
-        if (strlen(text) + strnlen(row->szName, 64) + 2 > sizeof(text))
+        if (strlen(text) + strnlen(row->szName, 64) + 12 > sizeof(text))
             break;
         if (n++ > 0)
             strcat(text, ",");
-        strncat(text, row->szName, 64);
+        /* "No.<connection no>[<station no, 3 wide>]<name>": the callers cut the station at [6,9) and between [ ] */
+        sprintf(text + strlen(text), "No.%-2d[%3d]%.64s", i + 1, (int)row->nID, row->szName);
     }
     return put_text(pszAmpList, INV_LIST_BUFFER, text);
 }

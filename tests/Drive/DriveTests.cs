@@ -100,7 +100,7 @@ public class DriveTests
 			ConnectViewDataTable read = api.getData();
 			Assert.Equal("Pump", read.dataLines[2].szName);
 			Assert.Equal(7, read.dataLines[2].nID);
-			Assert.Equal(new[] { "INV1", "Pump" }, typeof(ConnectionApi).Assembly.GetType("ALRIRIO.API").GetMethod("GetConnectionInverterList").Invoke(null, null));
+			Assert.Equal(new[] { "No.1 [  1]INV1", "No.3 [  7]Pump" }, typeof(ConnectionApi).Assembly.GetType("ALRIRIO.API").GetMethod("GetConnectionInverterList").Invoke(null, null));
 
 			api.ReadyState();
 			string kisyu = "";

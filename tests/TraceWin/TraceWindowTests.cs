@@ -4,10 +4,75 @@ using System.IO;
 using ALRIRIO;
 using Xunit;
 
-// Trace window: the graph picture that Save as JPG/BMP, Copy and Print take from GraphAdaptor.
+// Trace window: a trace file opened and saved again; the graph picture that Save as JPG/BMP, Copy and
+// Print take from GraphAdaptor.
 [Collection("SimDrive")]
 public class TraceWindowTests
 {
+	private static byte[] OpenAndSave(string path)
+	{
+		// a warning box would wait for a click: close it and fail
+		string warned = null;
+		using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
+		{
+			closer.Tick += delegate
+			{
+				foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms)
+				{
+					if (box.GetType().Name.Contains("MessageBox"))
+					{
+						warned = box.Text;
+						box.Close();
+						break;
+					}
+				}
+			};
+			closer.Start();
+			using (RealTimeTraceForm form = new RealTimeTraceForm(RealTimeTraceForm.TRACE_MODE.RTM))
+			{
+				form.Show();
+				Assert.True(form.TraceOpenFile(path));
+				Assert.Equal(Path.GetFileName(path), form.Text);
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, form.TraceSaveOverWrite());
+				Assert.Null(warned);
+				return File.ReadAllBytes(path);
+			}
+		}
+	}
+
+	[Fact]
+	public void TraceFileOpenedAndSavedAgainKeepsItsData()
+	{
+		string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".RT1");
+		using (RtmDoc doc = new RtmDoc(RealTimeTraceForm.TRACE_MODE.RTM))
+		{
+			WrapTraceData data = doc.Access.Data;
+			for (int i = 0; i < 300; i++)
+			{
+				data.set_Ch1Data(i, i * 10);
+				data.set_ChdData(i, (i / 40) & 3);
+			}
+			data.Count = 300;
+			string[] bank = { "1", "2026/12/18", "10:30:00", "IPE", "50", "1ms", "Own", "3", "4", "5", "6" };
+			Assert.True(doc.SaveFile(path, RealTimeTraceForm.TRACE_MODE.RTM, 0, 300, 0, 0, bank, 0, 1 << 20, "ja", 0, "2026/12/18 10:00:00", "2026/12/18 10:00:01", "note") > 0);
+		}
+		try
+		{
+			byte[] first = OpenAndSave(path);
+			byte[] second = OpenAndSave(path);
+			Assert.Equal(first, second);
+			using (RtmDoc doc = new RtmDoc(RealTimeTraceForm.TRACE_MODE.RTM))
+			{
+				doc.OpenFile(path, RealTimeTraceForm.TRACE_MODE.RTM);
+				Assert.True(doc.Access.Data.Count > 0);
+			}
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
+
 	[Fact]
 	public void GraphPictureShowsTheTraceData()
 	{
