@@ -133,4 +133,44 @@ public class MainFormTests : IDisposable
 		Assert.NotEqual(gone, Recent(2));
 		File.Delete(fn1);
 	}
+
+	private Control Field(string name)
+	{
+		return (Control)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+	}
+
+	private static bool WaitFor(Func<bool> condition)
+	{
+		DateTime end = DateTime.Now.AddSeconds(8);
+		while (!condition() && DateTime.Now < end)
+		{
+			Application.DoEvents();
+			System.Threading.Thread.Sleep(20);
+		}
+		return condition();
+	}
+
+	// Job 5: the status bar shows the checked station's online state and the simulated drive's
+	// alarm; switching the check off warns and the state is no longer known.
+	[Fact]
+	public void ConnectionCheckShowsStateAndAlarm()
+	{
+		SimDrive.Reset();
+		form = Start();
+		new ALRIRIO.FormSource.ConnectionForm.ConnectionApi().ReadyState();
+		Control online = Field("label_OnlineStatus");
+		Control alarm = Field("label_AlarmStatus");
+		Assert.True(WaitFor(() => online.Text == "Station 1: Connected"), online.Text);
+
+		SimDrive.Write(1, "X00", 1);
+		Assert.True(WaitFor(() => alarm.Text == "Alarm at station 1"), alarm.Text);
+		SimDrive.Write(1, "X00", 0);
+
+		ToolStripButton check = form.Controls.OfType<ToolStrip>().Single(c => c.Name == "ToolStrip").Items.OfType<ToolStripButton>().Single(b => b.Name == "ConnectedCheck_ToolStripButton");
+		check.Checked = true;
+		check.PerformClick();
+		Assert.False(check.Checked);
+		Assert.True(WaitFor(() => online.Text == "Station 1: Unknown"), online.Text);
+		check.PerformClick();
+	}
 }
