@@ -173,4 +173,38 @@ public class MainFormTests : IDisposable
 		Assert.True(WaitFor(() => online.Text == "Station 1: Unknown"), online.Text);
 		check.PerformClick();
 	}
+
+	private ToolStripMenuItem MenuItem(int top, string name)
+	{
+		Func<ToolStripItemCollection, ToolStripMenuItem> find = null;
+		find = items => items.OfType<ToolStripMenuItem>().Select(i => i.Name == name ? i : find(i.DropDownItems)).FirstOrDefault(i => i != null);
+		return find(((ToolStripMenuItem)form.MainMenuStrip.Items[top]).DropDownItems);
+	}
+
+	// Job 6: View shows and hides the toolbar and status bar, Window arranges the windows, and the
+	// language is stored for the next start.
+	[Fact]
+	public void ViewWindowAndLanguageMenus()
+	{
+		form = Start();
+		Control toolbar = form.Controls.OfType<ToolStrip>().Single(c => c.Name == "ToolStrip");
+		Control status = form.Controls.OfType<StatusStrip>().Single();
+		MenuItem(4, "Main_ToolStripMenuItem").PerformClick();
+		MenuItem(4, "StatusBar_ToolStripMenuItem").PerformClick();
+		Assert.False(toolbar.Visible || status.Visible);
+		MenuItem(4, "Main_ToolStripMenuItem").PerformClick();
+		MenuItem(4, "StatusBar_ToolStripMenuItem").PerformClick();
+		Assert.True(toolbar.Visible && status.Visible);
+
+		Form easy = form.MdiChildren.Single(c => c is EasyMenuForm);
+		easy.Location = new Point(200, 150);
+		MenuItem(5, "CasCadeToolStripMenuItem").PerformClick();
+		Assert.Equal(Point.Empty, easy.Location);
+
+		MenuItem(2, "Japanese_ToolStripMenuItem").PerformClick();
+		Assert.Equal("ja", Setting("ALRIRIO.FormSource.MainForm.SettingFile.MainSetting", "SelectLanguage"));
+		MenuItem(2, "English_ToolStripMenuItem").PerformClick();
+		Assert.Equal("us", Setting("ALRIRIO.FormSource.MainForm.SettingFile.MainSetting", "SelectLanguage"));
+		Assert.Equal("en", System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+	}
 }
