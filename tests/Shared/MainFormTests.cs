@@ -34,6 +34,12 @@ public class MainFormTests : IDisposable
 			form.Close();
 		}
 		closer.Dispose();
+		// the settings go back to their defaults so that no other test depends on this one
+		foreach (string cls in new[] { "MainSetting", "WindowSize" })
+		{
+			Type t = typeof(MainForm).Assembly.GetType("ALRIRIO.FormSource.MainForm.SettingFile." + cls);
+			((System.Configuration.ApplicationSettingsBase)t.GetProperty("Default").GetValue(null)).Reset();
+		}
 	}
 
 	/// <summary>The start as Program.Main builds it.</summary>
