@@ -64,7 +64,10 @@ public class TraceWindowTests
 			using (RtmDoc doc = new RtmDoc(RealTimeTraceForm.TRACE_MODE.RTM))
 			{
 				doc.OpenFile(path, RealTimeTraceForm.TRACE_MODE.RTM);
-				Assert.True(doc.Access.Data.Count > 0);
+				Assert.Equal(300u, doc.Access.Data.Count);
+				// the samples the window held when it saved are the file's own
+				Assert.Equal(2990, doc.Access.Data.get_Ch1Data(299));
+				Assert.Equal(3, doc.Access.Data.get_ChdData(299));
 			}
 		}
 		finally

@@ -645,10 +645,13 @@ namespace WaveMonitoring
             // トリガ
             this.adaptor.WriteSourceInf(aTrgCh, aDataFormat, aTrgValue, aTrgEdge, waveData.nNumOfPreTrig, dTrgCh, dTrgType);
 
-            // バッファ
-            data.CreateChannelBuffer(numOfData * 4);
-            digitalDataArea.CreateBuffer(numOfData);
-            digitalGritchArea.CreateBuffer(numOfData);
+            // バッファ (held data, e.g. a file read, stays until ClearGraphData)
+            if (data.Count == 0)
+            {
+                data.CreateChannelBuffer(numOfData * 4);
+                digitalDataArea.CreateBuffer(numOfData);
+                digitalGritchArea.CreateBuffer(numOfData);
+            }
             return true;
         }
 
