@@ -11,6 +11,9 @@ public class TraceWindowTests
 {
 	private static byte[] OpenAndSave(string path)
 	{
+		// the bank list's labels follow the saved language, which other runs may have changed
+		object setting = typeof(RealTimeTraceForm).Assembly.GetType("ALRIRIO.FormSource.MainForm.SettingFile.MainSetting").GetProperty("Default").GetValue(null);
+		setting.GetType().GetProperty("Language").SetValue(setting, "ja");
 		// a warning box would wait for a click: close it and fail
 		string warned = null;
 		using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
