@@ -11,6 +11,9 @@ public class TraceWindowTests
 {
 	private static byte[] OpenAndSave(string path)
 	{
+		// the bank list's labels follow the saved language, which other runs may have changed
+		object setting = typeof(RealTimeTraceForm).Assembly.GetType("ALRIRIO.FormSource.MainForm.SettingFile.MainSetting").GetProperty("Default").GetValue(null);
+		setting.GetType().GetProperty("Language").SetValue(setting, "ja");
 		// a warning box would wait for a click: close it and fail
 		string warned = null;
 		using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
@@ -64,7 +67,10 @@ public class TraceWindowTests
 			using (RtmDoc doc = new RtmDoc(RealTimeTraceForm.TRACE_MODE.RTM))
 			{
 				doc.OpenFile(path, RealTimeTraceForm.TRACE_MODE.RTM);
-				Assert.True(doc.Access.Data.Count > 0);
+				Assert.Equal(300u, doc.Access.Data.Count);
+				// the samples the window held when it saved are the file's own
+				Assert.Equal(2990, doc.Access.Data.get_Ch1Data(299));
+				Assert.Equal(3, doc.Access.Data.get_ChdData(299));
 			}
 		}
 		finally
