@@ -107,6 +107,7 @@ static void init_state(void)
         s_settings[i].nRetry = 3;
         s_settings[i].nTime_Out = 10;
         strcpy(s_settings[i].aszPortNo, "1");
+        strcpy(s_settings[i].aszParameter, "0");
     }
     memset(&s_table, 0, sizeof(s_table));
     s_table.nConnectionNum = 32;
