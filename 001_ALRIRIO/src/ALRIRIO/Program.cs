@@ -9,7 +9,7 @@ namespace ALRIRIO
     static class Program
     {
         /// <summary>
-        /// アプリケーションのメイン エントリ ポイントです。
+        /// The program's entry point.
         /// </summary>
         [STAThread]
         static void Main()
@@ -17,7 +17,7 @@ namespace ALRIRIO
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            // スプラッシュは MainForm_Shown で最前面を解除し、5 秒で閉じる
+            // The splash leaves the top in MainForm_Shown and closes itself after 5 s
             AlmeTo.Dialog_Opening.SetTopMost(true);
             new AlmeTo.Dialog_Opening().Show();
 
