@@ -266,6 +266,16 @@ public class FuncCodeFormTests
 	}
 
 	[Fact]
+	public void AutoTuningTabRunsATuning()
+	{
+		SimAutoTuning.StepMs = 100;
+		Run(() => Call(form, "ATT_StartAutoTuning"));
+		SimAutoTuning.StepMs = 700;
+		Assert.Equal(144, SimDrive.Read(1, "P06"));
+		Assert.Equal("Finished", ((TextBox)Field(form, "ATT_textBox_ProcessingContent")).Text);
+	}
+
+	[Fact]
 	public void UnlocksRefuseAWrongPassword()
 	{
 		Run(() => Call(form, "LET_SpecialInputKey", (byte)1));
