@@ -3,31 +3,31 @@ using System.Collections.Generic;
 using System.Globalization;
 
 /// <summary>
-/// ファンクションコード
-/// ＰＲＤパラメータ構造体の１コード分を包み、定義と値を渡す
+/// Function code
+/// Wraps one code of the PRD parameter struct and gives its definition and values
 /// </summary>
 public class WrapFuncCode
 {
-    # region メンバ変数
+    # region Member variables
     /// <summary>
-    /// コードのデータのアドレス
+    /// Address of the code's data
     /// </summary>
     private unsafe SPrdFuncData* _funcData;
     /// <summary>
-    /// 所属するコレクション
+    /// Owning collection
     /// </summary>
     private WrapFuncCodeCollection _owner;
     /// <summary>
-    /// データ整形ファサードのアドレス
+    /// Address of the data format facade
     /// </summary>
     private unsafe CDataFormatFacade* _dataFormat;
     # endregion
 
     /// <summary>
-    /// コンストラクタ
+    /// Constructor
     /// </summary>
-    /// <param name="funcData">コードのデータ</param>
-    /// <param name="owner">所属するコレクション</param>
+    /// <param name="funcData">The code's data</param>
+    /// <param name="owner">Owning collection</param>
     public unsafe WrapFuncCode( SPrdFuncData* funcData, WrapFuncCodeCollection owner )
     {
         _funcData = funcData;
@@ -35,7 +35,7 @@ public class WrapFuncCode
     }
 
     /// <summary>
-    /// データ整形ファサードを設定する
+    /// Sets the data format facade
     /// </summary>
     public unsafe void setDataFormatFacade( CDataFormatFacade* dataFormat )
     {
@@ -43,7 +43,7 @@ public class WrapFuncCode
     }
 
     /// <summary>
-    /// 定義を取得する
+    /// Gets the definition
     /// </summary>
     private FuncCodeDefine define
     {
@@ -56,14 +56,14 @@ public class WrapFuncCode
         }
     }
 
-    # region 定義
+    # region Definition
     public string getCode() { return define.Code; }
     public string getName() { return define.Name; }
-    /// <summary>グループの頭文字</summary>
+    /// <summary>Group letter</summary>
     public string getInitial() { return define.Group; }
     public string getUnit() { return define.Unit; }
     public string getInfomation() { return define.Info; }
-    /// <summary>選択肢（"n : 文言" のカンマ区切り）</summary>
+    /// <summary>Choices (comma-separated "n : text")</summary>
     public string getListContents() { return define.List; }
     public double getDefaltValue() { return define.Default; }
     public double getMinValue() { return define.Min; }
@@ -77,17 +77,17 @@ public class WrapFuncCode
     public int getHexFlg() { return define.Hex; }
     public int getReadOnlyFlg() { return define.ReadOnly; }
     public int getNoChangableWhileDrivingFlg() { return define.NoDrive; }
-    /// <summary>チューニング機能コードか（模擬機種には無い）</summary>
+    /// <summary>Whether this is a tuning function code (none on the simulated model)</summary>
     public int getTuningFlg() { return 0; }
-    /// <summary>操作機能コードか（模擬機種には無い）</summary>
+    /// <summary>Whether this is an operation function code (none on the simulated model)</summary>
     public int getOperationCode() { return 0; }
-    /// <summary>ロック設定機能コードか（模擬機種には無い）</summary>
+    /// <summary>Whether this is a lock setting function code (none on the simulated model)</summary>
     public int getLockedFlg() { return 0; }
     public string getLockCode() { return ""; }
     public IEnumerable<double> getUnLockValue() { return new double[0]; }
     # endregion
 
-    # region 値とフラグ
+    # region Values and flags
     public double getValue() { unsafe { return _funcData->value; } }
 
     public void setValue( double value ) { unsafe { _funcData->value = value; } }
@@ -110,17 +110,17 @@ public class WrapFuncCode
     public void setUserDefineBitArray( byte bits ) { unsafe { _funcData->userDefineBitArray = bits; } }
     public byte getDecimal() { unsafe { return _funcData->decimalDigits; } }
     public void setDecimal( byte digits ) { unsafe { _funcData->decimalDigits = digits; } }
-    /// <summary>1:リスト 2:テキスト 3:トレースバック（参照のみ）</summary>
+    /// <summary>1: list, 2: text, 3: traceback (read-only)</summary>
     public int getEditTypeFlg() { unsafe { return _funcData->editTypeFlg; } }
     public void setEditTypeFlg( int flg ) { unsafe { _funcData->editTypeFlg = flg; } }
-    /// <summary>属性（小数桁 &lt;&lt; 8 | 表示）</summary>
+    /// <summary>Attribute (decimals &lt;&lt; 8 | display)</summary>
     public ushort getZokusei() { unsafe { return _funcData->zokusei; } }
     public int getZokuseiReadFlg() { unsafe { return _funcData->zokuseiReadFlg; } }
     # endregion
 
-    # region kW/HP切替
+    # region kW/HP switch
     /// <summary>
-    /// kW/HP切替のトリガーコードか
+    /// Whether this is the kW/HP switch trigger code
     /// </summary>
     public bool IsKwHpTriggerCode()
     {
@@ -128,7 +128,7 @@ public class WrapFuncCode
     }
 
     /// <summary>
-    /// kW/HP切替で単位が変わるコードか（模擬機種には無い）
+    /// Whether the kW/HP switch changes this code's unit (none on the simulated model)
     /// </summary>
     public static bool IsKwHpSwitchCode( int kisyu, string code )
     {
@@ -136,7 +136,7 @@ public class WrapFuncCode
     }
 
     /// <summary>
-    /// kW/HP切替のトリガーコードか（模擬機種には無い）
+    /// Whether this is the kW/HP switch trigger code (none on the simulated model)
     /// </summary>
     public static bool IsKwHpTriggerCode( int kisyu, string code )
     {
@@ -144,7 +144,7 @@ public class WrapFuncCode
     }
 
     /// <summary>
-    /// kW/HP切替で単位が変わるコードのトリガーコードを取得する
+    /// Gets the trigger code of a code whose unit follows the kW/HP switch
     /// </summary>
     public static string GetKwHpTriggerCode( int kisyu, string code )
     {
@@ -152,9 +152,9 @@ public class WrapFuncCode
     }
 
     /// <summary>
-    /// トリガーの値に応じた単位を取得する
+    /// Gets the unit for the trigger value
     /// </summary>
-    /// <returns>true:単位を取得した</returns>
+    /// <returns>true: unit found</returns>
     public static bool GetKwHpDisplayUnit( int kisyu, string triggerCode, double triggerValue, ref string unit )
     {
         return false;

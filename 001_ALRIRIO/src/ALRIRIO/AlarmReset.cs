@@ -1,14 +1,14 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// アラームリセットファンクションのクラスです
+    /// Alarm reset function
     /// </summary>
     public class AlarmReset :
         TrialRunFuncCode
     {
 
         /// <summary>
-        /// iniファイルのエントリー名
+        /// Entry name in the ini file
         /// </summary>
         protected override string IniEntryFuncNo { get { return "Alarm_Reset"; } }
 

@@ -6,12 +6,12 @@ using System.Windows.Forms;
 using ALRIRIO.Class.CINIread;
 
 /// <summary>
-/// 自動チューニング情報（AutoTuningInfo.ini から読む）
+/// Auto-tuning info (read from AutoTuningInfo.ini)
 /// </summary>
 public class AutoTuningInfo : IDisposable
 {
     /// <summary>
-    /// 情報ファイル名
+    /// Info file name
     /// </summary>
     public const string INFO_FILE = "AutoTuningInfo.ini";
 
@@ -23,24 +23,24 @@ public class AutoTuningInfo : IDisposable
     public ushort MaxFrequency { get; set; }
     public ushort Capacity { get; set; }
 
-    /// <summary>チューニング種別の見出し</summary>
+    /// <summary>Tuning type headings</summary>
     public string TuningModeCaption
     {
         get { return ini.GetIniString("Common", "TuningModeCaption"); }
     }
 
-    /// <summary>モータ定数の見出し</summary>
+    /// <summary>Motor constant headings</summary>
     public string TuningParamCaption
     {
         get { return ini.GetIniString("Common", "TuningParamCaption"); }
     }
 
     /// <summary>
-    /// 情報ファイルを読む
+    /// Reads the info file
     /// </summary>
-    /// <param name="kisyu">機種インデックス</param>
-    /// <param name="isFileSwitchTarget">ファイル切替の対象か</param>
-    /// <returns>0:正常 1:情報ファイルが無い</returns>
+    /// <param name="kisyu">Model index</param>
+    /// <param name="isFileSwitchTarget">Whether the file switch applies</param>
+    /// <returns>0: OK, 1: no info file</returns>
     public int InitData(int kisyu, bool isFileSwitchTarget)
     {
         string path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), INFO_FILE);
@@ -100,20 +100,20 @@ public class AutoTuningInfo : IDisposable
         return motors[motorIndex].TuningResult.ToArray();
     }
 
-    /// <summary>アラームコードの文言</summary>
+    /// <summary>Alarm code texts</summary>
     public string ConvertAlarmValue(ushort alarm)
     {
         return ini.GetIniString("Alarm", alarm.ToString(), "Alarm " + alarm);
     }
 
-    /// <summary>チューニングの進み具合の文言</summary>
+    /// <summary>Tuning progress texts</summary>
     public string ConvertPresentToString(ushort present)
     {
         return ini.GetIniString("Progress", present.ToString(), present.ToString());
     }
 
     /// <summary>
-    /// 機能コードの値をフォーマットに合わせた文字列にする
+    /// Formats a function code value as text per its format
     /// </summary>
     public string ToDataFormatString(ushort data, ushort format)
     {
@@ -129,9 +129,9 @@ public class AutoTuningInfo : IDisposable
     }
 
     /// <summary>
-    /// 全データ保存を機器に送る
+    /// Sends "save all data" to the drive
     /// </summary>
-    /// <returns>0:正常 1:失敗</returns>
+    /// <returns>0: OK, 1: failed</returns>
     public int SendAllSave(short kyoku)
     {
         try

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace ALRIRIO
 {
     /// <summary>
-    /// 読み書き・ファイル読込み・定義ファイルのエラー一覧ダイアログ
+    /// Error list dialog for read/write, file load and definition file errors
     /// </summary>
     public class ErrorDialog_WriteReadErr : Form
     {
@@ -13,9 +13,9 @@ namespace ALRIRIO
         private Button button_OK;
 
         /// <summary>
-        /// コンストラクタ
+        /// Constructor
         /// </summary>
-        /// <param name="title">ダイアログのタイトル</param>
+        /// <param name="title">Dialog title</param>
         public ErrorDialog_WriteReadErr(string title)
         {
             this.dataGridView_Error = new DataGridView();
@@ -41,7 +41,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 読み書きエラーを一行加える
+        /// Adds a read/write error row
         /// </summary>
         public void WriteReadErr_setgrid(string code, string name, string message)
         {
@@ -49,7 +49,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// エラーの行数
+        /// Number of error rows
         /// </summary>
         public int WriteReadErr_count()
         {
@@ -57,7 +57,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ファイル読込みエラーを一行加える
+        /// Adds a file load error row
         /// </summary>
         public void setFileReadErr(string code, string name, int errorCode)
         {
@@ -78,7 +78,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 定義ファイルのエラーを一行加える
+        /// Adds a definition file error row
         /// </summary>
         public void PushReadDefineFileError(string code, string name, string message)
         {
@@ -86,7 +86,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// エラーがあるか
+        /// Whether there are errors
         /// </summary>
         public bool IsErrorExist()
         {

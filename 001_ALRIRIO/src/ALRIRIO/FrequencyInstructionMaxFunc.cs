@@ -1,14 +1,14 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// 周波数指令上限ファンクションのクラスです
+    /// Frequency command upper limit function
     /// </summary>
     public class FrequencyInstructionMaxFunc :
         TrialRunFuncCode
     {
 
         /// <summary>
-        /// iniファイルのエントリー名
+        /// Entry name in the ini file
         /// </summary>
         protected override string IniEntryFuncNo { get { return "Frequency_Instruction_Max"; } }
 

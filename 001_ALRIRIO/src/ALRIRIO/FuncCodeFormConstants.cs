@@ -1,7 +1,7 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// ユーザー定義グループのビット
+    /// User-defined group bits
     /// </summary>
     public static class EnumUserDef
     {
@@ -15,7 +15,7 @@ namespace ALRIRIO
     }
 
     /// <summary>
-    /// 機能コードツリーのルート直下のノード（並び順）
+    /// Nodes directly under the function code tree root (in order)
     /// </summary>
     public enum EnumLetNodeCtgry
     {
@@ -30,27 +30,27 @@ namespace ALRIRIO
     }
 
     /// <summary>
-    /// グリッドのコンテキストメニューの項目
+    /// Grid context menu items
     /// </summary>
     public static class PrmPropList
     {
-        /// <summary>ユーザー定義グループの最後の項目</summary>
+        /// <summary>Last user-defined group item</summary>
         public const int ColumnsMax = 6;
     }
 
     /// <summary>
-    /// 機能コードの表示形式
+    /// Function code display formats
     /// </summary>
     public static class Constants
     {
-        /// <summary>設定値の表示形式</summary>
+        /// <summary>Setting value display format</summary>
         public enum DispSetValueType
         {
             Dec = 0,
             Hex = 1
         }
 
-        /// <summary>整数だけを入力するテーブルデータのデータフォーマット</summary>
+        /// <summary>Data formats of table data that take integers only</summary>
         public enum DisplayFuncCodeType
         {
             TableData = 40,
@@ -58,78 +58,78 @@ namespace ALRIRIO
         }
     }
 
-    /// <summary>参照のみのレベル</summary>
+    /// <summary>Read-only levels</summary>
     public static class ReadOnlyLevel
     {
         public const int CHANGE_ALLOW = 0;
         public const int CHANGE_DISALLOW = 1;
     }
 
-    /// <summary>チューニング機能コード</summary>
+    /// <summary>Tuning function code</summary>
     public static class TuningValue
     {
         public const int TUNING = 1;
     }
 
-    /// <summary>操作機能コード</summary>
+    /// <summary>Operation function code</summary>
     public static class OperationValue
     {
         public const int OPERATION = 1;
     }
 
-    /// <summary>ロック設定機能コード</summary>
+    /// <summary>Lock setting function code</summary>
     public static class LockedValue
     {
         public const int LOCKED = 1;
     }
 
     /// <summary>
-    /// グリッドの列（FuncCodeForm.COLMUN_* と同じ並び）
+    /// Grid columns (same order as FuncCodeForm.COLMUN_*)
     /// </summary>
     public enum dgvParameterCol
     {
         dgvcode = 1,            // No.
-        dgvadjustmentVal = 2,   // 名称
-        dgvdefaltVal = 3,       // 設定値
-        dgvtest5 = 4,           // 比較値
-        dgvupdate = 6,          // 設定範囲
-        dgvBaseVal = 7,         // 初期値
-        dgvLowerLim = 8,        // 下限
-        dgvHighLim = 9,         // 上限
-        dgvStep = 10,           // ステップ
-        dgvmenu = 11,           // 単位
-        dgvinitVal = 14,        // データコピー
-        dgverrorNo = 15,        // キャンセルビット
-        dgvtest3 = 16,          // データフォーマット
-        dgvtest4 = 17,          // HEX表示
-        dgvtest0 = 18,          // 比較フラグ
-        dgvtest1 = 19,          // リスト切替時の初期値
-        dgvSet = 20             // 変更フラグ
+        dgvadjustmentVal = 2,   // Name
+        dgvdefaltVal = 3,       // Setting value
+        dgvtest5 = 4,           // Comparison value
+        dgvupdate = 6,          // Setting range
+        dgvBaseVal = 7,         // Initial value
+        dgvLowerLim = 8,        // Lower limit
+        dgvHighLim = 9,         // Upper limit
+        dgvStep = 10,           // Step
+        dgvmenu = 11,           // Unit
+        dgvinitVal = 14,        // Data copy
+        dgverrorNo = 15,        // Cancel bits
+        dgvtest3 = 16,          // Data format
+        dgvtest4 = 17,          // Hex display
+        dgvtest0 = 18,          // Comparison flag
+        dgvtest1 = 19,          // Initial value on list switch
+        dgvSet = 20             // Change flag
     }
 
     /// <summary>
-    /// グリッドの状態列
+    /// Grid status column
     /// </summary>
     public enum dgcStatus
     {
-        dgcStatusText = 0       // 変更
+        dgcStatusText = 0       // Changed
     }
 
     /// <summary>
-    /// グリッドの表示データ
+    /// Grid display data
     /// </summary>
     public class DataGridViewHandler
     {
         /// <summary>
-        /// 印刷する列（比較表示では４つ目が比較値）
+        /// Printed columns (the 4th is the comparison value in comparison view)
         /// </summary>
         public enum GridDataType
         {
             FuncCodeNo = 1,         // No.
-            FuncCodeName = 2,       // 名称
-            SetValue = 3,           // 設定値
-            InfoFunction = 7,       // 初期値（通常の印刷の４列目）
-            FactorySetting = 4      // 比較値（比較の印刷の比較先）
+            FuncCodeName = 2,       // Name
+            SetValue = 3,           // Setting value
+            InfoFunction = 7,       // Initial value (4th column in normal print)
+            FactorySetting = 4      // Comparison value (compared against in comparison print)
         }
     }
 }

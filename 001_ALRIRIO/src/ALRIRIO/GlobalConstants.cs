@@ -6,12 +6,12 @@ namespace ALRIRIO
     public static class GlobalConstants
     {
         /// <summary>
-        /// 接続状態（接続設定の nState）
+        /// Connection state (nState of the connection settings)
         /// </summary>
         public enum ConnectState : int
         {
-            NOT_DEFINED = 0,    // 未定義（状態不明）
-            CONNECT = 2,        // 接続
+            NOT_DEFINED = 0,    // Not defined (state unknown)
+            CONNECT = 2,        // Connected
         }
     }
 }

@@ -8,21 +8,21 @@ namespace ALRIRIO
     public static class forFormCommon
     {
         /// <summary>
-        /// FuncCodeForm の初期化モード
+        /// FuncCodeForm init modes
         /// </summary>
         public enum FC_OPENMODE
         {
-            /// <summary>定義ファイルから新規作成</summary>
+            /// <summary>New from the definition file</summary>
             FCM_NEW = 0,
-            /// <summary>ファイルを開く</summary>
+            /// <summary>Open a file</summary>
             FCM_OPENFILE = 1,
-            /// <summary>インバータから読み込む</summary>
+            /// <summary>Read from the inverter</summary>
             FCM_RECVINV = 2,
         }
     }
 
     /// <summary>
-    /// FuncCodeForm.InitForm の結果
+    /// Results of FuncCodeForm.InitForm
     /// </summary>
     public enum ENResult
     {
@@ -37,7 +37,7 @@ namespace ALRIRIO
     }
 
     /// <summary>
-    /// 新規作成（InitForm(0)）の結果
+    /// Results of a new document (InitForm(0))
     /// </summary>
     public enum LOAD_RETURN
     {

@@ -3,29 +3,29 @@ using System.Windows.Forms;
 namespace ALRIRIO
 {
     /// <summary>
-    /// 指令切替ファンクションのクラスです
+    /// Command switch function
     /// </summary>
     public class InstructionSwitch :
         TrialRunFuncCode
     {
 
         /// <summary>
-        /// 選択肢の数（2bitの指令切替値）
+        /// Number of choices (2-bit command switch value)
         /// </summary>
         private const ushort ITEM_COUNT = 4;
 
         /// <summary>
-        /// コンボボックスの選択肢（InstructionSwitchItem）
+        /// Combo box choices (InstructionSwitchItem)
         /// </summary>
         private BindingSource m_oBindingSource = new BindingSource();
 
         /// <summary>
-        /// iniファイルのエントリー名
+        /// Entry name in the ini file
         /// </summary>
         protected override string IniEntryFuncNo { get { return "Instruction_Switch"; } }
 
         /// <summary>
-        /// コンボボックスの選択肢
+        /// Combo box choices
         /// </summary>
         public BindingSource BindingSource { get { return m_oBindingSource; } }
 

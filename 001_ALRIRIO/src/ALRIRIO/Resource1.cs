@@ -4,7 +4,7 @@ using System.Resources;
 namespace ALRIRIO
 {
     /// <summary>
-    /// 機能コードグリッドの列見出しの文字列リソース
+    /// String resources for the function code grid column headers
     /// </summary>
     internal class Resource1
     {

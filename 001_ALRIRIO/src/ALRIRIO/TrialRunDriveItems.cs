@@ -3,14 +3,14 @@ using System.Collections.Generic;
 namespace ALRIRIO
 {
     /// <summary>
-    /// TrialRun 運転時処理のデータモデル一覧（項番をキーとする）
+    /// TrialRun run-time data models (keyed by item name)
     /// </summary>
     public class TrialRunDriveItems :
         Dictionary<string, TrialRunDriveItem>
     {
 
         /// <summary>
-        /// 運転・端子指令の項番
+        /// Run and terminal command item names
         /// </summary>
         private static readonly string[] ITEM_NAMES =
         {
@@ -19,9 +19,9 @@ namespace ALRIRIO
         };
 
         /// <summary>
-        /// iniファイルから項番ごとのマスク情報を読み込みます
+        /// Reads each item's mask info from the ini file
         /// </summary>
-        /// <param name="oIniReader">iniファイル解析オブジェクト</param>
+        /// <param name="oIniReader">ini file reader</param>
         internal void readFromFile(TrialRunInifile oIniReader)
         {
             Clear();
@@ -33,10 +33,10 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// データ取得時の解析処理
+        /// Parses the read data
         /// </summary>
-        /// <param name="usValue">読み込んだデータ</param>
-        /// <returns>項番ごとのデータ取得中判定結果</returns>
+        /// <param name="usValue">Data read</param>
+        /// <returns>Per-item on/off result</returns>
         public Dictionary<string, bool> parseMonitorValue(ushort usValue)
         {
             Dictionary<string, bool> oResult = new Dictionary<string, bool>();

@@ -8,7 +8,7 @@ using System.IO;
 namespace ALRIRIO
 {
     /// <summary>
-    /// 机种（机种信息的功能码）
+    /// Model (the function code holding the model info)
     /// </summary>
     public class TrialRunKisyu : TrialRunFuncCode
     {
@@ -21,7 +21,7 @@ namespace ALRIRIO
         protected override string IniEntryFuncNo { get { return "Kisyu"; } }
 
         /// <summary>
-        /// XLoader.ini から読み込む
+        /// Reads from XLoader.ini
         /// </summary>
         public void readFromFile()
         {

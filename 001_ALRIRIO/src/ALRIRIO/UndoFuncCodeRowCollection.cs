@@ -7,22 +7,22 @@ using System;
 namespace ALRIRIO
 {
     /// <summary>
-    /// 機能コード行の元に戻す情報の履歴
+    /// Undo history for function code rows
     /// </summary>
     public class UndoFuncCodeRowCollection
     {
         /// <summary>
-        /// 現在の履歴の位置
+        /// Current history position
         /// </summary>
         public int index;
 
         /// <summary>
-        /// 履歴
+        /// History
         /// </summary>
         public UndoFuncCodeRow[] undoMember;
 
         /// <summary>
-        /// 現在の履歴
+        /// Current history entry
         /// </summary>
         public UndoFuncCodeRow CurrentUndo
         {
@@ -30,9 +30,9 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// コンストラクタ
+        /// Constructor
         /// </summary>
-        /// <param name="size">履歴の数</param>
+        /// <param name="size">History size</param>
         public UndoFuncCodeRowCollection(int size)
         {
             index = 0;
@@ -44,13 +44,13 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 元に戻す情報を保存する（一杯なら一番古いものを捨てる）
+        /// Saves undo info (drops the oldest when full)
         /// </summary>
-        /// <param name="rowNo">行</param>
-        /// <param name="codeVal">設定値の表示</param>
-        /// <param name="drcodeval">設定値</param>
-        /// <param name="chg_flg">変更フラグ</param>
-        /// <param name="Inv_flg">エラーフラグ</param>
+        /// <param name="rowNo">Row</param>
+        /// <param name="codeVal">Setting value as shown</param>
+        /// <param name="drcodeval">Setting value</param>
+        /// <param name="chg_flg">Change flag</param>
+        /// <param name="Inv_flg">Error flag</param>
         public void Save(int rowNo, string codeVal, double drcodeval, int chg_flg, byte Inv_flg)
         {
             UndoFuncCodeRow prev = CurrentUndo;

@@ -4,18 +4,18 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// VGX モード（n80 の値）
+    /// VGX mode (value of n80)
     /// </summary>
     public enum VGX_MODE
     {
-        /// <summary>VGX（固有の機能コード）</summary>
+        /// <summary>VGX (own function codes)</summary>
         VGX = 0,
-        /// <summary>VG5 互換</summary>
+        /// <summary>VG5 compatible</summary>
         VG5 = 1,
     }
 
     /// <summary>
-    /// インバータタイプ（n80 の値）
+    /// Inverter type (value of n80)
     /// </summary>
     public static class INVERTER_TYPE
     {

@@ -11,14 +11,14 @@ using System.Text;
 namespace CommonParts
 {
     /// <summary>
-    /// 汎用関数群です。
+    /// General helper functions.
     /// </summary>
     public static class CommonFunc
     {
         #region Public property
 
         /// <summary>
-        /// Shift-JIS エンコーディング
+        /// Shift-JIS encoding
         /// </summary>
         public static Encoding Encoding_ShiftJIS
         {
@@ -30,7 +30,7 @@ namespace CommonParts
         #region Public method
 
         /// <summary>
-        /// リストの末尾に別のリストの要素を追加します。
+        /// Appends another list's items to the end of a list.
         /// </summary>
         public static void Concat<T>(List<T> dst, List<T> src)
         {
@@ -41,7 +41,7 @@ namespace CommonParts
         }
 
         /// <summary>
-        /// 派生クラスのリストを基底クラスのリストに変換します。
+        /// Converts a list of a derived class to a list of its base class.
         /// </summary>
         public static List<B> Downcast<B, D>(List<D> src) where D : B
         {
@@ -57,7 +57,7 @@ namespace CommonParts
         }
 
         /// <summary>
-        /// 文字列を区切り文字で連結します。
+        /// Joins strings with a separator.
         /// </summary>
         public static string Join(string strSeparator, IEnumerable<string> values)
         {
@@ -65,7 +65,7 @@ namespace CommonParts
         }
 
         /// <summary>
-        /// bool 配列を区切り文字で連結します（"True"/"False"）。
+        /// Joins a bool array with a separator ("True"/"False").
         /// </summary>
         public static string Join(bool[] values, string strSeparator)
         {
@@ -73,7 +73,7 @@ namespace CommonParts
         }
 
         /// <summary>
-        /// null なら空文字を返す ToString です。
+        /// ToString that returns an empty string for null.
         /// </summary>
         public static string ToString(object value)
         {
@@ -81,7 +81,7 @@ namespace CommonParts
         }
 
         /// <summary>
-        /// 文字列が Shift-JIS のバイト数で指定長以内かを判定します。
+        /// Checks whether a string fits the given length in Shift-JIS bytes.
         /// </summary>
         public static bool IsInnerLength(string strText, int nMaxLength)
         {
@@ -90,7 +90,7 @@ namespace CommonParts
         }
 
         /// <summary>
-        /// ファイルの内容をすべて読み込みます。読めなければ null を返します。
+        /// Reads a whole file. Returns null if it can't be read.
         /// </summary>
         public static StringBuilder ReadStringFromFile(string strFilePath)
         {

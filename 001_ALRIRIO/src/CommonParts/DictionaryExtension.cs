@@ -3,12 +3,12 @@ using System.Collections.Generic;
 namespace CommonParts
 {
     /// <summary>
-    /// 連想配列の拡張メソッド
+    /// Dictionary extension methods
     /// </summary>
     public static class DictionaryExtension
     {
         /// <summary>
-        /// キーに対応する値を取得する（キーが無い場合は既定値）
+        /// Gets the value for a key (default if the key is missing)
         /// </summary>
         public static TValue GetValueSafety<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, TKey key)
         {
@@ -21,9 +21,9 @@ namespace CommonParts
         }
 
         /// <summary>
-        /// 別の連想配列の内容を追加する
+        /// Adds the contents of another dictionary
         /// </summary>
-        /// <param name="bOverwrite">同じキーがあるとき上書きするか</param>
+        /// <param name="bOverwrite">Whether to overwrite an existing key</param>
         public static void Copy<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, Dictionary<TKey, TValue> source, bool bOverwrite)
         {
             foreach (KeyValuePair<TKey, TValue> pair in source)

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 namespace CommonParts
 {
     /// <summary>
-    /// ウィンドウメッセージ
+    /// Window messages
     /// </summary>
     public enum WindowsMessage
     {

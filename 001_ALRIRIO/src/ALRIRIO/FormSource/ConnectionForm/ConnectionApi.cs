@@ -9,7 +9,7 @@ using System.Text;
 namespace ALRIRIO.FormSource.ConnectionForm
 {
     /// <summary>
-    /// 接続設定の1局分（画面表示用）
+    /// One station of the connection settings (for display)
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct stConnectedSet_View
@@ -23,7 +23,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
     }
 
     /// <summary>
-    /// 接続設定（画面表示用）
+    /// Connection settings (for display)
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct stConnectedSetData_View
@@ -34,13 +34,13 @@ namespace ALRIRIO.FormSource.ConnectionForm
     }
 
     /// <summary>
-    /// 接続設定のDLLアクセスクラス
+    /// DLL access for the connection settings
     /// </summary>
     public class ConnectionApi
     {
-        private const int KISYU_BUFFER_SIZE = 10; // 機種名のバッファサイズ
+        private const int KISYU_BUFFER_SIZE = 10; // Model name buffer size
 
-        // 接続設定を取得
+        // Gets the connection settings
         public ConnectViewDataTable getData()
         {
             stConnectedSetData_View stView = new stConnectedSetData_View();
@@ -54,7 +54,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
             return new ConnectViewDataTable(stView);
         }
 
-        // 接続設定を登録
+        // Stores the connection settings
         public void setData(ConnectViewDataTable table)
         {
             stConnectedSetData_View stView = new stConnectedSetData_View();
@@ -77,7 +77,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
             }
         }
 
-        // 常時接続確認の有効、無効を取得
+        // Gets whether the constant connection check is on
         public unsafe bool getCheck()
         {
             bool check = false;
@@ -85,7 +85,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
             return check;
         }
 
-        // 行の通信状態と機種名を取得
+        // Gets a row's communication state and model name
         public unsafe int getState(int row, ref string kisyu)
         {
             int state = 0;
@@ -103,7 +103,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
             return state;
         }
 
-        // 通信状態を確認する（接続事前処理）
+        // Checks the communication state (pre-connect step)
         public int ReadyState()
         {
             return API.Loader_Com_StateReady();

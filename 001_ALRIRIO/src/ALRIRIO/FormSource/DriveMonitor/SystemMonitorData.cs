@@ -5,21 +5,21 @@ namespace ALRIRIO.FormSource.DriveMonitor
     public class SystemMonitorData
     {
         /// <summary>
-        /// 監視項目
+        /// Monitored item
         /// </summary>
         public string Function { get; set; }
         /// <summary>
-        /// 表示名
+        /// Display name
         /// </summary>
         public string DisplayName { get; set; }
         /// <summary>
-        /// 監視モード
+        /// Monitor mode
         /// </summary>
         public Byte Mode { get; set; }
 
         /// <summary>
-        /// フォーマット
-        /// （eType型変換用）
+        /// Format
+        /// (for conversion to eType)
         /// </summary>
         public string FormatType { get; set; }
 

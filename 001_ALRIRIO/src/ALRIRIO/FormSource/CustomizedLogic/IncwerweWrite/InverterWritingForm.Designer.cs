@@ -1,19 +1,19 @@
 namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
 {
     /// <summary>
-    /// 書込み進捗
+    /// Write progress
     /// </summary>
     partial class InverterWritingForm
     {
         /// <summary>
-        /// 必要なデザイナ変数です。
+        /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// Cleans up all resources in use.
         /// </summary>
-        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -23,7 +23,7 @@ namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
             base.Dispose(disposing);
         }
 
-        #region Windows フォーム デザイナで生成されたコード
+        #region Designer generated code
 
         private void InitializeComponent()
         {

@@ -11,7 +11,7 @@ namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
     public partial class InverterWritingForm : Form
     {
         /// <summary>
-        /// 停止ボタンが押された
+        /// The stop button was pressed
         /// </summary>
         public event INVWriteStpButtonClickedHandler StopButtonClicked;
 
@@ -21,7 +21,7 @@ namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
         }
 
         /// <summary>
-        /// メッセージを設定する
+        /// Sets the message
         /// </summary>
         public String Message
         {
@@ -30,7 +30,7 @@ namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
         }
 
         /// <summary>
-        /// 進捗の最大値
+        /// Progress maximum
         /// </summary>
         public int Maximum
         {
@@ -39,7 +39,7 @@ namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
         }
 
         /// <summary>
-        /// 進捗の最小値
+        /// Progress minimum
         /// </summary>
         public int Minimum
         {
@@ -48,7 +48,7 @@ namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
         }
 
         /// <summary>
-        /// 進捗値
+        /// Progress value
         /// </summary>
         public int Value
         {
@@ -57,7 +57,7 @@ namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
         }
 
         /// <summary>
-        /// OKボタンの有効化（処理の終了）
+        /// Enables the OK button (work finished)
         /// </summary>
         public bool EnableOK
         {

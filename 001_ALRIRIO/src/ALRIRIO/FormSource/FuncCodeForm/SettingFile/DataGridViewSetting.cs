@@ -1,7 +1,7 @@
 namespace ALRIRIO.FormSource.FuncCodeForm.SettingFile
 {
     /// <summary>
-    /// 機能コードグリッドの表示列（列6～17をビット0～11）と印刷形式の設定
+    /// Settings for the function code grid's shown columns (columns 6-17 as bits 0-11) and print format
     /// </summary>
     internal sealed class DataGridViewSetting : global::System.Configuration.ApplicationSettingsBase
     {
