@@ -1,0 +1,109 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ALRIRIO;
+using Xunit;
+
+// The drive jobs of the logic form on a wired project (two inputs -> AND -> output), answered as a user would.
+[Collection("SimDrive")]
+public class LogicDriveJobTests
+{
+	private static CustomizableLogicForm NewProject(out CustomizableLogicLogicControl logic)
+	{
+		typeof(LogicDataTests).GetMethod("ReadSettings", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+		Assert.True(CustomizableLogicGlobal.LoadSetting());
+		// The in/out pictures the program loads at start (beside the exe, which the test host is not).
+		var images = (System.Collections.Generic.Dictionary<CustomizableLogicDef.InOutTypes, Image>)typeof(CustomizableLogicGlobal).GetField("m_inoutImageDictionary", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+		images[CustomizableLogicDef.InOutTypes.In] = images[CustomizableLogicDef.InOutTypes.Out] = new Bitmap(40, 20);
+		CustomizableLogicForm form = new CustomizableLogicForm(true, CustomizableLogicIni.STARTUP.Inverter);
+		form.Show();
+		CustomizableLogicTabControl tabControl = (CustomizableLogicTabControl)typeof(CustomizableLogicForm).GetField("tabControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+		CustomizableLogicCanvasControl canvas = null;
+		foreach (Control c in tabControl.SelectedCustomizableLogicTabPage.Controls)
+		{
+			canvas = canvas ?? c as CustomizableLogicCanvasControl;
+		}
+		CustomizableLogicInOutControl in1 = new CustomizableLogicInOutControl(CustomizableLogicDef.InOutTypes.In) { InOutNo = "0000", Location = new Point(50, 100) };
+		CustomizableLogicInOutControl in2 = new CustomizableLogicInOutControl(CustomizableLogicDef.InOutTypes.In) { InOutNo = "0001", Location = new Point(50, 200) };
+		CustomizableLogicInOutControl out1 = new CustomizableLogicInOutControl(CustomizableLogicDef.InOutTypes.Out) { InOutNo = "0000", Location = new Point(500, 100) };
+		logic = new CustomizableLogicLogicControl(CustomizableLogicGlobal.GetStepFunctionChildBlock("2001"));
+		logic.Location = new Point(250, 100);
+		foreach (CustomizableLogicSymbolControl symbol in new CustomizableLogicSymbolControl[] { in1, in2, logic, out1 })
+		{
+			symbol.Initialize();   // as a drop from the toolbox
+			canvas.AddSymbolControl(symbol, true);
+		}
+		Wire(canvas, in1, logic, 0);
+		Wire(canvas, in2, logic, 1);
+		Wire(canvas, logic, out1, 0);
+		canvas.FixAddUndoBuffer();
+		canvas.SetModify();
+		return form;
+	}
+
+	// A line from the input point of "to", its free end (the other end connector) put on the output point of "from".
+	private static void Wire(CustomizableLogicCanvasControl canvas, CustomizableLogicSymbolControl from, CustomizableLogicSymbolControl to, int nInIndex)
+	{
+		CustomizableLogicConnectInfo info = to.GetConnectInfo(CustomizableLogicConnectInfo.Types.In, nInIndex);
+		CustomizableLogicLine line = new CustomizableLogicLine(canvas, null, null, info.Location, info);
+		canvas.AddLineControl(line, true);
+		foreach (CustomizableLogicLineConnector connector in line.Connectors)
+		{
+			if (!connector.IsConnected && (connector.Kind == CustomizableLogicLineConnector.Kinds.Connect1 || connector.Kind == CustomizableLogicLineConnector.Kinds.Connect5))
+			{
+				Assert.True(from.Connect(CustomizableLogicConnectInfo.Types.Out, 0, connector));
+			}
+		}
+	}
+
+	// Presses OK (or Yes) on each message box, counting them.
+	private static int Answer(Action job)
+	{
+		int nBoxes = 0;
+		Timer closer = new Timer { Interval = 50 };
+		closer.Tick += (s, e) =>
+		{
+			foreach (Form f in Application.OpenForms)
+			{
+				if (f.GetType().Name != "MessageBoxForm") continue;
+				foreach (Control c in f.Controls)
+				{
+					if (c is Button && (c.Text == "OK" || c.Text == "Yes")) { nBoxes++; ((Button)c).PerformClick(); return; }
+				}
+			}
+		};
+		closer.Start();
+		job();
+		closer.Stop();
+		return nBoxes;
+	}
+
+	[Fact]
+	public void AssignedProjectIsWrittenToTheDriveAndItsTraceFileSaved()
+	{
+		SimDrive.Reset();
+		CustomizableLogicLogicControl logic;
+		using (CustomizableLogicForm form = NewProject(out logic))
+		{
+			Assert.True(form.CanAssignFunctionCode);
+			Assert.False(form.CanWriteToInverter);
+			Answer(form.AssignFunctionCode);
+			Assert.True(form.IsAssigned);
+			Assert.Equal(1, logic.StepNo);
+
+			Assert.Equal(2, Answer(form.WriteToInverter));   // confirm, then done
+			Assert.Equal(2001, SimDrive.Read(1, "U01"));
+			Assert.Equal(13, SimDrive.Read(1, "U54"));
+
+			string path = CstmzRtmWaveInfo.GetFilePath();
+			File.Delete(path);
+			Assert.True(form.RegistTraceTarget(logic, true));
+			Answer(form.SaveTraceMonitorFile);
+			Assert.True(File.Exists(path));
+			File.Delete(path);
+		}
+		SimDrive.Reset();
+	}
+}
