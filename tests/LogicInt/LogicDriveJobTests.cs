@@ -16,7 +16,10 @@ public class LogicDriveJobTests
 		Assert.True(CustomizableLogicGlobal.LoadSetting());
 		// The in/out pictures the program loads at start (beside the exe, which the test host is not).
 		var images = (System.Collections.Generic.Dictionary<CustomizableLogicDef.InOutTypes, Image>)typeof(CustomizableLogicGlobal).GetField("m_inoutImageDictionary", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-		images[CustomizableLogicDef.InOutTypes.In] = images[CustomizableLogicDef.InOutTypes.Out] = new Bitmap(40, 20);
+		foreach (CustomizableLogicDef.InOutTypes type in new[] { CustomizableLogicDef.InOutTypes.In, CustomizableLogicDef.InOutTypes.Out })
+		{
+			if (!images.ContainsKey(type) || images[type] == null) images[type] = new Bitmap(40, 20);
+		}
 		CustomizableLogicForm form = new CustomizableLogicForm(true, CustomizableLogicIni.STARTUP.Inverter);
 		form.Show();
 		CustomizableLogicTabControl tabControl = (CustomizableLogicTabControl)typeof(CustomizableLogicForm).GetField("tabControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -95,6 +98,7 @@ public class LogicDriveJobTests
 
 			Assert.Equal(2, Answer(form.WriteToInverter));   // confirm, then done
 			Assert.Equal(2001, SimDrive.Read(1, "U01"));
+			Assert.Equal(1, SimDrive.Read(1, "U03"));   // input terminal X2
 			Assert.Equal(13, SimDrive.Read(1, "U54"));
 
 			string path = CstmzRtmWaveInfo.GetFilePath();
@@ -103,6 +107,7 @@ public class LogicDriveJobTests
 			Answer(form.SaveTraceMonitorFile);
 			Assert.True(File.Exists(path));
 			File.Delete(path);
+			form.ReleaseTraceTarget(logic);
 		}
 		SimDrive.Reset();
 	}

@@ -276,10 +276,10 @@ namespace ALRIRIO
             {
                 bSuccess &= info.StepControl.AssignFunctionCode(KisyuIni);
             }
-            // 入力値は接続元の割付結果を使うため、全ステップの割付後に設定する
+            // 入力値は接続元の割付結果を使うため、全ステップの割付後に設定し、書込みコードへ入れ直す
             foreach (CustomizableLogicStepInfo info in targetList)
             {
-                bSuccess &= info.StepControl.SetInOutFunctionCode();
+                bSuccess &= info.StepControl.SetInOutFunctionCode() && info.StepControl.AssignFunctionCode(KisyuIni);
             }
             LogWriter(bSuccess ? CustomizableLogicResources.AssignFunctionCode_End : CustomizableLogicResources.AssignFunctionCode_Error,
                 bSuccess ? CustomizableLogicLog.LogTypes.Information : CustomizableLogicLog.LogTypes.Error);
