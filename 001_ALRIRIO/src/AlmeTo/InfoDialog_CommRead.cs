@@ -76,6 +76,7 @@ namespace AlmeTo
             this.Timer.Dispose();
 
             // ダイアログ終了:変更無し
+            this.DialogResult = DialogResult.Cancel; // Mono enables the owners again only when the modal dialog closes
             base.Dispose();
         }
         //キャンセルされたことをDialogに示す
@@ -120,7 +121,7 @@ namespace AlmeTo
         /// <param name="e"></param>
         private void InfoDialog_Comm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            switch (e.CloseReason)
+            switch (endFlg ? CloseReason.None : e.CloseReason)
             {
                 case CloseReason.UserClosing:
                     {
