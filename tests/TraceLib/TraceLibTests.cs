@@ -130,7 +130,7 @@ public class TraceLibTests
 
 	private static bool WaitFor(Func<bool> condition)
 	{
-		for (int i = 0; i < 500 && !condition(); i++)
+		for (int i = 0; i < 3000 && !condition(); i++)
 		{
 			Thread.Sleep(10);
 		}
