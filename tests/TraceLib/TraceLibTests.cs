@@ -140,6 +140,8 @@ public class TraceLibTests
 	[Fact]
 	public void RealTimeRunSamplesTheDriveUntilTheBufferIsFull()
 	{
+		// start from the model ini's channels, not from what another test kept
+		File.Delete(Path.Combine(Path.GetDirectoryName(typeof(RtmDoc).Assembly.Location), "RtmWaveInfo.dat"));
 		using (RtmDoc doc = new RtmDoc(TraceMode.RTM))
 		{
 			RTM_WAVEINF wave = doc.getRtmWaveInfo().m_stRtmWaveInf;
