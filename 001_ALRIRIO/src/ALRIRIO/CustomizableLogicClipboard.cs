@@ -14,7 +14,7 @@ using System.Windows.Forms;
 namespace ALRIRIO
 {
     /// <summary>
-    /// カスタマイザブルロジック用クリップボード
+    /// Clipboard for customizable logic
     /// </summary>
     public class CustomizableLogicClipboard
     {
@@ -23,14 +23,14 @@ namespace ALRIRIO
         private Form m_sourceProject = null;
         private bool m_bCopied = false;
 
-        /// <summary>コピー元のプロジェクト</summary>
+        /// <summary>Project copied from</summary>
         public Form SourceProject
         {
             set { m_sourceProject = value; }
         }
 
         /// <summary>
-        /// 内容を消去する
+        /// Clears the contents
         /// </summary>
         public void Clear()
         {
@@ -40,7 +40,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// シンボルを追加する
+        /// Adds a symbol
         /// </summary>
         public void Add(CustomizableLogicSymbolControl symbol, int nScale)
         {
@@ -48,7 +48,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 線を追加する
+        /// Adds a line
         /// </summary>
         public void Add(CustomizableLogicLine line)
         {
@@ -56,7 +56,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 追加した内容を確定する（接続先を記録し、複製元を作る）
+        /// Fixes what was added (records connections, makes the copies)
         /// </summary>
         public void Copy(int nScale)
         {
@@ -80,7 +80,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 貼り付けられるか（コピー元と同じ機種のプロジェクトか）
+        /// Whether it can be pasted (project of the same model as the source)
         /// </summary>
         public bool CanPaste(Form target)
         {
@@ -100,11 +100,11 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 貼り付ける
+        /// Pastes
         /// </summary>
-        /// <param name="canvas">貼り付け先</param>
-        /// <param name="topLeft100">貼り付け位置（100%の座標）、nullならコピー元から1グリッドずらす</param>
-        /// <param name="nScale">貼り付け先の表示倍率</param>
+        /// <param name="canvas">Paste target</param>
+        /// <param name="topLeft100">Paste position (100% coordinates); null shifts one grid from the source</param>
+        /// <param name="nScale">Zoom of the paste target</param>
         public void Paste(CustomizableLogicCanvasControl canvas, Point? topLeft100, int nScale)
         {
             int nGrid = CustomizableLogicIni.LAYOUT.GridLength;

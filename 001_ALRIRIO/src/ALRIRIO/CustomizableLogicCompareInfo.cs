@@ -6,7 +6,7 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// 照合情報
+    /// Compare information
     /// </summary>
     public class CustomizableLogicCompareInfo
     {
@@ -16,7 +16,7 @@ namespace ALRIRIO
         private CustomizableLogicCompareSource m_source = new CustomizableLogicCompareSource();
         private CustomizableLogicCompareTarget m_destination = new CustomizableLogicCompareTarget();
 
-        /// <param name="dDefaultValue">初期値（表示値）</param>
+        /// <param name="dDefaultValue">Default value (display value)</param>
         public CustomizableLogicCompareInfo(string strFunctionCode, ushort usDataFormat, double dDefaultValue)
         {
             m_strFunctionCode = strFunctionCode;
@@ -25,7 +25,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 機能コード
+        /// Function code
         /// </summary>
         public string FunctionCode
         {
@@ -33,7 +33,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 照合元シンボル
+        /// Source symbol of the compare
         /// </summary>
         public CustomizableLogicSymbolControl SourceSymbol
         {
@@ -41,7 +41,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 差異があるか
+        /// Whether there is a difference
         /// </summary>
         public bool IsDifference
         {
@@ -49,7 +49,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 照合元の表示値
+        /// Display value of the source
         /// </summary>
         public string SourceDisplayValue
         {
@@ -57,7 +57,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 照合先の表示値
+        /// Display value of the target
         /// </summary>
         public string DestinationDisplayValue
         {
@@ -65,7 +65,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 照合元の値を設定する
+        /// Sets the source value
         /// </summary>
         public void SetSourceInfo(ushort usValue, CustomizableLogicSymbolControl symbol)
         {
@@ -75,7 +75,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 照合先の値を設定する
+        /// Sets the target value
         /// </summary>
         public void SetDestinationInfo(ushort usValue)
         {

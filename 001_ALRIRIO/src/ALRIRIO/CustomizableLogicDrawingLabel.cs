@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace ALRIRIO
 {
     /// <summary>
-    /// シンボル画像に文字を描くためのラベル
+    /// Label for drawing text on a symbol image
     /// </summary>
     public class CustomizableLogicDrawingLabel : Label
     {
@@ -19,7 +19,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 文字をビットマップに描く
+        /// Draws the text on a bitmap
         /// </summary>
         public void DrawToBitmap(Bitmap bitmap, string strText)
         {
@@ -56,7 +56,7 @@ namespace ALRIRIO
     }
 
     /// <summary>
-    /// モニタ値を描くためのラベル
+    /// Label for drawing monitor values
     /// </summary>
     public class CustomizableLogicMonitorValueLabel : CustomizableLogicDrawingLabel
     {

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 namespace ALRIRIO
 {
     /// <summary>
-    /// 実行周期表示データ一覧
+    /// List of execution cycle display data
     /// </summary>
     public class CustomizableLogicExecutionCycleDisplayDataList : List<CustomizableLogicExecutionCycleDisplayData>
     {
         /// <summary>
-        /// ステップ数を含む表示データを取得する（無ければnull）
+        /// Gets the display data that covers the step count (null if none)
         /// </summary>
         public CustomizableLogicExecutionCycleDisplayData GetDisplayData(int nStepNum)
         {

@@ -3,12 +3,12 @@ namespace ALRIRIO
     partial class CustomizableLogicForm
     {
         /// <summary>
-        /// 必要なデザイナ変数です。
+        /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
+        /// Cleans up all resources in use.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -28,7 +28,7 @@ namespace ALRIRIO
             base.Dispose(disposing);
         }
 
-        #region Windows フォーム デザイナで生成されたコード
+        #region Form designer generated code
 
         private void InitializeComponent()
         {

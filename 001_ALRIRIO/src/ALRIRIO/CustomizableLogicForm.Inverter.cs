@@ -13,37 +13,37 @@ namespace ALRIRIO
 {
     public partial class CustomizableLogicForm
     {
-        #region フィールド（インバータ）
+        #region Fields (inverter)
 
-        /// <summary>ステップ番号割付一覧</summary>
+        /// <summary>Step number assignment list</summary>
         private CustomizableLogicAssignList m_assignList = new CustomizableLogicAssignList();
 
-        /// <summary>ステップ番号を割り付けられなかったステップ</summary>
+        /// <summary>Steps that could not get a step number</summary>
         private List<CustomizableLogicStepInfo> m_assignErrorList = new List<CustomizableLogicStepInfo>();
 
-        /// <summary>直近の照合結果</summary>
+        /// <summary>Latest compare result</summary>
         private CustomizableLogicCompareResult m_compareResult = new CustomizableLogicCompareResult();
 
-        /// <summary>直近のモニタ値</summary>
+        /// <summary>Latest monitor values</summary>
         private CustomizableLogicMonitorFunctionCodeManager m_lastMonitorFuncCodeMng = new CustomizableLogicMonitorFunctionCodeManager();
 
         #endregion
 
-        #region プロパティ（インバータ）
+        #region Properties (inverter)
 
-        /// <summary>ステップ番号割付一覧</summary>
+        /// <summary>Step number assignment list</summary>
         public CustomizableLogicAssignList AssignList
         {
             get { return m_assignList; }
         }
 
-        /// <summary>ステップ番号を割り付けられなかったステップ</summary>
+        /// <summary>Steps that could not get a step number</summary>
         public List<CustomizableLogicStepInfo> AssignErrorList
         {
             get { return m_assignErrorList; }
         }
 
-        /// <summary>ステップ最大数</summary>
+        /// <summary>Maximum number of steps</summary>
         public int MaxNumOfStep
         {
             get { return (m_inverterInfo != null) ? m_inverterInfo.MaxNumStep : 0; }
@@ -51,10 +51,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region 割付
+        #region Assignment
 
         /// <summary>
-        /// ステップ番号設定ダイアログを開く
+        /// Opens the step number setting dialog
         /// </summary>
         public void AssignStepNo()
         {
@@ -68,7 +68,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ステップ番号を割り付けてから機能コードを割り付ける
+        /// Assigns step numbers, then function codes
         /// </summary>
         public void AssignFunctionCode()
         {
@@ -103,13 +103,13 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ロジックチェック、ステップ番号と機能コードの割付を行う
+        /// Checks the logic and assigns step numbers and function codes
         /// </summary>
-        /// <param name="bCheckOnly">trueならチェックと一覧作成のみ（割り付けない）</param>
-        /// <param name="bStartup">ダイアログ表示時の呼び出し（ログを出さない）</param>
+        /// <param name="bCheckOnly">If true, only check and build the list (no assignment)</param>
+        /// <param name="bStartup">Called when the dialog opens (no log output)</param>
         public AssignResults AssignStepFunction(bool bCheckOnly, bool bStartup, ref int nErrorCount, ref int nWarningCount)
         {
-            // シンボル一覧（プログラムの優先順）
+            // Symbol list (program priority order)
             m_tabSymbolList.TabSymbolList.Clear();
             m_assignErrorList.Clear();
             List<CustomizableLogicProgramNode> programNodeList = treeView.GetProgramNodeListPriorityOrder();
@@ -125,7 +125,7 @@ namespace ALRIRIO
                 }
             }
 
-            // ロジックチェック
+            // Logic check
             if (!bStartup)
             {
                 LogWriter(CustomizableLogicResources.Output_LogicCheck_Start, CustomizableLogicLog.LogTypes.Information);
@@ -160,7 +160,7 @@ namespace ALRIRIO
                 }
             }
 
-            // 割付一覧（ダイアログ表示用）
+            // Assignment list (for the dialog)
             m_assignList.Clear();
             foreach (CustomizableLogicTabSymbolItem item in m_tabSymbolList.TabSymbolList)
             {
@@ -188,7 +188,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ステップ番号を割り付ける（固定番号、優先度順、配置順の順に空き番号を使う）
+        /// Assigns step numbers (free numbers go to fixed numbers, then priority order, then placement order)
         /// </summary>
         private bool AssignStepNoToSymbols(List<CustomizableLogicTabSymbolItem> stepItemList)
         {
@@ -215,7 +215,7 @@ namespace ALRIRIO
                 }
             }
 
-            // 優先度（未設定は最後）、同じなら配置順
+            // Priority (unset last), then placement order
             autoList.Sort(delegate (CustomizableLogicTabSymbolItem a, CustomizableLogicTabSymbolItem b)
             {
                 int nA = ((CustomizableLogicStepControl)a.SymbolControl).Priority;
@@ -255,7 +255,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 各ステップに機能コードを割り付け、入出力の値を設定する
+        /// Assigns function codes to each step and sets the input/output values
         /// </summary>
         private bool AssignFunctionCodeToSymbols()
         {
@@ -276,7 +276,7 @@ namespace ALRIRIO
             {
                 bSuccess &= info.StepControl.AssignFunctionCode(KisyuIni);
             }
-            // 入力値は接続元の割付結果を使うため、全ステップの割付後に設定し、書込みコードへ入れ直す
+            // Input values use the source's assignment, so set them after all steps are assigned and put them back in the write codes
             foreach (CustomizableLogicStepInfo info in targetList)
             {
                 bSuccess &= info.StepControl.SetInOutFunctionCode() && info.StepControl.AssignFunctionCode(KisyuIni);
@@ -288,10 +288,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region 書込み・照合
+        #region Write and compare
 
         /// <summary>
-        /// インバータへ書き込む
+        /// Writes to the inverter
         /// </summary>
         public void WriteToInverter()
         {
@@ -327,7 +327,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 照合（インバータ、ファイル、直近の結果）
+        /// Compare (inverter, file, latest result)
         /// </summary>
         public void Compare()
         {
@@ -388,7 +388,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// インバータと照合する
+        /// Compares with the inverter
         /// </summary>
         private bool CompareToInverter()
         {
@@ -412,10 +412,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region モニタ・トレース
+        #region Monitor and trace
 
         /// <summary>
-        /// モニタを開始・停止する
+        /// Starts or stops the monitor
         /// </summary>
         public void StartStopMonitor()
         {
@@ -455,7 +455,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 直近のモニタ値から指定した機能コードを取得する
+        /// Gets the given function code from the latest monitor values
         /// </summary>
         public PrdParaMonFuncList GetLastMonitorFuncCodeList(List<string> funcCodeList)
         {
@@ -469,7 +469,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// トレースモニタファイルを保存する（トレース画面が取り込む）
+        /// Saves the trace monitor file (read by the trace screen)
         /// </summary>
         public void SaveTraceMonitorFile()
         {
@@ -542,7 +542,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 通信するインバータの局番（接続一覧の先頭）
+        /// Station number of the inverter to talk to (first in the connection list)
         /// </summary>
         private short GetTargetKyoku()
         {
@@ -555,7 +555,7 @@ namespace ALRIRIO
 
         #endregion
 
-        #region ログ出力
+        #region Log output
 
         public void LogWriter(string strMessage)
         {
@@ -573,7 +573,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 出力ウィンドウにログを出力する（iniのレベルを超えるログは出さない）
+        /// Writes a log to the output window (logs above the ini level are not written)
         /// </summary>
         public void LogWriter(CustomizableLogicLog log)
         {

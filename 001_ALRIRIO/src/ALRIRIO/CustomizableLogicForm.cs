@@ -15,17 +15,17 @@ using CommonParts;
 namespace ALRIRIO
 {
     /// <summary>
-    /// カスタマイザブルロジック画面
+    /// Customizable logic screen
     /// </summary>
     public partial class CustomizableLogicForm : Form, ICustomizableLogicLogger
     {
-        #region 定義
+        #region Definitions
 
-        /// <summary>UIマスク変更イベント</summary>
+        /// <summary>UI mask change event</summary>
         public delegate void UIMaskChangeEventHandler(object sender, EventArgs e);
 
         /// <summary>
-        /// ステップ番号・機能コード割付の結果
+        /// Result of step number and function code assignment
         /// </summary>
         public enum AssignResults
         {
@@ -37,7 +37,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// デバッグログの出力レベル
+        /// Debug log output level
         /// </summary>
         public enum LogLevelTypes
         {
@@ -45,7 +45,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 結線の形（旧エディタ）
+        /// Wire shape (old editor)
         /// </summary>
         public enum LineType
         {
@@ -54,11 +54,11 @@ namespace ALRIRIO
             VerticalType,
         }
 
-        /// <summary>モニタ中のステップの背景色（旧エディタ、0xRRGGBB）</summary>
+        /// <summary>Back color of a monitored step (old editor, 0xRRGGBB)</summary>
         public static int m_RGBMonitoring = 0x90EE90;
-        /// <summary>モニタ停止中のステップの背景色（旧エディタ、0xRRGGBB）</summary>
+        /// <summary>Back color of a step while the monitor is stopped (old editor, 0xRRGGBB)</summary>
         public static int m_RGBStopping = 0xFFFFFF;
-        /// <summary>ヘルプテキストのパス（旧エディタ、実行フォルダからの相対パス）</summary>
+        /// <summary>Help text path (old editor, relative to the run folder)</summary>
         public static string m_HelpTextPath = @"CstmLogic\Help.txt";
 
         private const string XML_TAG_ROOT = "CustomizableLogic";
@@ -68,9 +68,9 @@ namespace ALRIRIO
 
         #endregion
 
-        #region フィールド
+        #region Fields
 
-        /// <summary>表示中の画面</summary>
+        /// <summary>Screen being shown</summary>
         private static List<CustomizableLogicForm> m_formList = new List<CustomizableLogicForm>();
 
         private CustomizableLogicInverterInfo m_inverterInfo = null;
@@ -83,25 +83,25 @@ namespace ALRIRIO
         private int m_nGridLineInterval = CustomizableLogicIni.LAYOUT.GridLength;
         private List<CustomizableLogicMonitorControl> m_monitorTargetList = new List<CustomizableLogicMonitorControl>();
         private List<CustomizableLogicMonitorControl> m_traceTargetList = new List<CustomizableLogicMonitorControl>();
-        /// <summary>モニタ読み込み（StartStopMonitorが開始・停止する）</summary>
+        /// <summary>Monitor reading (started and stopped by StartStopMonitor)</summary>
         private CustomizableLogicMonitorReadWorker m_monitorReadWorker = null;
 
         #endregion
 
-        #region イベント
+        #region Events
 
-        /// <summary>UIマスク変更</summary>
+        /// <summary>UI mask change</summary>
         public event UIMaskChangeEventHandler UIMaskChange;
 
         #endregion
 
-        #region コンストラクタ
+        #region Constructor
 
         /// <summary>
-        /// コンストラクタ
+        /// Constructor
         /// </summary>
-        /// <param name="bCreateNew">新規作成か（falseならOpenで読み込む）</param>
-        /// <param name="inverterInfo">対象インバータ（新規作成時）</param>
+        /// <param name="bCreateNew">Whether to create new (if false, load with Open)</param>
+        /// <param name="inverterInfo">Target inverter (when creating new)</param>
         public CustomizableLogicForm(bool bCreateNew, CustomizableLogicInverterInfo inverterInfo)
         {
             InitializeComponent();
@@ -127,65 +127,65 @@ namespace ALRIRIO
 
         #endregion
 
-        #region プロパティ
+        #region Properties
 
-        /// <summary>ファイル名（未保存なら既定のプロジェクト名）</summary>
+        /// <summary>File name (default project name if not saved)</summary>
         public string FileName
         {
             get { return m_strFileName; }
         }
 
-        /// <summary>機能コード一覧が読めたか</summary>
+        /// <summary>Whether the function code list could be read</summary>
         public bool IsFunctionCodeCollectionReaded
         {
             get { return m_bFunctionCodeCollectionReaded; }
         }
 
-        /// <summary>対象インバータ</summary>
+        /// <summary>Target inverter</summary>
         public CustomizableLogicInverterInfo InverterInfo
         {
             get { return m_inverterInfo; }
         }
 
-        /// <summary>対象機種の設定</summary>
+        /// <summary>Settings of the target model</summary>
         public CustomizableLogicKisyuIni KisyuIni
         {
             get { return (m_inverterInfo != null) ? m_inverterInfo.Kisyu.Ini : null; }
         }
 
-        /// <summary>シンボル一覧（割付・チェック用）</summary>
+        /// <summary>Symbol list (for assignment and checks)</summary>
         public CustomizableLogicTabSymbolList TabSymbolList
         {
             get { return m_tabSymbolList; }
         }
 
-        /// <summary>プロジェクトツリーの表示</summary>
+        /// <summary>Project tree shown</summary>
         public bool ProjectWindowVisible
         {
             get { return !splitContainer_Project.Panel1Collapsed; }
             set { splitContainer_Project.Panel1Collapsed = !value; OnUIMaskChanged(EventArgs.Empty); }
         }
 
-        /// <summary>出力ウィンドウの表示</summary>
+        /// <summary>Output window shown</summary>
         public bool OutputWindowVisible
         {
             get { return !splitContainer_Output.Panel2Collapsed; }
             set { splitContainer_Output.Panel2Collapsed = !value; OnUIMaskChanged(EventArgs.Empty); }
         }
 
-        /// <summary>保存済みか</summary>
+        /// <summary>Whether saved</summary>
         public bool IsSaved
         {
             get { return treeView.IsSaved && tabControl.IsSaved; }
         }
 
-        /// <summary>割付済みか</summary>
+        /// <summary>Whether assigned</summary>
         public bool IsAssigned
         {
             get { return treeView.IsAssigned && tabControl.IsAssigned; }
         }
 
-        /// <summary>モニタ中か</summary>
+        /// <summary>Whether monitoring</summary>
         public bool IsMonitoring
         {
             get { return (m_monitorReadWorker != null) && m_monitorReadWorker.IsBusy; }
@@ -228,10 +228,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region 静的メソッド
+        #region Static methods
 
         /// <summary>
-        /// 全画面のモニタを止める
+        /// Stops the monitor on all screens
         /// </summary>
         public static void StopAllMonitor()
         {
@@ -245,7 +245,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// モニタ中の画面があるか
+        /// Whether any screen is monitoring
         /// </summary>
         public static bool IsMonitoringFormExists()
         {
@@ -260,7 +260,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ステップ番号設定ダイアログを開いている画面があるか
+        /// Whether any screen has the step number setting dialog open
         /// </summary>
         public static bool IsStepNoSettingDialogOpeningFormExists()
         {
@@ -275,7 +275,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 全画面を閉じてよいか（未保存なら保存を問い合わせる）
+        /// Whether all screens may close (asks to save if not saved)
         /// </summary>
         public static bool CanCloseAllForms()
         {
@@ -290,9 +290,9 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ファイル名で画面を探す
+        /// Finds a screen by file name
         /// </summary>
-        /// <param name="bypass">対象外にする画面</param>
+        /// <param name="bypass">Screen to skip</param>
         public static CustomizableLogicForm FindFormByFileName(string strFileName, CustomizableLogicForm bypass)
         {
             foreach (CustomizableLogicForm form in m_formList)
@@ -307,10 +307,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region ファイル
+        #region File
 
         /// <summary>
-        /// プロジェクトファイルを開く
+        /// Opens a project file
         /// </summary>
         public bool Open(string strFilePath)
         {
@@ -392,7 +392,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 上書き保存（ファイル未作成なら名前を付けて保存）
+        /// Save (Save As if the file does not exist yet)
         /// </summary>
         public void Save()
         {
@@ -405,7 +405,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 名前を付けて保存
+        /// Save As
         /// </summary>
         public void SaveAs()
         {
@@ -433,7 +433,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// プロジェクトファイルを書き込む
+        /// Writes the project file
         /// </summary>
         private bool WriteFile(string strFilePath)
         {
@@ -470,9 +470,9 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 未保存なら保存を問い合わせる
+        /// Asks to save if not saved
         /// </summary>
-        /// <returns>閉じてよいならtrue</returns>
+        /// <returns>True if it may close</returns>
         private bool ConfirmSave()
         {
             if (IsSaved)
@@ -494,10 +494,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region 公開メソッド
+        #region Public methods
 
         /// <summary>
-        /// 対象インバータを変更する
+        /// Changes the target inverter
         /// </summary>
         public void ChangeInverter(CustomizableLogicInverterInfo inverterInfo)
         {
@@ -513,7 +513,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 対象インバータの機能コード一覧を取得する
+        /// Gets the function code list of the target inverter
         /// </summary>
         public WrapFuncCodeCollection GetFuncCodeCollection()
         {
@@ -521,7 +521,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// プログラム（FB）のタブを開く
+        /// Opens the tab of a program (FB)
         /// </summary>
         public void OpenProgram(CustomizableLogicTreeNode tvnNode)
         {
@@ -530,7 +530,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// グリッド線を設定する
+        /// Sets the grid lines
         /// </summary>
         public void SetGridLine(bool bShow, int nInterval)
         {
@@ -540,16 +540,16 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// モニタ対象に登録する
+        /// Adds to the monitor targets
         /// </summary>
-        /// <param name="bShowMessage">上限を超えたときにメッセージを出すか</param>
+        /// <param name="bShowMessage">Whether to show a message when over the limit</param>
         public bool RegistMonitorTarget(CustomizableLogicMonitorControl control, bool bShowMessage)
         {
             return RegistTarget(m_monitorTargetList, control, CustomizableLogicIni.MONITOR.MaxMonitorSymbol, CustomizableLogicResources.Monitor_MaxNumOver, bShowMessage);
         }
 
         /// <summary>
-        /// トレース対象に登録する
+        /// Adds to the trace targets
         /// </summary>
         public bool RegistTraceTarget(CustomizableLogicMonitorControl control, bool bShowMessage)
         {
@@ -569,7 +569,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// モニタ対象を切り替える
+        /// Toggles the monitor target
         /// </summary>
         public void SwitchMonitorTarget(CustomizableLogicMonitorControl control)
         {
@@ -585,7 +585,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// トレース対象を切り替える
+        /// Toggles the trace target
         /// </summary>
         public void SwitchTraceTarget(CustomizableLogicMonitorControl control)
         {
@@ -601,7 +601,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// エラーログを出力する
+        /// Writes an error log
         /// </summary>
         public void LogWriterError(string strMessage)
         {
@@ -609,7 +609,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// デバッグログを出力する
+        /// Writes a debug log
         /// </summary>
         public void LogWriterDebug(string strMessage, int nLogLevel)
         {
@@ -623,7 +623,7 @@ namespace ALRIRIO
 
         #endregion
 
-        #region 継承メソッド
+        #region Overridden methods
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
@@ -692,7 +692,7 @@ namespace ALRIRIO
         #region private
 
         /// <summary>
-        /// 対象インバータの機能コード一覧を定義ファイルから作る
+        /// Builds the target inverter's function code list from the definition file
         /// </summary>
         private void ReadFunctionCodeCollection()
         {

@@ -15,14 +15,14 @@ using CommonParts;
 namespace ALRIRIO
 {
     /// <summary>
-    /// カスタマイザブルロジック共通関数
+    /// Common functions for customizable logic
     /// </summary>
     public static class CustomizableLogicFunc
     {
-        #region 座標変換
+        #region Coordinate conversion
 
         /// <summary>
-        /// 100%の値を表示倍率の値に変換する
+        /// Converts a 100% value to the zoomed value
         /// </summary>
         public static int ConvertInt(int nValue100, int nScale)
         {
@@ -30,7 +30,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 100%の座標を表示倍率の座標に変換する
+        /// Converts a 100% point to the zoomed point
         /// </summary>
         public static Point ConvertPoint(Point point100, int nScale)
         {
@@ -38,7 +38,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 100%のサイズを表示倍率のサイズに変換する
+        /// Converts a 100% size to the zoomed size
         /// </summary>
         public static Size ConvertSize(Size size100, int nScale)
         {
@@ -46,7 +46,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 表示倍率の値を100%の値に変換し、グリッドに合わせる
+        /// Converts a zoomed value to 100% and snaps it to the grid
         /// </summary>
         public static int Convert_GridPoint_OneAxis(int nViewValue, int nScale)
         {
@@ -56,7 +56,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 表示倍率の座標を100%の座標に変換し、グリッドに合わせる
+        /// Converts a zoomed point to 100% and snaps it to the grid
         /// </summary>
         public static Point Convert_GridPoint(Point viewPoint, int nScale)
         {
@@ -64,7 +64,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 100%の座標を表示倍率の座標に変換する
+        /// Converts a 100% point to the zoomed point
         /// </summary>
         public static Point Convert_ViewPoint(Point point100, int nScale)
         {
@@ -72,7 +72,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 表示倍率の座標をグリッドに合わせる（表示倍率のまま）
+        /// Snaps a zoomed point to the grid (stays zoomed)
         /// </summary>
         public static Point Convert_ViewPointWithGrid(Point viewPoint, int nScale)
         {
@@ -80,7 +80,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 表示倍率の値を最寄りのグリッド位置に合わせる
+        /// Snaps a zoomed value to the nearest grid position
         /// </summary>
         public static int GetNearyGridPoint(int nValue, int nScale)
         {
@@ -88,9 +88,9 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 表示倍率の値をグリッド位置に合わせる
+        /// Snaps a zoomed value to a grid position
         /// </summary>
-        /// <param name="bRoundUp">true：切り上げ、false：四捨五入</param>
+        /// <param name="bRoundUp">true: round up, false: round to nearest</param>
         public static int GetNearyGridPoint(int nValue, int nScale, bool bRoundUp)
         {
             double dGrid = (double)CustomizableLogicIni.LAYOUT.GridLength * nScale / 100;
@@ -103,7 +103,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 座標を中心に上下左右へ半グリッド広げた矩形を取得する
+        /// Gets a rectangle half a grid wide on each side around a point
         /// </summary>
         public static Rectangle ExtendPointByHarfGrid(Point point, int nScale)
         {
@@ -111,7 +111,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 矩形を上下左右へ半グリッド広げる
+        /// Widens a rectangle by half a grid on each side
         /// </summary>
         public static Rectangle ExtendRectangleByHarfGrid(Rectangle rect, int nScale)
         {
@@ -121,7 +121,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ２点間の距離を取得する
+        /// Gets the distance between two points
         /// </summary>
         public static double GetDistance(Point point1, Point point2)
         {
@@ -132,10 +132,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region コントロール検索
+        #region Control lookup
 
         /// <summary>
-        /// 親のカスタマイザブルロジック画面を取得する
+        /// Gets the parent customizable logic screen
         /// </summary>
         public static CustomizableLogicForm FindParentForm(Control control)
         {
@@ -143,7 +143,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// FBシンボルが開くタブページを取得する
+        /// Gets the tab page an FB symbol opens
         /// </summary>
         public static CustomizableLogicFunctionBlockTabPage GetFunctionBlockTabPageFromStepControl(CustomizableLogicStepControl stepControl)
         {
@@ -153,10 +153,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region ファイル
+        #region File
 
         /// <summary>
-        /// プロジェクトファイルの選択ダイアログを開く
+        /// Opens the project file selection dialog
         /// </summary>
         public static DialogResult OpenProjectFileDialog(FileDialog dialog)
         {
@@ -164,7 +164,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 照合結果ファイルの選択ダイアログを開く
+        /// Opens the compare result file selection dialog
         /// </summary>
         public static DialogResult OpenCompareResultFileDialog(FileDialog dialog)
         {
@@ -191,7 +191,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 既定のプロジェクト名を取得する
+        /// Gets the default project name
         /// </summary>
         public static string GetDefaultProjctName(long lFormNo)
         {
@@ -199,7 +199,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// マスターFBからコピーしたローカルFBの名称を作る
+        /// Makes the name of a local FB copied from a master FB
         /// </summary>
         public static string ToLocalFbName(string strMasterFbName, int nCounter)
         {
@@ -207,7 +207,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// マスターFBファイルの一覧を取得する
+        /// Gets the list of master FB files
         /// </summary>
         public static FileInfo[] GetMasterFbFileList()
         {
@@ -222,9 +222,9 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// マスターFBファイルのヘッダ（FunctionBlockInfo）を読み込む
+        /// Reads the header (FunctionBlockInfo) of a master FB file
         /// </summary>
-        /// <returns>読み込めなければnull</returns>
+        /// <returns>null if it cannot be read</returns>
         public static CustomizableLogicMasterFbInfo ReadMasterFbHeader(string strFilePath)
         {
             try
@@ -258,10 +258,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region 変換
+        #region Conversion
 
         /// <summary>
-        /// 信号タイプ文字列（D/A/DA）を変換する
+        /// Converts a signal type string (D/A/DA)
         /// </summary>
         public static CustomizableLogicDef.SignalTypes ToSignalType(string strSignalType)
         {
@@ -275,7 +275,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// インバータ情報をローダ内部のインデックスに変換する
+        /// Converts inverter info to the loader's internal index
         /// </summary>
         internal static API.LoaderInternalIndex ToLoaderInternalIndex(CustomizableLogicInverterInfo inverterInfo)
         {
@@ -286,9 +286,9 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 機能コード番号をゼロ埋め文字列にする
+        /// Makes a zero-padded function code number string
         /// </summary>
-        /// <returns>番号が範囲外ならfalse</returns>
+        /// <returns>false if the number is out of range</returns>
         public static bool GetFunctionCodeNumberZeroFill(int nNumber, out string strNumber)
         {
             strNumber = string.Empty;
@@ -301,7 +301,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// モニタ表示用にパラメータ名を短くする（範囲や補足の括弧以降を除く）
+        /// Shortens a parameter name for the monitor (drops the range or note in brackets and after)
         /// </summary>
         public static string ToShortParameterCaption(string strCaption)
         {
@@ -314,7 +314,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// データフォーマットの小数点以下桁数を取得する
+        /// Gets the decimal places of a data format
         /// </summary>
         public static int GetDecimalPoint(CustomizableLogicInverterInfo inverterInfo, ushort usDataFormat, double dMaxFrequency)
         {
@@ -322,7 +322,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 値の小数点以下の桁数を取得する
+        /// Gets the decimal places of a value
         /// </summary>
         public static int GetDecimalPrecision(double dValue)
         {
@@ -332,7 +332,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 機能コードのログ出力文字列を作る
+        /// Makes the log string of a function code
         /// </summary>
         public static string GetFunctionCodeLogMessage(string strFuncCode, ushort usFormat, double dValue, ushort usValue)
         {
@@ -341,10 +341,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region トレースモニタ
+        #region Trace monitor
 
         /// <summary>
-        /// ステップのデジタルブロックを作る
+        /// Makes the digital block of a step
         /// </summary>
         public static CstmzRtmWaveDigitalBlock CreateDigitalBlock(int nStepNo)
         {
@@ -354,31 +354,31 @@ namespace ALRIRIO
             return block;
         }
 
-        /// <summary>タイマ値のアナログ項目</summary>
+        /// <summary>Analog item of a timer value</summary>
         public static CstmzRtmWaveAnalog CreateAnalogTimer(int nStepNo, string strFuncCode, ushort usFormat, CustomizableLogicTraceMonitorAnalogInfo info)
         {
             return CreateAnalog(nStepNo, 0, string.Format(CustomizableLogicResources.Trace_AnalogTimer_Format, nStepNo), strFuncCode, usFormat, info);
         }
 
-        /// <summary>デジタル入力のアナログ項目</summary>
+        /// <summary>Analog item of a digital input</summary>
         public static CstmzRtmWaveAnalog CreateAnalogDi(int nStepNo, int nInputNo, string strFuncCode, ushort usFormat, CustomizableLogicTraceMonitorAnalogInfo info)
         {
             return CreateAnalog(nStepNo, nInputNo, string.Format(CustomizableLogicResources.Trace_DigitalInput_Format, nStepNo, nInputNo), strFuncCode, usFormat, info);
         }
 
-        /// <summary>アナログ入力のアナログ項目</summary>
+        /// <summary>Analog item of an analog input</summary>
         public static CstmzRtmWaveAnalog CreateAnalogInput(int nStepNo, int nInputNo, string strFuncCode, ushort usFormat, CustomizableLogicTraceMonitorAnalogInfo info)
         {
             return CreateAnalog(nStepNo, nInputNo, string.Format(CustomizableLogicResources.Trace_AnalogInput_Format, nStepNo, nInputNo), strFuncCode, usFormat, info);
         }
 
-        /// <summary>デジタル出力のアナログ項目</summary>
+        /// <summary>Analog item of a digital output</summary>
         public static CstmzRtmWaveAnalog CreateAnalogDo(int nStepNo, string strFuncCode, ushort usFormat, CustomizableLogicTraceMonitorAnalogInfo info)
         {
             return CreateAnalog(nStepNo, 3, string.Format(CustomizableLogicResources.Trace_DigitalOutput_Format, nStepNo), strFuncCode, usFormat, info);
         }
 
-        /// <summary>アナログ出力のアナログ項目</summary>
+        /// <summary>Analog item of an analog output</summary>
         public static CstmzRtmWaveAnalog CreateAnalogOutput(int nStepNo, string strFuncCode, ushort usFormat, CustomizableLogicTraceMonitorAnalogInfo info)
         {
             return CreateAnalog(nStepNo, 4, string.Format(CustomizableLogicResources.Trace_AnalogOutput_Format, nStepNo), strFuncCode, usFormat, info);
@@ -408,10 +408,10 @@ namespace ALRIRIO
 
         #endregion
 
-        #region インバータアクセス
+        #region Inverter access
 
         /// <summary>
-        /// 他の画面がインバータにアクセスしてよいか（モニタ中のロジック画面があれば警告してfalse）
+        /// Whether other screens may access the inverter (warns and returns false if a logic screen is monitoring)
         /// </summary>
         public static bool IsAnyFormsInverterAccessOK()
         {

@@ -13,7 +13,7 @@ using CommonParts;
 namespace ALRIRIO
 {
     /// <summary>
-    /// ファンクションブロックのプロパティダイアログ
+    /// Function block property dialog
     /// </summary>
     public class CustomizableLogicFunctionBlockPropertyDialog : CustomizableLogicPropertyDialog
     {
@@ -31,7 +31,7 @@ namespace ALRIRIO
         private Button button_Cancel;
 
         /// <summary>
-        /// 既存のファンクションブロックのプロパティ
+        /// Properties of an existing function block
         /// </summary>
         public CustomizableLogicFunctionBlockPropertyDialog(ICustomizableLogicFunctionBlock functionBlock)
         {
@@ -46,7 +46,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 新規マスターファンクションブロック
+        /// New master function block
         /// </summary>
         public CustomizableLogicFunctionBlockPropertyDialog(CustomizableLogicMasterFbRootNode tvnMasterFbRoot)
         {
@@ -58,7 +58,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 入力内容からファンクションブロック情報を作る
+        /// Makes function block info from the input
         /// </summary>
         public CustomizableLogicFunctionBlockInfo CreateFunctionBlockInfo()
         {

@@ -6,7 +6,7 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// 機能コードグループ
+    /// Function code group
     /// </summary>
     public abstract class CustomizableLogicFunctionCodeGroup
     {
@@ -15,7 +15,7 @@ namespace ALRIRIO
         private const string KEY_BLOCK_NUM = "BlockNum";
 
         /// <summary>
-        /// 1ブロック当たりの機能コード数
+        /// Function codes per block
         /// </summary>
         private readonly int m_nCodeInGroup;
 
@@ -29,12 +29,12 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// iniファイルのセクション名
+        /// Section name in the ini file
         /// </summary>
         protected abstract string IniSection { get; }
 
         /// <summary>
-        /// 機能コードのヘッダ（英字部）
+        /// Function code header (letter part)
         /// </summary>
         protected string Header
         {
@@ -42,7 +42,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 先頭の機能コード番号
+        /// First function code number
         /// </summary>
         protected int Start
         {
@@ -50,7 +50,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ブロック数
+        /// Number of blocks
         /// </summary>
         protected int BlockNum
         {
@@ -58,7 +58,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ブロック番号（1～）とブロック内の位置から機能コードを取得する
+        /// Gets a function code from the block number (from 1) and the position in the block
         /// </summary>
         protected string GetFunctionCode(int nIndex, int nOffset)
         {
@@ -66,7 +66,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// iniファイルから読み込む
+        /// Reads from the ini file
         /// </summary>
         internal virtual void ReadFromFile(CIniReadCustom reader)
         {

@@ -1,7 +1,7 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// ステップ機能内入出力メニュー項目の一覧
+    /// List of input/output menu items in step functions
     /// </summary>
     public class CustomizableLogicInOutItemSettingList : CustomizableLogicSettingItemList<CustomizableLogicInOutItemSetting>
     {

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace ALRIRIO
 {
     /// <summary>
-    /// カスタマイズ編集設定INPUT用のダイアログクラスです.
+    /// Dialog class for customize edit INPUT settings.
     /// </summary>
     public class CustomizableLogicInputPropertyDialog : CustomizableLogicInOutPropertyDialog
     {

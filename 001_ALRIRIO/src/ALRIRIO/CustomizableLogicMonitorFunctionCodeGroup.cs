@@ -6,7 +6,7 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// モニタリングで使用する機能コードグループ
+    /// Function code group used for monitoring
     /// </summary>
     public class CustomizableLogicMonitorFunctionCodeGroup : CustomizableLogicFunctionCodeGroup
     {
@@ -30,7 +30,7 @@ namespace ALRIRIO
         public ushort WA04Format { get { return m_usFormats[4]; } }
 
         /// <summary>
-        /// モニタ前にステップ選択の書き込みが必要か
+        /// Whether the step selection must be written before monitoring
         /// </summary>
         public bool IsNeededStepSelect
         {
@@ -43,7 +43,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ステップ番号のモニタ機能コードを取得する（範囲外はnull）
+        /// Gets the monitor function code of a step number (null if out of range)
         /// </summary>
         public CustomizableLogicMonitorFunctionCode GetFunctionCode(int nStepNo)
         {

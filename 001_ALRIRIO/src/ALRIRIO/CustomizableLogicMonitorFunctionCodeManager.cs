@@ -8,7 +8,7 @@ using CommonParts;
 namespace ALRIRIO
 {
     /// <summary>
-    /// モニタリング機能コード管理
+    /// Monitoring function code manager
     /// </summary>
     public class CustomizableLogicMonitorFunctionCodeManager
     {
@@ -16,7 +16,7 @@ namespace ALRIRIO
         private PrdParaFuncCode m_funcCodeStepSelect = new PrdParaFuncCode();
 
         /// <summary>
-        /// 表示ステップ番号の機能コード（書き込む場合はFuncCodeを設定する）
+        /// Function code of the display step number (set FuncCode when writing)
         /// </summary>
         public PrdParaFuncCode StepSelectFunctionCode
         {
@@ -24,7 +24,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 表示ステップ番号を書き込むか
+        /// Whether to write the display step number
         /// </summary>
         public bool IsWriteMonitorStep
         {
@@ -32,7 +32,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 読み込む機能コードを登録する
+        /// Registers a function code to read
         /// </summary>
         public void Regist(string strFuncCode)
         {
@@ -43,7 +43,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 読み込んだ機能コードを設定する
+        /// Sets the function codes that were read
         /// </summary>
         public void SetFuncCode(PrdParaFuncCode funcCode)
         {
@@ -53,7 +53,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 機能コードを取得する（未登録ならnull）
+        /// Gets a function code (null if not registered)
         /// </summary>
         public PrdParaFuncCode GetFuncCode(string strFuncCode)
         {
@@ -61,7 +61,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 登録された機能コードをリストに追加する
+        /// Adds the registered function codes to a list
         /// </summary>
         public void GetFuncCodeList(PrdParaMonFuncList funcCodeList)
         {

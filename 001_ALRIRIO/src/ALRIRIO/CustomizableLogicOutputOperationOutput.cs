@@ -9,7 +9,7 @@ using CommonParts;
 namespace ALRIRIO
 {
     /// <summary>
-    /// 出力操作出力情報
+    /// Output operation output info
     /// </summary>
     public class CustomizableLogicOutputOperationOutput : CustomizableLogicSettingItem
     {
@@ -27,7 +27,7 @@ namespace ALRIRIO
         private string m_strU02InverseNo = string.Empty;
 
         /// <summary>
-        /// ステップ番号
+        /// Step number
         /// </summary>
         public int Step
         {
@@ -35,7 +35,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 名称
+        /// Name
         /// </summary>
         public string Name
         {
@@ -43,7 +43,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 出力機能コードに書き込むNo
+        /// No written to the output function code
         /// </summary>
         public string U71No
         {
@@ -51,7 +51,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 入力として参照するNo（常開/常閉）を取得する
+        /// Gets the No referenced as an input (normally open/normally closed)
         /// </summary>
         public string GetU02No(bool bNormalOpen)
         {

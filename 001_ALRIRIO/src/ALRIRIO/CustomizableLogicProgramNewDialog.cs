@@ -10,7 +10,7 @@ using CommonParts;
 namespace ALRIRIO
 {
     /// <summary>
-    /// 新規プログラム作成ダイアログ
+    /// New program dialog
     /// </summary>
     public class CustomizableLogicProgramNewDialog : CustomizableLogicPropertyDialog
     {
@@ -31,13 +31,13 @@ namespace ALRIRIO
             textBox_Name.Text = tvnProgramMain.DefaultChildName;
         }
 
-        /// <summary>プログラム名</summary>
+        /// <summary>Program name</summary>
         public string ProgramName
         {
             get { return textBox_Name.Text; }
         }
 
-        /// <summary>説明</summary>
+        /// <summary>Description</summary>
         public string Explanation
         {
             get { return textBox_Explanation.Text; }

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 namespace ALRIRIO
 {
     /// <summary>
-    /// 立ち上げで指定できるステップ数
+    /// Step count that can be chosen at startup
     /// </summary>
     public class CustomizableLogicSelectableStepNum
     {
@@ -17,13 +17,13 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ステップ最大数
+        /// Maximum number of steps
         /// </summary>
         public int MaxNumStep { get; private set; }
     }
 
     /// <summary>
-    /// 立ち上げで指定できるステップ数のリスト
+    /// List of step counts that can be chosen at startup
     /// </summary>
     public class CustomizableLogicSelectableStepNumList : CustomizableLogicCountIni, IEnumerable<CustomizableLogicSelectableStepNum>
     {

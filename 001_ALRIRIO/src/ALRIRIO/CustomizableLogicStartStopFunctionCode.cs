@@ -5,7 +5,7 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// 起動停止の機能コード
+    /// Start/stop function code
     /// </summary>
     public class CustomizableLogicStartStopFunctionCode : CustomizableLogicFunctionCode
     {
@@ -13,7 +13,7 @@ namespace ALRIRIO
         private ushort m_usStopValue = 0;
 
         /// <summary>
-        /// 起動時の値
+        /// Value at start
         /// </summary>
         public ushort StartValue
         {
@@ -21,7 +21,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 起動/停止時の値を取得する
+        /// Gets the value for start or stop
         /// </summary>
         public ushort GetValue(bool bStart)
         {

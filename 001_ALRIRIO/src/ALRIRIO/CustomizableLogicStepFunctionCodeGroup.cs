@@ -5,7 +5,7 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// ロジックシンボル実行時に指定する機能コードグループ
+    /// Function code group given when a logic symbol runs
     /// </summary>
     public class CustomizableLogicStepFunctionCodeGroup : CustomizableLogicFunctionCodeGroup
     {
@@ -32,7 +32,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ステップ番号の機能コードを取得する（範囲外はnull）
+        /// Gets the function code of a step number (null if out of range)
         /// </summary>
         public CustomizableLogicStepFunctionCode GetFunctionCode(int nStepNo)
         {

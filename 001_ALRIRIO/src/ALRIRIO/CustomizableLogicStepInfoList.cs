@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace ALRIRIO
 {
     /// <summary>
-    /// ステップ情報一覧
+    /// List of step info
     /// </summary>
     public class CustomizableLogicStepInfoList : List<CustomizableLogicStepInfo>
     {

@@ -1,7 +1,7 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// ステップ入力定義ファイル
+    /// Step input definition file
     /// </summary>
     public class CustomizableLogicStepInput : CustomizableLogicInOutSetting
     {

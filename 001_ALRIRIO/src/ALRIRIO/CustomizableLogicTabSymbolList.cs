@@ -10,22 +10,22 @@ using System.Collections.Generic;
 namespace ALRIRIO
 {
     /// <summary>
-    /// タブ・シンボル一覧
+    /// Tab and symbol list
     /// </summary>
     public class CustomizableLogicTabSymbolList
     {
         private List<CustomizableLogicTabSymbolItem> m_list = new List<CustomizableLogicTabSymbolItem>();
 
-        /// <summary>一覧</summary>
+        /// <summary>List</summary>
         public List<CustomizableLogicTabSymbolItem> TabSymbolList
         {
             get { return m_list; }
         }
 
         /// <summary>
-        /// タブページまたはシンボルを追加する
+        /// Adds a tab page or a symbol
         /// </summary>
-        /// <param name="symbol">nullならタブページ自体（bReturnなら戻り）</param>
+        /// <param name="symbol">If null, the tab page itself (a return if bReturn)</param>
         public void AddTabSymbol(CustomizableLogicTabPage tabPage, CustomizableLogicSymbolControl symbol, CustomizableLogicCanvasControl canvas, bool bReturn, int nStepNo)
         {
             CustomizableLogicTabSymbolItem.Types eType;
@@ -71,7 +71,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// FBシンボルに中身のタブページを結び付ける
+        /// Links an FB symbol to its content tab page
         /// </summary>
         public void SetFBSymbolToTabpage(CustomizableLogicSymbolControl symbol, CustomizableLogicTabPage fbTabPage)
         {
@@ -85,28 +85,28 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// FBのタブページがシンボル一覧の対象（いずれかのFBシンボルに結び付いている）か
+        /// Whether an FB tab page is in the symbol list (linked to some FB symbol)
         /// </summary>
         public bool IsSymbolTargeTab(CustomizableLogicTabPage tabPage)
         {
             return GetFBSymbolByTabpage(tabPage) != null;
         }
 
-        /// <summary>シンボルのあるキャンバス</summary>
+        /// <summary>Canvas holding the symbol</summary>
         public CustomizableLogicCanvasControl GetCanvasBySymbol(CustomizableLogicSymbolControl symbol)
         {
             CustomizableLogicTabSymbolItem item = Find(symbol);
             return (item != null) ? item.Canvas : null;
         }
 
-        /// <summary>シンボルのあるタブページ</summary>
+        /// <summary>Tab page holding the symbol</summary>
         public CustomizableLogicTabPage GetTabpageBySymbol(CustomizableLogicSymbolControl symbol)
         {
             CustomizableLogicTabSymbolItem item = Find(symbol);
             return (item != null) ? item.TabPage : null;
         }
 
-        /// <summary>タブページを中身とするFBシンボル</summary>
+        /// <summary>FB symbol whose content is the tab page</summary>
         public CustomizableLogicFunctionBlockControl GetFBSymbolByTabpage(CustomizableLogicTabPage tabPage)
         {
             foreach (CustomizableLogicTabSymbolItem item in m_list)
@@ -119,20 +119,20 @@ namespace ALRIRIO
             return null;
         }
 
-        /// <summary>FBシンボルの中身のタブページ</summary>
+        /// <summary>Content tab page of an FB symbol</summary>
         public CustomizableLogicTabPage GetFBSymbolTabpage(CustomizableLogicSymbolControl symbol)
         {
             CustomizableLogicTabSymbolItem item = Find(symbol);
             return (item != null) ? item.FBTabPage : null;
         }
 
-        /// <summary>指定した種類・接続番号の入出力シンボル（最初の1つ）</summary>
+        /// <summary>Input/output symbol of the given kind and connection number (the first one)</summary>
         public CustomizableLogicInOutControl GetInOutSymbol(CustomizableLogicInOutControl.SymbolDetailTypes eType, int nConnectNo)
         {
             return GetInOutSymbolInFB(eType, nConnectNo, null);
         }
 
-        /// <summary>指定したタブページ内（nullなら全体）の入出力シンボル</summary>
+        /// <summary>Input/output symbols in the given tab page (all if null)</summary>
         public CustomizableLogicInOutControl GetInOutSymbolInFB(CustomizableLogicInOutControl.SymbolDetailTypes eType, int nConnectNo, CustomizableLogicTabPage tabPage)
         {
             foreach (CustomizableLogicTabSymbolItem item in m_list)
@@ -147,7 +147,7 @@ namespace ALRIRIO
             return null;
         }
 
-        /// <summary>出力シンボルの数</summary>
+        /// <summary>Number of output symbols</summary>
         public int GetOutCount()
         {
             int nCount = 0;
@@ -163,7 +163,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 重複しているステップ番号（なければ0）
+        /// Duplicated step number (0 if none)
         /// </summary>
         public int GetStepNoDoubling()
         {
@@ -179,7 +179,7 @@ namespace ALRIRIO
             return 0;
         }
 
-        /// <summary>タブページ内で同じ種類・FB入出力番号の入出力シンボルの数</summary>
+        /// <summary>Number of input/output symbols in the tab page with the same kind and FB I/O number</summary>
         public int GetTargetInOutFbCount(CustomizableLogicInOutControl.SymbolDetailTypes eType, int nFbInOutNo, CustomizableLogicTabPage tabPage)
         {
             int nCount = 0;
@@ -194,7 +194,7 @@ namespace ALRIRIO
             return nCount;
         }
 
-        /// <summary>同じ種類・接続番号の連結シンボルの数（FB連結はタブページ内、プログラム連結は全体）</summary>
+        /// <summary>Number of link symbols with the same kind and connection number (FB links within the tab page, program links overall)</summary>
         public int GetTargetInOutLinkCount(CustomizableLogicInOutControl.SymbolDetailTypes eType, int nConnectNo, CustomizableLogicTabPage tabPage)
         {
             bool bFbLink = (eType == CustomizableLogicInOutControl.SymbolDetailTypes.LinkFbIn) || (eType == CustomizableLogicInOutControl.SymbolDetailTypes.LinkFbOut);
@@ -211,7 +211,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 番号の先頭nLength文字が同じロジックシンボルが複数あるか
+        /// Whether several logic symbols share the first nLength characters of the number
         /// </summary>
         public bool IsLogicDoubling(string strNo, int nLength)
         {
@@ -228,13 +228,13 @@ namespace ALRIRIO
             return nCount > 1;
         }
 
-        /// <summary>変換モードのロジックシンボルが複数あるか</summary>
+        /// <summary>Whether there are several conversion-mode logic symbols</summary>
         public bool IsLogicSpecialConversionDoubling()
         {
             return CountLogic(CustomizableLogicStepFunctionChildBlock.CustomPropertyTypes.Conversion, null) > 1;
         }
 
-        /// <summary>同じ特殊機能コードに書き込むロジックシンボルが複数あるか</summary>
+        /// <summary>Whether several logic symbols write to the same special function code</summary>
         public bool IsLogicSpecialWriteFuncCodeDoubling(string strFunctionCode)
         {
             return CountLogic(CustomizableLogicStepFunctionChildBlock.CustomPropertyTypes.FunctionCodeWrite, strFunctionCode) > 1;

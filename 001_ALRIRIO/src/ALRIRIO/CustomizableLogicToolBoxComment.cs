@@ -4,7 +4,7 @@
 namespace ALRIRIO
 {
     /// <summary>
-    /// カスタマイズ可能なロジック ツールボックスのコメント
+    /// Customizable logic toolbox comment
     /// </summary>
     internal class CustomizableLogicToolBoxComment : CustomizableLogicToolBoxItem
     {

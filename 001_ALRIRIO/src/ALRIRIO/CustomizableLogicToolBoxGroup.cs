@@ -11,7 +11,7 @@ using System.Windows.Forms;
 namespace ALRIRIO
 {
     /// <summary>
-    /// ツールボックスのグループ
+    /// Toolbox group
     /// </summary>
     public class CustomizableLogicToolBoxGroup : UserControl
     {
@@ -24,7 +24,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ステップファンクションのブロックを設定する
+        /// Sets the step function blocks
         /// </summary>
         public void SetStepFunction(CustomizableLogicStepFunctionGroup settingGroup)
         {
@@ -43,7 +43,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ファンクションブロックのブロックを設定する
+        /// Sets the function block blocks
         /// </summary>
         public void SetFunctionBlock()
         {
@@ -55,7 +55,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ファンクションブロックを追加する（マスターFBのテンプレートのみ表示）
+        /// Adds a function block (only master FB templates are shown)
         /// </summary>
         public void AddFunctionBlock(CustomizableLogicDef.FbTypes eFbType, CustomizableLogicFunctionBlockInfo fbInfo, CustomizableLogicForm form, CustomizableLogicLocalFbNode tvnLocalFb)
         {
@@ -67,7 +67,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ファンクションブロックを削除する
+        /// Removes a function block
         /// </summary>
         public void DeleteFunctionBlock(CustomizableLogicDef.FbTypes eFbType, CustomizableLogicFunctionBlockInfo fbInfo, CustomizableLogicForm form)
         {
@@ -79,7 +79,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// プロジェクトを切り替える（機種に合うロジックだけ表示）
+        /// Switches the project (shows only logic that fits the model)
         /// </summary>
         public void SwitchProject(CustomizableLogicForm form)
         {
@@ -91,7 +91,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// ブロックを上から順に並べる
+        /// Lays out the blocks from the top
         /// </summary>
         public void AdjustLayout()
         {

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 namespace ALRIRIO
 {
     /// <summary>
-    /// Undo操作（1回分）
+    /// Undo operation (one step)
     /// </summary>
     public class CustomizableLogicUndoOperation
     {
@@ -21,7 +21,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 対象を追加する（その時点のスナップショットを保持）
+        /// Adds a target (keeps a snapshot of that moment)
         /// </summary>
         public void AddTarget(ICustomizableLogicUndoTarget undoTarget)
         {
@@ -29,7 +29,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 操作を確定する
+        /// Fixes the operation
         /// </summary>
         public void Fix()
         {
@@ -40,7 +40,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// 操作を元に戻す
+        /// Undoes the operation
         /// </summary>
         public void Undo()
         {
@@ -51,7 +51,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// バッファから外れたことを通知する
+        /// Notifies that it left the buffer
         /// </summary>
         public void RemoveIt()
         {

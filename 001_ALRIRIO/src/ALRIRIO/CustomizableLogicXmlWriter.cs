@@ -9,12 +9,12 @@ using System.Xml;
 namespace ALRIRIO
 {
     /// <summary>
-    /// カスタマイザブルロジック用XMLライター
+    /// XML writer for customizable logic
     /// </summary>
     public class CustomizableLogicXmlWriter : XmlTextWriter
     {
         /// <summary>
-        /// ファイルに書き込む
+        /// Writes to a file
         /// </summary>
         public CustomizableLogicXmlWriter(string strFilePath, string strRoot)
             : base(strFilePath, Encoding.UTF8)
@@ -23,7 +23,7 @@ namespace ALRIRIO
         }
 
         /// <summary>
-        /// テキストライターに書き込む
+        /// Writes to a text writer
         /// </summary>
         public CustomizableLogicXmlWriter(TextWriter writer, string strRoot)
             : base(writer)

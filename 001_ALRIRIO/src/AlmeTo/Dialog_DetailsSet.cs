@@ -6,23 +6,23 @@ using ALRIRIO.FormSource.FuncCodeForm.SettingFile;
 namespace AlmeTo
 {
     /// <summary>
-    /// 機能コードグリッドの表示列と印刷形式の設定ダイアログ
+    /// Dialog setting the function code grid's shown columns and print format
     /// </summary>
     public class Dialog_DetailsSet : Form
     {
-        /// <summary>表示を切り替える最初の列</summary>
+        /// <summary>First column whose display can be toggled</summary>
         private const int FIRST_OPTION_COLUMN = 6;
-        /// <summary>表示を切り替える最後の列</summary>
+        /// <summary>Last column whose display can be toggled</summary>
         private const int LAST_OPTION_COLUMN = 17;
 
         private DataGridView grid;
         private CheckBox[] checkBox_Columns;
         private CheckBox checkBox_Print;
 
-        /// <summary>エラー表示のクリアボタンが押された</summary>
+        /// <summary>The clear error display button was pressed</summary>
         public event EventHandler ClickClearErrorButton;
 
-        /// <summary>1:設定値だけを並べて印刷する</summary>
+        /// <summary>1: print only the set values in a row</summary>
         public byte PrintFlg
         {
             get { return checkBox_Print.Checked ? (byte)1 : (byte)0; }
@@ -82,7 +82,7 @@ namespace AlmeTo
         }
 
         /// <summary>
-        /// 列の表示を設定に保存してグリッドに反映する
+        /// Saves the column display to the settings and applies it to the grid
         /// </summary>
         private void button_OK_Click(object sender, EventArgs e)
         {

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 namespace AlmeTo
 {
     /// <summary>
-    /// 機能コードウィンドウを新規・ファイル・機器読込みのどれで開くかを選ぶダイアログ
+    /// Dialog choosing whether to open the function code window as new, from a file or read from the device
     /// </summary>
     public class Dialog_FileOrAmp : Form
     {
         /// <summary>
-        /// 読込み先（インバータ／タッチパネル）
+        /// Read source (inverter / touch panel)
         /// </summary>
         public enum AmpOrTouch
         {
@@ -22,7 +22,7 @@ namespace AlmeTo
         private sbyte buttonState;
 
         /// <summary>
-        /// 押されたボタン（0:新規 1:ファイル 2:機器読込み -1:閉じただけ）
+        /// Button pressed (0: new 1: file 2: read from device -1: just closed)
         /// </summary>
         public sbyte ButtonState
         {
@@ -30,7 +30,7 @@ namespace AlmeTo
         }
 
         /// <summary>
-        /// 選択されているインバータのインデックス
+        /// Index of the selected inverter
         /// </summary>
         public int ComboBox_INV_Target_index
         {
@@ -78,7 +78,7 @@ namespace AlmeTo
         }
 
         /// <summary>
-        /// 対象インバータの一覧を加える
+        /// Adds the list of target inverters
         /// </summary>
         public void SetTargetInverterList(string[] list)
         {
@@ -86,7 +86,7 @@ namespace AlmeTo
         }
 
         /// <summary>
-        /// インバータ番号を選択する（一覧が空なら何もしない）
+        /// Selects the inverter number (does nothing if the list is empty)
         /// </summary>
         public void SetInvNum(int num)
         {

@@ -5,19 +5,19 @@ using System.Windows.Forms;
 namespace AlmeTo
 {
     /// <summary>
-    /// 機器の初期化の種類を選ぶダイアログ
+    /// Dialog choosing the kind of device initialization
     /// </summary>
     public class Dialog_FuncInit : Form
     {
         private ComboBox comboBox_Init;
 
-        /// <summary>選んだ初期化のインデックス</summary>
+        /// <summary>Index of the chosen initialization</summary>
         public int GetComboIndex
         {
             get { return comboBox_Init.SelectedIndex; }
         }
 
-        /// <summary>選んだ初期化の文字列（"code=値 文言"）</summary>
+        /// <summary>String of the chosen initialization ("code=value text")</summary>
         public string GetComboTex
         {
             get { return comboBox_Init.Text; }
@@ -56,7 +56,7 @@ namespace AlmeTo
         }
 
         /// <summary>
-        /// 初期化リスト（カンマ区切り）をコンボボックスに設定する
+        /// Sets the initialization list (comma separated) in the combo box
         /// </summary>
         public void SetIniComboBox(string initLists)
         {

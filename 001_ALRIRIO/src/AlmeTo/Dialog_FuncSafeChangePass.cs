@@ -6,7 +6,7 @@ using ALRIRIO;
 namespace AlmeTo
 {
     /// <summary>
-    /// 機能安全のパスワード変更ダイアログ（8桁の16進数）
+    /// Functional safety password change dialog (8 hex digits)
     /// </summary>
     public class Dialog_FuncSafeChangePass : Form
     {

@@ -5,13 +5,13 @@ using System.Windows.Forms;
 namespace AlmeTo
 {
     /// <summary>
-    /// 機能安全のロックを解除したまま閉じるときの保存確認（機器のEEPROMに保存）
+    /// Save confirmation when closing with functional safety unlocked (saves to the device EEPROM)
     /// </summary>
     public class Dialog_FuncSafeSaveConfirmation : Form
     {
         private CheckBox checkBox_Inv;
 
-        /// <summary>機器のEEPROMに保存する</summary>
+        /// <summary>Save to the device EEPROM</summary>
         public bool CheckBox_Inv
         {
             get { return checkBox_Inv.Checked; }

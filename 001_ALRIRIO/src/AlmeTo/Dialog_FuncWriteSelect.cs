@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace AlmeTo
 {
     /// <summary>
-    /// 機器への書込み対象を選ぶダイアログ
+    /// Dialog choosing what to write to the device
     /// </summary>
     public class Dialog_FuncWriteSelect : Form
     {
@@ -13,7 +13,7 @@ namespace AlmeTo
         private CheckBox checkBox_ReadBack;
 
         /// <summary>
-        /// 0:変更したコード 1:初期値と異なるコード 2:ユーザー定義 3:全コード
+        /// 0: changed codes 1: codes differing from default 2: user defined 3: all codes
         /// </summary>
         public int GetRadioButton
         {
@@ -28,14 +28,14 @@ namespace AlmeTo
         }
 
         /// <summary>
-        /// 書込み後に読み戻すか
+        /// Whether to read back after writing
         /// </summary>
         public bool GetCheckBox
         {
             get { return checkBox_ReadBack.Checked; }
         }
 
-        /// <param name="TPFlg">0:インバータ 1:タッチパネル</param>
+        /// <param name="TPFlg">0: inverter 1: touch panel</param>
         public Dialog_FuncWriteSelect(int TPFlg)
         {
             string[] texts = { "Changed function codes", "Codes that differ from the factory setting",

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace AlmeTo
 {
     /// <summary>
-    /// 機能コード情報ウィンドウ（一つだけ、閉じたら作り直す）
+    /// Function code info window (only one; made again after closing)
     /// </summary>
     public class Dialog_PrmInfo : Form
     {
@@ -13,7 +13,7 @@ namespace AlmeTo
         private TextBox textBox_Info;
 
         /// <summary>
-        /// 唯一のインスタンス
+        /// The only instance
         /// </summary>
         public static Dialog_PrmInfo Instance
         {
@@ -28,7 +28,7 @@ namespace AlmeTo
         }
 
         /// <summary>
-        /// 表示する文字列
+        /// Text to show
         /// </summary>
         public string SetText
         {

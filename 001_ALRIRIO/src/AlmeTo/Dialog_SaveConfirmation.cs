@@ -6,31 +6,31 @@ using ALRIRIO;
 namespace AlmeTo
 {
     /// <summary>
-    /// 変更のある機能コードウィンドウを閉じるときの保存確認（機器へ書込み／ファイルに保存）
+    /// Save confirmation when closing a changed function code window (write to device / save to file)
     /// </summary>
     public class Dialog_SaveConfirmation : Form
     {
         private CheckBox checkBox_Inv;
         private CheckBox checkBox_File;
 
-        /// <summary>機器に書き込む</summary>
+        /// <summary>Write to the device</summary>
         public bool CheckBox_Inv
         {
             get { return checkBox_Inv.Checked; }
             set { checkBox_Inv.Checked = value; }
         }
 
-        /// <summary>ファイルに保存する</summary>
+        /// <summary>Save to a file</summary>
         public bool CheckBox_File
         {
             get { return checkBox_File.Checked; }
             set { checkBox_File.Checked = value; }
         }
 
-        /// <param name="title">ウィンドウのタイトル</param>
-        /// <param name="touchPanelFlg">0:インバータ 1:タッチパネル</param>
-        /// <param name="isTraceBack">トレースバック表示（機器には書き込めない）</param>
-        /// <param name="stateFuncSafe">機能安全のロック状態</param>
+        /// <param name="title">Window title</param>
+        /// <param name="touchPanelFlg">0: inverter 1: touch panel</param>
+        /// <param name="isTraceBack">Traceback view (cannot write to the device)</param>
+        /// <param name="stateFuncSafe">Functional safety lock state</param>
         internal Dialog_SaveConfirmation(string title, int touchPanelFlg, bool isTraceBack, FuncCodeForm.SECRET_FUNCSAFE_STATE stateFuncSafe)
         {
             Label label = new Label();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace AlmeTo
 {
     /// <summary>
-    /// 書込み中の進み具合ダイアログ（読込み中と同じ動作）
+    /// Progress dialog while writing (works like the reading one)
     /// </summary>
     public class InfoDialog_CommWrite : InfoDialog_CommRead
     {
