@@ -58,6 +58,7 @@ public class SharedResourcesTests
 			}
 			dlg.Filter = (string)Get(R, "OpenDlg_Filter_All_Files") + Get(R, "OpenDlg_Filter_All_Files_Filter");
 			dlg.Filter = Get(R, "SaveDlg_Filter_CSVFile") + "|*.CSV";
+			dlg.Filter = Get(R, "OpenDlg_Filter_Parameter_Files") + "|SIM*.csv";
 			dlg.Filter = (string)Get("ALRIRIO.CustomizableLogicResources", "ProjectFile_Filter_Format");
 		}
 		Bitmap whole = (Bitmap)Get(R, "EasyMenu_Whole");
