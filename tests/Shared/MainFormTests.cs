@@ -98,11 +98,18 @@ public class MainFormTests : IDisposable
 		Assert.Contains(form.MdiChildren, c => c is EasyMenuForm);
 
 		form.Size = new Size(900, 700);
+		// a recent-file slot still at its default, as on a first start
+		var main = (System.Configuration.ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("ALRIRIO.FormSource.MainForm.SettingFile.MainSetting").GetProperty("Default").GetValue(null);
+		System.Configuration.SettingsProperty slot = main.PropertyValues["LatestFile_1"].Property;
+		main.PropertyValues.Remove("LatestFile_1");
+		main.PropertyValues.Add(new System.Configuration.SettingsPropertyValue(slot));
 		File.Delete(CustomizableLogicToolBox.LayoutFilePath);
 		form.Close();
 		Assert.True(form.IsDisposed);
 		Assert.Equal(new Size(900, 700), Setting("ALRIRIO.FormSource.MainForm.SettingFile.WindowSize", "MainForm_size"));
 		Assert.True(File.Exists(CustomizableLogicToolBox.LayoutFilePath));
+		main.Reload();
+		Assert.Equal("NoFile", Recent(1));
 
 		form = Start();
 		Assert.Equal(new Size(900, 700), form.Size);

@@ -401,6 +401,15 @@ namespace ALRIRIO
                     break;
             }
 
+            // Mono saves a setting still at its default as a blank, so each gets its value first
+            foreach (System.Configuration.ApplicationSettingsBase settings in new System.Configuration.ApplicationSettingsBase[] { MainSetting.Default, WindowSize.Default, CstmLogicSetting.Default })
+            {
+                foreach (System.Configuration.SettingsPropertyValue value in settings.PropertyValues)
+                {
+                    value.PropertyValue = value.PropertyValue;
+                }
+            }
+
 			// 終了時設定保存
             switch (e.CloseReason)
             {
