@@ -194,6 +194,19 @@ public class MainFormTests : IDisposable
 		return find(((ToolStripMenuItem)form.MainMenuStrip.Items[top]).DropDownItems);
 	}
 
+	// Job 2: Menu > Trial run > Drive shows its panel beside the MDI area, whose windows stay in sight.
+	[Fact]
+	public void TrialRunPanelLeavesTheWindowsInSight()
+	{
+		form = Start();
+		((ToolStripMenuItem)typeof(MainForm).GetField("TrialRun_Drive_ToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+		Control mdi = form.Controls.OfType<MdiClient>().Single();
+		Assert.True(WaitFor(() => form.Controls.GetChildIndex(mdi) < form.Controls.GetChildIndex(Field("dockPanel"))));
+		Assert.True(Field("trialRunMainControl").Visible);
+		Field("trialRunMainControl").Visible = false;
+		PrdAdaptor.EndCommunication(TrialRunDef.Control.MainControl);
+	}
+
 	// Job 6: View shows and hides the toolbar and status bar, Window arranges the windows, and the
 	// language is stored for the next start.
 	[Fact]

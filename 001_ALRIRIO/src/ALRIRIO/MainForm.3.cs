@@ -327,6 +327,10 @@ namespace ALRIRIO
                 client.ControlRemoved += new ControlEventHandler(MainForm_MDIClient_ControlRemoved);
                 // Mono ignores the dock panel's region that lets the MDI area show through it
                 client.BringToFront();
+                // showing the trial run brings the dock panel to the front again; the MDI area then goes on top of it
+                EventHandler mdiOnTop = (s, ev) => this.BeginInvoke((MethodInvoker)delegate { client.BringToFront(); });
+                this.trialRunMainControl.VisibleChanged += mdiOnTop;
+                this.trialRunTerminalControl.VisibleChanged += mdiOnTop;
             }
             #endregion
             if (WindowSize.Default.WindowState == true)
