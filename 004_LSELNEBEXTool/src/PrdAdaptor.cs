@@ -265,7 +265,7 @@ public partial class PrdAdaptor
         }
     }
 
-    /// <summary>codeから連続するcount個のファンクションコードへ書き込む（例：T01～T04）</summary>
+    /// <summary>codeから連続するcount個のファンクションコードへ書き込む（例：T01～T04）; sts is one status for the whole write (the callers pass one word)</summary>
     public static unsafe bool WriteFuncCodes(short kyoku, string code, short count, ushort* values, ushort* sts)
     {
         string strInitial = code.TrimEnd("0123456789".ToCharArray());
@@ -275,10 +275,9 @@ public partial class PrdAdaptor
         for (int i = 0; i < count; i++)
         {
             string target = strInitial + (nNo + i).ToString(new string('0', strNumber.Length));
-            bool bWritten = kyoku > 0 && SimDrive.Write(kyoku, target, values[i]);
-            sts[i] = bWritten ? (ushort)0 : STATUS_REFUSED;
-            bResult &= bWritten;
+            bResult &= kyoku > 0 && SimDrive.Write(kyoku, target, values[i]);
         }
+        *sts = bResult ? (ushort)0 : STATUS_REFUSED;
         return bResult;
     }
 
