@@ -1,5 +1,6 @@
 using System.Collections;
 using System.IO;
+using ALRIRIO.FormSource.ConnectionForm;
 using Xunit;
 
 [Collection("SimDrive")]
@@ -114,6 +115,37 @@ public class FuncCodeCollectionTests
 
 		c.setUserCancelFlg(WrapCSharpAPI.SRV_PRD_RET_ERR_USER_CANCEL);
 		Assert.Equal(0, c.readFromInverter(null, 0, 0));          // a new transfer clears the flag
+	}
+
+	[Fact]
+	public void SecondStationIsWrittenReadAndComparedApart()
+	{
+		ConnectionApi api = new ConnectionApi();
+		ConnectViewDataTable table = api.getData();
+		table.dataLines[1].bCheck = true;
+		table.dataLines[1].nID = 2;
+		table.dataLines[1].szName = "INV2";
+		api.setData(table);
+		try
+		{
+			WrapFuncCodeCollection c = NewSet();
+			c.getFuncCode("F07").setValue(12.34);
+			c.getFuncCode("F07").setChangeFlg(1);
+			Assert.Equal(0, c.writeToInverter(null, 0, 1, 0, 0));   // drive list index 1: station 2
+			Assert.Equal(1234, SimDrive.Read(2, "F07"));
+			Assert.Equal(600, SimDrive.Read(1, "F07"));
+			Assert.Equal(0, c.compareToInverter(0, 0, 0));
+			Assert.Equal(1, c.getFuncCode("F07").getComparisonFlg());
+			Assert.Equal(0, c.readFromInverter(null, 0, 1));
+			Assert.Equal(12.34, c.getFuncCode("F07").getValue());
+			Assert.Equal(0, c.getFuncCode("U56").getErrorCode());   // every code of the table answers
+		}
+		finally
+		{
+			table.dataLines[1].bCheck = false;
+			table.dataLines[1].nID = 0;
+			api.setData(table);
+		}
 	}
 }
 

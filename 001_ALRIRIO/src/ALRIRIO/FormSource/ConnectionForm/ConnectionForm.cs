@@ -203,7 +203,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
             {
                 if (!isCellNull(i, (Int32)indexCellContents.Code))
                 {
-                    dataTable.dataLines[i].setDispCheck((string)dataGridConnect.Rows[i].Cells[(Int32)indexCellContents.Check].Value); // □
+                    dataTable.dataLines[i].setDispCheck(Convert.ToString(dataGridConnect.Rows[i].Cells[(Int32)indexCellContents.Check].Value)); // □
                     dataTable.dataLines[i].nNo = (Int32)dataGridConnect.Rows[i].Cells[(Int32)indexCellContents.NO].Value; // NO
                     dataTable.dataLines[i].setState((string)dataGridConnect.Rows[i].Cells[(Int32)indexCellContents.State].Value); // 状態
                     dataTable.dataLines[i].szName = (string)dataGridConnect.Rows[i].Cells[(Int32)indexCellContents.Name].Value; // 局名
@@ -235,7 +235,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
             // 変更があるかもしれないとき、保存する
             for (Int32 i = 0; i < dataTable.nConnectionNum; i++)
             {
-                if ((string)dataGridConnect.Rows[i].Cells[(Int32)indexCellContents.Check].Value == "True")
+                if (Convert.ToString(dataGridConnect.Rows[i].Cells[(Int32)indexCellContents.Check].Value) == "True")
                 {
                     save();
                 }
@@ -251,7 +251,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
             for (Int32 i = 0; i < dataTable.nConnectionNum; i++)
             {
                 if (dataTable.dataLines[i].nID != 0 &&
-                    (string)dataGridConnect.Rows[i].Cells[(Int32)indexCellContents.Check].Value == "True")
+                    Convert.ToString(dataGridConnect.Rows[i].Cells[(Int32)indexCellContents.Check].Value) == "True")
                 {
                     string kisyu = "";
                     Int32 state = DLL_API.getState(i, ref kisyu);
