@@ -635,7 +635,8 @@ public partial class SettingInfo : IDisposable
 		pItem			= null;
 		szItemPrefix	= null;
 
-		szSection = "TRACEBACKBANKINF";
+		// the names are those the trace window compares in the language it runs in (English: "us")
+		szSection = ( ALRIRIO.FormSource.MainForm.SettingFile.MainSetting.Default.Language == "us" ) ? "TRACEBACKBANKINF_US" : "TRACEBACKBANKINF";
 		szItemPrefix = "TBMItem";
 
 		szFileName = new string(fileName);

@@ -206,4 +206,28 @@ public class TraceLibTests
 			SimDrive.Reset();
 		}
 	}
+
+	[Fact]
+	public void EnglishBankListHasTheElevenItemsATraceBackFileKeeps()
+	{
+		// the model ini's bank section follows the language the program started in ("us" is English)
+		object setting = typeof(TrgAccess).Assembly.GetType("ALRIRIO.FormSource.MainForm.SettingFile.MainSetting").GetProperty("Default").GetValue(null);
+		System.Reflection.PropertyInfo language = setting.GetType().GetProperty("Language");
+		object kept = language.GetValue(setting);
+		language.SetValue(setting, "us");
+		try
+		{
+			using (RtmDoc doc = new RtmDoc(TraceMode.TBM))
+			{
+				Assert.Equal(11, doc.GetTraceBackBankSetting("us").Length);
+				Assert.Equal(0, doc.ReadTraceBackBankInfo(1, TraceMode.TBM));
+				string[] bank = doc.GetTraceBackBankData("us");
+				Assert.Equal(new[] { "Data existence", "2026/12/18", "10:30:00", "IPE" }, new[] { bank[0], bank[1], bank[2], bank[3] });
+			}
+		}
+		finally
+		{
+			language.SetValue(setting, kept);
+		}
+	}
 }
