@@ -127,7 +127,7 @@ public class LogicEditorTests
 		canvas.SendCmdKey(ref msg, Keys.Down);
 		Assert.Equal(new Point(2 * g, 3 * g), a.Draggable.Scale100Location);
 		Key(canvas, Keys.Control | Keys.Z);
-		Assert.Equal(new Point(2 * g, 2 * g), a.Location);
+		Assert.Equal(new Point(2 * g, 2 * g), a.Draggable.Scale100Location);
 
 		a.Selected = true;
 		Key(canvas, Keys.Delete);

@@ -549,8 +549,9 @@ namespace ALRIRIO
             var spSnapshot = undoSnapshot as CustomizableLogicSymbolUndoSnapshot;
             if (spSnapshot != null)
             {
-                // 元に戻す
-                Location = (Point)CustomizableLogicFunc.ConvertPoint(spSnapshot.BeforeLocation, DisplayScale);
+                // 元に戻す (the 100% location too, which saving and zooming read)
+                Draggable.Scale100Location = spSnapshot.BeforeLocation;
+                Draggable.ScaleChange();
             }
         }
 
@@ -602,6 +603,16 @@ namespace ALRIRIO
         }
 
         #endregion
+
+        protected override void Select(bool directed, bool forward)
+        {
+            // A picture box takes no focus, so the canvas keeps it (Mono would focus it anyway
+            // and lose the focus when the selection border changes).
+            if (CanSelect)
+            {
+                base.Select(directed, forward);
+            }
+        }
 
         public override string ToString()
         {
