@@ -147,6 +147,17 @@ public class MainFormTests : IDisposable
 		File.Delete(fn1);
 	}
 
+	// Job 3: with no window left, File offers Page Setup but no Print.
+	[Fact]
+	public void NoWindowLeavesPageSetupOnly()
+	{
+		form = Start();
+		form.MdiChildren.Single(c => c is EasyMenuForm).Close();
+		Application.DoEvents();
+		Assert.True(FileItem("PageSetup_ToolStripMenuItem").Enabled);
+		Assert.False(FileItem("Print_ToolStripMenuItem").Available);
+	}
+
 	private Control Field(string name)
 	{
 		return (Control)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

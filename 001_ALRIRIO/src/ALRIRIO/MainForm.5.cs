@@ -788,6 +788,11 @@ namespace ALRIRIO
         private void MainForm_MDIClient_ControlRemoved(object sender, ControlEventArgs e)
         {
             updateCustomizableLogicUIMask();
+            // Mono raises no MdiChildActivate when the last MDI window closes
+            if (this.MdiChildren.Length == 0)
+            {
+                ParentForm_MdiChildActivate(this, e);
+            }
         }
 
         public bool IsToolBoxVisible()
