@@ -221,6 +221,12 @@ namespace ALRIRIO
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
+                // Shown from the terminal panel alone, this panel's OnVisibleChanged did not load the stations
+                if (!Visible)
+                {
+                    reloadTargetInverter();
+                }
+
                 bool bSucceeded = m_oTrialRunInfo.IsReaded;
 
                 if (!bSucceeded)
