@@ -331,6 +331,8 @@ namespace ALRIRIO
                 EventHandler mdiOnTop = (s, ev) => this.BeginInvoke((MethodInvoker)delegate { client.BringToFront(); });
                 this.trialRunMainControl.VisibleChanged += mdiOnTop;
                 this.trialRunTerminalControl.VisibleChanged += mdiOnTop;
+                // it does so also when the panel is shown already (easy menu), which changes no visibility
+                this.Layout += (s, ev) => { if (this.Controls.GetChildIndex(client) > this.Controls.GetChildIndex(this.dockPanel)) mdiOnTop(s, ev); };
             }
             #endregion
             if (WindowSize.Default.WindowState == true)
