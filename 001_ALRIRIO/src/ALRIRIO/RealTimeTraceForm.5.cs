@@ -636,7 +636,8 @@ namespace ALRIRIO
 			int time = 0;
 			int index = 0;
 
-			if(TraceMode == TRACE_MODE.MAIN)
+			// the list InitGraphTub fills starts at 100ms (index 5 here) in the trace windows too
+			if(TraceMode == TRACE_MODE.MAIN || TraceMode == TRACE_MODE.RTM || TraceMode == TRACE_MODE.HIM || TraceMode == TRACE_MODE.TBM)
 			{
 				index = graphPos.byGraphTime + 5;
 			}
