@@ -132,7 +132,7 @@ namespace ALRIRIO
                     {
                         graphViewTime = this.getViewGraphTime();
                         gageMoveMax = this.getSamplingTime();
-                        if (graphViewTime < gageMoveMax)
+                        if (graphViewTime >= gageMoveMax)
                         {
                             break;
                         }
