@@ -181,6 +181,19 @@ public class TraceLibTests
 		}
 	}
 	[Fact]
+	public void HistoricalReloadReadsTheHistoryAgain()
+	{
+		using (RtmDoc doc = new RtmDoc(TraceMode.HIM))
+		{
+			Assert.Equal(0, doc.ReHistricalCommand(TraceMode.HIM));
+			Assert.Equal(0, doc.ReStart(TraceMode.HIM));
+			// the reload ends by itself with the history read, as the window waits for; no real-time run
+			Assert.True(WaitFor(() => doc.GetTraceStatus() == RtmDoc.TraceBackStatus.update));
+			Assert.True(doc.Access.Data.Count > 0);
+		}
+	}
+
+	[Fact]
 	public void TraceBackBankReadAndKeptBankTraced()
 	{
 		using (RtmDoc doc = new RtmDoc(TraceMode.TBM))

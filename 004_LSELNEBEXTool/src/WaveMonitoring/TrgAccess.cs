@@ -704,7 +704,8 @@ namespace WaveMonitoring
         {
             this.isTracing = false;
             this.data.ClearCountReference();
-            return Start(StartKind.RealTimeTrace, 0);
+            // again the kind of trace SetWaveData set for the window (the historical window reloads its buffer)
+            return Start(this.traceCommand.TraceType == WrapTraceCommand.Trace.Histrical ? StartKind.HistoricalTrace : StartKind.RealTimeTrace, 0);
         }
 
         /// <summary>
