@@ -75,6 +75,7 @@ public class LogicEditorTests
 		var first = new CustomizableLogicForm(false, null);
 		Assert.True(first.Open(path));
 		Assert.Equal(Path.GetFullPath(path), first.FileName);
+		Assert.Equal(Path.GetFileName(path), Find<CustomizableLogicTreeView>(first).ProjectName);
 		var comment = Comments(Canvas(first)).Single();
 		Assert.Equal("hello", comment.Comment);
 		comment.Selected = true;

@@ -749,6 +749,7 @@ namespace ALRIRIO
         {
             string strName = m_bFileExists ? Path.GetFileName(m_strFileName) : m_strFileName;
             Text = string.Format(CustomizableLogicResources.Form_Text_Format, strName);
+            treeView.ProjectName = strName;
             toolStripLabel_Scale.Text = string.Format(CustomizableLogicResources.DisplayScale_Format, tabControl.DisplayScale);
         }
 
