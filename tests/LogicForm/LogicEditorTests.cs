@@ -154,4 +154,18 @@ public class LogicEditorTests
 		Assert.True(area.Contains(5 * g + g / 2 - 1, 5 * g));
 		Assert.False(area.Contains(6 * g, 5 * g));
 	}
+
+	[Fact]
+	public void FloatedTabReturnsToTheTabControl()
+	{
+		var form = NewProject();
+		var tabs = Find<CustomizableLogicTabControl>(form);
+		var canvas = Canvas(form);
+		tabs.IsolateSelectedTabPage(form);
+		Assert.Empty(tabs.TabPages);
+		var floating = Application.OpenForms.OfType<CustomizableLogicFloatingTab>().Single();
+		Find<ToolStrip>(floating).Items[0].PerformClick();
+		Assert.Same(canvas, Canvas(form));
+		form.Dispose();
+	}
 }

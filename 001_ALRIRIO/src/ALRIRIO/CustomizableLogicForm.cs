@@ -526,7 +526,7 @@ namespace ALRIRIO
         public void OpenProgram(CustomizableLogicTreeNode tvnNode)
         {
             tabControl.OpenProgram(tvnNode, m_bShowGridLine, m_nGridLineInterval);
-            OnUIMaskChanged(EventArgs.Empty);
+            child_UIMaskChange(this, EventArgs.Empty);
         }
 
         /// <summary>

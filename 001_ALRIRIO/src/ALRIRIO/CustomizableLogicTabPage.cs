@@ -398,8 +398,9 @@ namespace ALRIRIO
             // The floating window is given the canvas; the canvas returns to this page only in
             // frmFloating_FormClosed.
             m_frmFloating = new CustomizableLogicFloatingTab(m_canvasControl);
-            // This close handler is what brings the canvas back to the page.
-            m_frmFloating.FormClosed += new FormClosedEventHandler(frmFloating_FormClosed);
+            // This close handler is what brings the canvas back to the page (on closing, as Mono
+            // disposes a closed MDI child before its FormClosed event).
+            m_frmFloating.FormClosing += new FormClosingEventHandler(frmFloating_FormClosed);
 
             m_frmFloating.Location = location;
             m_frmFloating.Size = size;
@@ -792,18 +793,17 @@ namespace ALRIRIO
         /// <remarks>
         /// 分離したフロートを開放
         /// </remarks>
-        private void frmFloating_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmFloating_FormClosed(object sender, FormClosingEventArgs e)
         {
             // Moves the canvas back into this page as soon as the floating window closes.
             this.Controls.Add(m_canvasControl);
 
             // When the floating window reports IsOpenTabPage, the parent tab control is asked to
-            // open this page's node again. If the page has no tab-control parent at that point,
-            // nothing more happens.
+            // open this page's node again.
             if (m_frmFloating.IsOpenTabPage)
             {
-                // Looks the control up through the current Parent, not the stored m_parent.
-                CustomizableLogicTabControl tabControl = this.Parent as CustomizableLogicTabControl;
+                // The stored parent: the page was removed from the tab control when it floated.
+                CustomizableLogicTabControl tabControl = m_parent;
                 if (tabControl != null)
                 {
                     tabControl.OpenProgram(m_tvnNode);
