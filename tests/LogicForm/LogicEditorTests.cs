@@ -75,6 +75,7 @@ public class LogicEditorTests
 		var first = new CustomizableLogicForm(false, null);
 		Assert.True(first.Open(path));
 		Assert.Equal(Path.GetFullPath(path), first.FileName);
+		Assert.Equal(Path.GetFileName(path), Find<CustomizableLogicTreeView>(first).ProjectName);
 		var comment = Comments(Canvas(first)).Single();
 		Assert.Equal("hello", comment.Comment);
 		comment.Selected = true;
@@ -152,5 +153,19 @@ public class LogicEditorTests
 		Rectangle area = CustomizableLogicFunc.ExtendPointByHarfGrid(new Point(5 * g, 5 * g), 100);
 		Assert.True(area.Contains(5 * g + g / 2 - 1, 5 * g));
 		Assert.False(area.Contains(6 * g, 5 * g));
+	}
+
+	[Fact]
+	public void FloatedTabReturnsToTheTabControl()
+	{
+		var form = NewProject();
+		var tabs = Find<CustomizableLogicTabControl>(form);
+		var canvas = Canvas(form);
+		tabs.IsolateSelectedTabPage(form);
+		Assert.Empty(tabs.TabPages);
+		var floating = Application.OpenForms.OfType<CustomizableLogicFloatingTab>().Single();
+		Find<ToolStrip>(floating).Items[0].PerformClick();
+		Assert.Same(canvas, Canvas(form));
+		form.Dispose();
 	}
 }
