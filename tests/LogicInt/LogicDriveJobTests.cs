@@ -61,8 +61,18 @@ public class LogicDriveJobTests
 		}
 	}
 
-	// Presses OK (or Yes) on each message box, counting them.
-	private static int Answer(Action job)
+	private static Button FindButton(Control parent, Predicate<Button> match)
+	{
+		foreach (Control c in parent.Controls)
+		{
+			Button button = (c is Button && match((Button)c)) ? (Button)c : FindButton(c, match);
+			if (button != null) return button;
+		}
+		return null;
+	}
+
+	// Presses OK (or Yes) on each message box and the named buttons on other dialogs, counting the presses.
+	private static int Answer(Action job, params string[] buttons)
 	{
 		int nBoxes = 0;
 		Timer closer = new Timer { Interval = 50 };
@@ -70,11 +80,9 @@ public class LogicDriveJobTests
 		{
 			foreach (Form f in Application.OpenForms)
 			{
-				if (f.GetType().Name != "MessageBoxForm") continue;
-				foreach (Control c in f.Controls)
-				{
-					if (c is Button && (c.Text == "OK" || c.Text == "Yes")) { nBoxes++; ((Button)c).PerformClick(); return; }
-				}
+				bool bBox = f.GetType().Name == "MessageBoxForm";
+				Button button = FindButton(f, b => bBox ? (b.Text == "OK" || b.Text == "Yes") : Array.IndexOf(buttons, b.Text) >= 0);
+				if (button != null) { nBoxes++; button.PerformClick(); return; }
 			}
 		};
 		closer.Start();
@@ -108,6 +116,27 @@ public class LogicDriveJobTests
 			Assert.True(File.Exists(path));
 			File.Delete(path);
 			form.ReleaseTraceTarget(logic);
+		}
+		SimDrive.Reset();
+	}
+
+	[Fact]
+	public void CompareWithTheDriveMarksAChangedStep()
+	{
+		SimDrive.Reset();
+		CustomizableLogicLogicControl logic;
+		using (CustomizableLogicForm form = NewProject(out logic))
+		{
+			Answer(form.AssignFunctionCode);
+			Answer(form.WriteToInverter);
+			CustomizableLogicCompareResult result = (CustomizableLogicCompareResult)typeof(CustomizableLogicForm).GetField("m_compareResult", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+			Assert.Equal(2, Answer(form.Compare, "Inverter", "Close"));   // select, then the result
+			Assert.True(result.IsFinished);
+			Assert.False(result.IsDifference);
+			SimDrive.Write(1, "U01", 2002);
+			Assert.Equal(2, Answer(form.Compare, "Inverter", "Close"));
+			Assert.Equal("U01", Assert.Single(result.GetDifferenceList()).FunctionCode);
+			Assert.True(logic.CompareDifference);
 		}
 		SimDrive.Reset();
 	}

@@ -416,7 +416,7 @@ namespace ALRIRIO
             string[] args0 = { CustomizableLogicResources.CompareResultFile_Header_Source, this.DisplaySourceName };
             writer.WriteLine(string.Join(CustomizableLogicCompareResult.SEPARATOR, args0));
 
-            string[] args1 = { CustomizableLogicResources.CompareResultFile_Header_Source, this.DisplayDestinationName };
+            string[] args1 = { CustomizableLogicResources.CompareResultFile_Header_Destination, this.DisplayDestinationName };
             writer.WriteLine(string.Join(CustomizableLogicCompareResult.SEPARATOR, args1));
 
             string[] args2 = { CustomizableLogicResources.CompareResultFile_Header_Result, this.DisplayResult };

@@ -370,10 +370,15 @@ namespace ALRIRIO
                 else
                 {
                     m_compareResult.DestinationName = strFilePath;
+                    m_compareResult.CompareStart(this);
                     using (new WaitCursor())
                     {
                         bFinished = new CustomizableLogicCompareFileReader(this, m_compareResult).CompareTo(strFilePath);
                     }
+                }
+                if (bFinished)
+                {
+                    m_compareResult.CompareEnd(this);
                 }
                 tabControl.ShowSymbolCompareResult();
             }
@@ -403,6 +408,7 @@ namespace ALRIRIO
             {
                 return false;
             }
+            m_compareResult.CompareStart(this);
             using (CustomizableLogicInverterCompareDialog dialog = new CustomizableLogicInverterCompareDialog(this, m_compareResult))
             {
                 dialog.SetParameter(sKyoku, KisyuIni, m_compareResult.CreateReadFunctionCodeList());

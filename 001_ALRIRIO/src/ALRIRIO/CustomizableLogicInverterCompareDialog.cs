@@ -93,6 +93,7 @@ namespace ALRIRIO
 		{
 			// Cancel is the default, so cancellation and any result other than Succeeded all end
 			// without OK; only Failed also shows an error.
+			m_bCloseLocked = false; // Mono closes a modal form as soon as its DialogResult is set
 			base.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			if(!e.Cancelled)
 			{
