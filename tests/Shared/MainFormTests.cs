@@ -98,11 +98,18 @@ public class MainFormTests : IDisposable
 		Assert.Contains(form.MdiChildren, c => c is EasyMenuForm);
 
 		form.Size = new Size(900, 700);
+		// a recent-file slot still at its default, as on a first start
+		var main = (System.Configuration.ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("ALRIRIO.FormSource.MainForm.SettingFile.MainSetting").GetProperty("Default").GetValue(null);
+		System.Configuration.SettingsProperty slot = main.PropertyValues["LatestFile_1"].Property;
+		main.PropertyValues.Remove("LatestFile_1");
+		main.PropertyValues.Add(new System.Configuration.SettingsPropertyValue(slot));
 		File.Delete(CustomizableLogicToolBox.LayoutFilePath);
 		form.Close();
 		Assert.True(form.IsDisposed);
 		Assert.Equal(new Size(900, 700), Setting("ALRIRIO.FormSource.MainForm.SettingFile.WindowSize", "MainForm_size"));
 		Assert.True(File.Exists(CustomizableLogicToolBox.LayoutFilePath));
+		main.Reload();
+		Assert.Equal("NoFile", Recent(1));
 
 		form = Start();
 		Assert.Equal(new Size(900, 700), form.Size);
@@ -185,6 +192,19 @@ public class MainFormTests : IDisposable
 		Func<ToolStripItemCollection, ToolStripMenuItem> find = null;
 		find = items => items.OfType<ToolStripMenuItem>().Select(i => i.Name == name ? i : find(i.DropDownItems)).FirstOrDefault(i => i != null);
 		return find(((ToolStripMenuItem)form.MainMenuStrip.Items[top]).DropDownItems);
+	}
+
+	// Job 2: Menu > Trial run > Drive shows its panel beside the MDI area, whose windows stay in sight.
+	[Fact]
+	public void TrialRunPanelLeavesTheWindowsInSight()
+	{
+		form = Start();
+		((ToolStripMenuItem)typeof(MainForm).GetField("TrialRun_Drive_ToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+		Control mdi = form.Controls.OfType<MdiClient>().Single();
+		Assert.True(WaitFor(() => form.Controls.GetChildIndex(mdi) < form.Controls.GetChildIndex(Field("dockPanel"))));
+		Assert.True(Field("trialRunMainControl").Visible);
+		Field("trialRunMainControl").Visible = false;
+		PrdAdaptor.EndCommunication(TrialRunDef.Control.MainControl);
 	}
 
 	// Job 6: View shows and hides the toolbar and status bar, Window arranges the windows, and the
