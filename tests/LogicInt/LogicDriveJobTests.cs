@@ -140,4 +140,29 @@ public class LogicDriveJobTests
 		}
 		SimDrive.Reset();
 	}
+
+	[Fact]
+	public void MonitorShowsTheDrivesValuesUntilStopped()
+	{
+		SimDrive.Reset();
+		CustomizableLogicLogicControl logic;
+		using (CustomizableLogicForm form = NewProject(out logic))
+		{
+			Answer(form.AssignFunctionCode);
+			Answer(form.WriteToInverter);
+			Assert.True(form.RegistMonitorTarget(logic, true));
+			SimDrive.Write(1, "U00", 1);   // the logic runs
+			form.StartStopMonitor();
+			Assert.True(form.IsMonitoring);
+			SimDrive.Write(1, "WA01", 77);
+			System.Collections.Generic.List<string> codes = new System.Collections.Generic.List<string> { "WA01" };
+			DateTime until = DateTime.Now.AddSeconds(20);
+			while (form.GetLastMonitorFuncCodeList(codes)[0].Value != 77 && DateTime.Now < until) Application.DoEvents();
+			Assert.Equal(77, form.GetLastMonitorFuncCodeList(codes)[0].Value);
+			form.StartStopMonitor();
+			while (form.IsMonitoring && DateTime.Now < until) Application.DoEvents();
+			Assert.False(form.IsMonitoring);
+		}
+		SimDrive.Reset();
+	}
 }

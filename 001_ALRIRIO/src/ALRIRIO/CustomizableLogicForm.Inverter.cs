@@ -517,10 +517,10 @@ namespace ALRIRIO
 
         private void monitorReadWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // The worker reports from its own thread.
+            // The worker reports from its own thread and waits, so reports do not pile up.
             if (InvokeRequired)
             {
-                BeginInvoke(new ProgressChangedEventHandler(monitorReadWorker_ProgressChanged), sender, e);
+                Invoke(new ProgressChangedEventHandler(monitorReadWorker_ProgressChanged), sender, e);
                 return;
             }
             CustomizableLogicMonitorReadWorker.ProgressResult result = (CustomizableLogicMonitorReadWorker.ProgressResult)e.UserState;
