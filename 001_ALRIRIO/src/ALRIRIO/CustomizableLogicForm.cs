@@ -763,7 +763,8 @@ namespace ALRIRIO
 
         private void child_UIMaskChange(object sender, EventArgs e)
         {
-            if (IsDisposed)
+            // Mono clears the tab pages (raising SelectedIndexChanged) while the form is being disposed
+            if (IsDisposed || Disposing)
             {
                 return;
             }

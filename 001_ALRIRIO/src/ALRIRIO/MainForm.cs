@@ -10,7 +10,6 @@ using ALRIRIO.FormSource.MainForm.SettingFile;
 using AlmeTo;
 using LS_ELNEBEX_Tool;
 using WeifenLuo.WinFormsUI.Docking;
-using LS_ELNEBEX_Tool;
 
 namespace ALRIRIO
 {
