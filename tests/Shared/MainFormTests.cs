@@ -158,6 +158,23 @@ public class MainFormTests : IDisposable
 		Assert.False(FileItem("Print_ToolStripMenuItem").Available);
 	}
 
+	// Job 2: closing a window hands the menus to the window that comes to the front.
+	[Fact]
+	public void ClosingAWindowHandsTheMenusOn()
+	{
+		form = Start();
+		string fn1 = FunctionCodeFile();
+		Assert.True(FileOpen(fn1));
+		FuncCodeForm editor = form.MdiChildren.OfType<FuncCodeForm>().Single();
+		Assert.True(FileItem("Print_ToolStripMenuItem").Enabled);
+		editor.IsSaveFile = false;
+		editor.Close();
+		Application.DoEvents();
+		Assert.IsType<EasyMenuForm>(form.ActiveMdiChild);
+		Assert.False(FileItem("Print_ToolStripMenuItem").Enabled);
+		File.Delete(fn1);
+	}
+
 	private Control Field(string name)
 	{
 		return (Control)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

@@ -788,10 +788,14 @@ namespace ALRIRIO
         private void MainForm_MDIClient_ControlRemoved(object sender, ControlEventArgs e)
         {
             updateCustomizableLogicUIMask();
-            // Mono raises no MdiChildActivate when the last MDI window closes
+            // Mono raises no MdiChildActivate when the last MDI window closes, and activates no other window
             if (this.MdiChildren.Length == 0)
             {
                 ParentForm_MdiChildActivate(this, e);
+            }
+            else if (this.ActiveMdiChild != null)
+            {
+                this.ActiveMdiChild.Activate();
             }
         }
 
