@@ -711,6 +711,14 @@ namespace ALRIRIO {
 
 		#region 継承メソッド
 		
+		protected override void OnMouseDown(MouseEventArgs e) {
+			// Mono opens a node's menu before NodeMouseClick, so the pressed node is selected first.
+			if (e.Button == MouseButtons.Right && null != GetNodeAt(e.Location)) {
+				SelectedNode = GetNodeAt(e.Location);
+			}
+			base.OnMouseDown(e);
+		}
+
 		protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e) {
 			if (e.Button == MouseButtons.Right) {
 				SelectedNode = e.Node;
