@@ -636,15 +636,8 @@ namespace ALRIRIO
 			int time = 0;
 			int index = 0;
 
-			// the list InitGraphTub fills starts at 100ms (index 5 here) in the trace windows too
-			if(TraceMode == TRACE_MODE.MAIN || TraceMode == TRACE_MODE.RTM || TraceMode == TRACE_MODE.HIM || TraceMode == TRACE_MODE.TBM)
-			{
-				index = graphPos.byGraphTime + 5;
-			}
-			else
-			{
-				index	= graphPos.byGraphTime;
-			}
+			// the list InitGraphTub fills starts at 100ms (index 5 here) in every trace mode
+			index = graphPos.byGraphTime + 5;
 
 			switch (index)
 			{
