@@ -327,12 +327,8 @@ namespace ALRIRIO
                 client.ControlRemoved += new ControlEventHandler(MainForm_MDIClient_ControlRemoved);
                 // Mono ignores the dock panel's region that lets the MDI area show through it
                 client.BringToFront();
-                // showing the trial run brings the dock panel to the front again; the MDI area then goes on top of it
-                EventHandler mdiOnTop = (s, ev) => this.BeginInvoke((MethodInvoker)delegate { client.BringToFront(); });
-                this.trialRunMainControl.VisibleChanged += mdiOnTop;
-                this.trialRunTerminalControl.VisibleChanged += mdiOnTop;
-                // it does so also when the panel is shown already (easy menu), which changes no visibility
-                this.Layout += (s, ev) => { if (this.Controls.GetChildIndex(client) > this.Controls.GetChildIndex(this.dockPanel)) mdiOnTop(s, ev); };
+                // showing the trial run (also when shown already) brings the dock panel to the front again; the MDI area then goes on top of it
+                this.Layout += (s, ev) => { if (this.Controls.GetChildIndex(client) > this.Controls.GetChildIndex(this.dockPanel)) this.BeginInvoke((MethodInvoker)delegate { client.BringToFront(); }); };
             }
             #endregion
             if (WindowSize.Default.WindowState == true)
