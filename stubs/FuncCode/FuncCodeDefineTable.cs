@@ -85,7 +85,7 @@ public class FuncCodeDefineTable
                 d.Min = D(c[5]); d.Max = D(c[6]); d.Step = D(c[7]); d.Default = D(c[8]);
                 d.Unit = c[9]; d.Format = I(c[10]); d.Decimals = I(c[11]); d.Cancel = I(c[12]);
                 d.Hex = I(c[13]); d.Secret = I(c[14]); d.Disp = I(c[15]); d.Comm = I(c[16]);
-                d.ReadOnly = I(c[17]); d.NoDrive = I(c[18]); d.Info = c.Length > 19 ? c[19] : "";
+                d.ReadOnly = I(c[17]); d.NoDrive = I(c[18]); d.Info = Range(d) + "\n" + (c.Length > 19 ? c[19] : "");
                 table.Rows.Add(d);
             }
             tables.Add(table);
@@ -99,6 +99,19 @@ public class FuncCodeDefineTable
         {
             return tables[handle];
         }
+    }
+
+    /// <summary>Setting range: a list's values, else min to max (hex or with the row's decimals), unit and special value.</summary>
+    private static string Range(FuncCodeDefine d)
+    {
+        if (d.EditType == 1)
+        {
+            return string.Join(", ", Array.ConvertAll(d.List.Split(','), item => item.Split(':')[0].Trim()));
+        }
+        string digits = "0." + new string('0', d.Decimals) + "##";
+        string range = d.Hex == 1 ? "0x" + ((int)d.Min).ToString("X") + " to 0x" + ((int)d.Max).ToString("X")
+            : d.Min.ToString(digits, CultureInfo.InvariantCulture) + " to " + d.Max.ToString(digits, CultureInfo.InvariantCulture) + (d.Unit == "" ? "" : " " + d.Unit);
+        return range + (d.Cancel == 1 ? ", 999" : d.Cancel == 4 ? ", OFF" : d.Cancel == 10 ? ", Auto" : "");
     }
 
     private static int I(string s) { return int.Parse(s.Trim(), CultureInfo.InvariantCulture); }

@@ -12,8 +12,9 @@
  *   [Codes]
  *   <code>=<value>,<user group bits>,<change flag>
  *
- * .CSV files hold the same header as "#key,value" lines, then the visible columns
- * "FNo.,Function Code Name,Set Value,Factory Setting,Unit" a code a line.
+ * .CSV files start with the line "#FunctionCodeFile,1" (File > Open's trace check reads the first
+ * 16 characters of a .CSV), then hold the same header as "#key,value" lines, then the visible
+ * columns "FNo.,Function Code Name,Set Value,Factory Setting,Unit" a code a line.
  * Values are engineering values with '.' as the decimal point.
  */
 using System;
@@ -26,7 +27,7 @@ public static unsafe partial class WrapCSharpAPI
 {
     private const string FILE_SECTION = "[FuncCodeFile]";
     private const string CODES_SECTION = "[Codes]";
-    private const string CSV_MARK = "#FuncCodeFile";
+    private const string CSV_MARK = "#FunctionCodeFile";
 
     private static bool isCsv(string path)
     {

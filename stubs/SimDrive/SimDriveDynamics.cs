@@ -10,7 +10,7 @@
  * M52/M53 FM output (0.01 V / 0.01 mA, F31 = 0). The output frequency ramps toward the command at
  * the set rates; it is brought up to date from the time elapsed since the last update whenever
  * the station is read or written (no thread). An alarm written to X00 enters the history
- * (X10-X19, X60-X89, M16) and coasts the output to 0 until a reset.
+ * (X10-X19, X60-X89, M16) and coasts the output to 0 until a reset; H97 = 1 clears the history.
  */
 using System;
 using System.Collections.Generic;
@@ -248,6 +248,17 @@ internal static class SimDriveDynamics
         if (code == "X00" && value != 0 && before == 0)
         {
             Trip(store, value);
+        }
+        // H97 = 1 clears the alarm history
+        if (code == "H97" && value == 1)
+        {
+            foreach (int first in new[] { 10, 60, 70, 80 })
+            {
+                for (int i = 0; i < 10; i++)
+                {
+                    Set(store, "X" + (first + i), 0);
+                }
+            }
         }
         Update(station, store);
     }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using ALRIRIO;
+using ALRIRIO.FormSource.DriveMonitor;
 using Xunit;
 
 // The simulated drive follows the trial run's commands as a drive does (stubs/SimDrive/SimDriveDynamics.cs).
@@ -108,6 +109,26 @@ public class DynamicsTests
 			PrdAdaptor.WriteFuncCode(1, "S14", 1);
 			Assert.Equal(0, PrdAdaptor.ReadFuncCode(1, "X00"));
 			Assert.Equal(2000, Hz());
+		}
+		finally
+		{
+			SimDrive.Reset();
+		}
+	}
+
+	// Drive monitor > Alarm > Clear alarm history writes its ini's AlarmInit code and value as the
+	// monitor does (DriveMonitorForm.WriteInverterData); every history code the Alarm tab reads is 0.
+	[Fact]
+	public void ClearAlarmHistoryEmptiesTheHistory()
+	{
+		SimDrive.Reset();
+		try
+		{
+			AlarmMonitorDataCollection alarm = new AlarmMonitorDataCollection(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DriveMonitor.ini"));
+			string[] codes = alarm.DataList.SelectMany(entry => entry.Select(item => item.FunctionCode)).ToArray();
+			Assert.Contains(PrdAdaptor.ReadMonitorFuncCode(1, (short)codes.Length, codes), v => v != "0");
+			PrdAdaptor.WriteFuncCode(PrdAdaptor.ReadKyoku(), alarm.InitializeFunctionCode, alarm.InitializeValue);
+			Assert.All(PrdAdaptor.ReadMonitorFuncCode(1, (short)codes.Length, codes), v => Assert.Equal("0", v));
 		}
 		finally
 		{

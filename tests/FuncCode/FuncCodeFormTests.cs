@@ -1,3 +1,4 @@
+using TraceMode = ALRIRIO.RealTimeTraceForm.TRACE_MODE;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -5,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ALRIRIO;
+using LS_ELNEBEX_Tool;
 using Xunit;
 
 // Jobs of the function-code editor (issues 4 and 5), run from the form's class against the
@@ -164,7 +166,6 @@ public class FuncCodeFormTests
 		((RichTextBox)Field(form, "FIT_richTextBox_Comment")).Text = "pump 3";
 		string fn1 = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".FN1");
 		form.OverwriteSaveFuncCode(fn1);
-		form.OverwriteSaveFuncCode(Path.ChangeExtension(fn1, ".csv"));
 
 		FuncCodeForm opened = new FuncCodeForm();
 		opened.SaveFilePath = fn1;
@@ -182,7 +183,25 @@ public class FuncCodeFormTests
 		Assert.Equal(0, copy.CreateNewWindow(form));
 		Assert.Equal(12.34, ((WrapFuncCodeCollection)Field(copy, "funcCodeCollection")).getFuncCode("F07").getValue());
 		File.Delete(fn1);
-		File.Delete(Path.ChangeExtension(fn1, ".csv"));
+	}
+
+	// A set saved as CSV is no trace file to File > Open's check (MainForm's CSV branch), so it
+	// opens in the editor with its values.
+	[Fact]
+	public void SavedCsvPassesTheTraceCheckAndOpens()
+	{
+		Edit("F07", "12.34");
+		string csv = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+		form.OverwriteSaveFuncCode(csv);
+		foreach (TraceMode mode in new[] { TraceMode.RTM, TraceMode.HIM, TraceMode.TRB })
+		{
+			Assert.False(RealTimeTraceFileParser.EqualTraceFile(csv, mode));
+		}
+		FuncCodeForm opened = new FuncCodeForm();
+		opened.SaveFilePath = csv;
+		Assert.Equal(0, opened.InitForm(1));
+		Assert.Equal(12.34, ((WrapFuncCodeCollection)Field(opened, "funcCodeCollection")).getFuncCode("F07").getValue());
+		File.Delete(csv);
 	}
 
 	[Fact]
