@@ -26,7 +26,7 @@ public class AutoTuningTests
 		Assert.Equal(144, SimDrive.Read(1, "P06"));
 
 		Assert.Equal(0, info.SendAllSave(1));
-		Assert.Equal(1, SimDrive.Read(1, "H97"));
+		Assert.Equal(1, SimDrive.Read(1, "H02"));
 		SimAutoTuning.StepMs = 700;
 	}
 }
