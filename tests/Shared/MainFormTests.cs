@@ -261,4 +261,23 @@ public class MainFormTests : IDisposable
 		Assert.Equal("us", Setting("ALRIRIO.FormSource.MainForm.SettingFile.MainSetting", "SelectLanguage"));
 		Assert.Equal("en", System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 	}
+
+	// Job 6: the language chosen shows from the next start on, in the main window and the messages.
+	[Fact]
+	public void TheChosenLanguageShowsAfterTheRestart()
+	{
+		SimDrive.Reset();
+		foreach (string[] language in new[] { new[] { "Japanese", "局番1: 接続中", "インバータが接続されていません。" }, new[] { "English", "Station 1: Connected", "The inverter is not connected." } })
+		{
+			form = Start();
+			MenuItem(2, language[0] + "_ToolStripMenuItem").PerformClick();
+			form.Close();
+			form = Start();
+			new ALRIRIO.FormSource.ConnectionForm.ConnectionApi().ReadyState();
+			Control online = Field("label_OnlineStatus");
+			Assert.True(WaitFor(() => online.Text == language[1]), online.Text);
+			Assert.Equal(language[2], typeof(MainForm).Assembly.GetType("ALRIRIO.Properties.Resources").GetProperty("WarnMsg_NotConnectINV", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
+			form.Close();
+		}
+	}
 }
