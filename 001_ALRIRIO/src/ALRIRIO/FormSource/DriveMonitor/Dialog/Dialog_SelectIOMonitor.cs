@@ -289,6 +289,11 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
         private void DataGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             dataGridViewComboBoxEditCtrl = (DataGridViewComboBoxEditingControl)e.Control;
+            // Mono starts the editor on the list's first row: start it on the cell's item
+            if (((System.Windows.Forms.DataGridView)sender).CurrentCell.Value is string)
+            {
+                dataGridViewComboBoxEditCtrl.SelectedValue = ((System.Windows.Forms.DataGridView)sender).CurrentCell.Value;
+            }
             dataGridViewComboBoxEditCtrl.SelectedIndexChanged += new EventHandler(dataGridViewComboBoxEditCtrl_SelectedIndexChanged);
         }
         private void dataGridViewComboBoxEditCtrl_SelectedIndexChanged(object sender, EventArgs e)
@@ -303,8 +308,36 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
         {
             if (dataGridViewComboBoxEditCtrl != null)
             {
+                // Mono stores the chosen name in the cell: store its ID
+                DataGridViewCell cell = ((System.Windows.Forms.DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex];
+                if (Equals(cell.Value, dataGridViewComboBoxEditCtrl.Text) && dataGridViewComboBoxEditCtrl.SelectedValue != null)
+                {
+                    cell.Value = dataGridViewComboBoxEditCtrl.SelectedValue;
+                }
                 dataGridViewComboBoxEditCtrl.SelectedIndexChanged -= new EventHandler(dataGridViewComboBoxEditCtrl_SelectedIndexChanged);
                 dataGridViewComboBoxEditCtrl = null;
+            }
+        }
+        #endregion
+
+        #region DataGridView item names under Mono
+        /// <summary>
+        /// Mono shows a combo cell's value (the ID): show the item's name
+        /// </summary>
+        private void DataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)((System.Windows.Forms.DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex];
+            foreach (DataRow row in ((DataTable)cell.DataSource).Rows)
+            {
+                if (row[ID_COL].Equals(e.Value) && e.Value.Equals(cell.Value))
+                {
+                    e.Value = row[ITEM_COL];
+                    break;
+                }
             }
         }
         #endregion
@@ -367,6 +400,7 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
 
             //ドロップダウンリストをセットする
             gridView.Columns.Add(cmbc);
+            gridView.CellFormatting += new DataGridViewCellFormattingEventHandler(DataGridView_CellFormatting);
             gridView.Columns[ITEM_COL].SortMode = DataGridViewColumnSortMode.NotSortable;
             gridView.Columns[ITEM_COL].Width = gridView.ClientRectangle.Width -
                 SystemInformation.VerticalScrollBarWidth - 4;

@@ -295,6 +295,12 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
             // 編集中のコントロールを保持しておく
             dataGridViewComboBoxEditCtrl = (DataGridViewComboBoxEditingControl)e.Control;
 
+            // Mono starts the editor on the list's first row: start it on the cell's item
+            if (((DataGridView)sender).CurrentCell.Value is string)
+            {
+                dataGridViewComboBoxEditCtrl.SelectedValue = ((DataGridView)sender).CurrentCell.Value;
+            }
+
             // 値の変更時に呼び出されることをセットする
             dataGridViewComboBoxEditCtrl.SelectedIndexChanged += new EventHandler(this.dataGridViewComboBoxEditCtrl_SelectedIndexChanged);
 
@@ -320,11 +326,40 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
             // ComboBoxが取得している場合は破棄する
             if (dataGridViewComboBoxEditCtrl != null)
             {
+                // Mono stores the chosen name in the cell: store its ID
+                DataGridViewCell cell = ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex];
+                if (Equals(cell.Value, dataGridViewComboBoxEditCtrl.Text) && dataGridViewComboBoxEditCtrl.SelectedValue != null)
+                {
+                    cell.Value = dataGridViewComboBoxEditCtrl.SelectedValue;
+                }
+
                 // イベントを取り削除する
                 dataGridViewComboBoxEditCtrl.SelectedIndexChanged -= new EventHandler(this.dataGridViewComboBoxEditCtrl_SelectedIndexChanged);
                 dataGridViewComboBoxEditCtrl = null;
             }
 
+        }
+
+        /// <summary>
+        /// Mono shows a combo cell's value (the ID): show the item's name.
+        /// </summary>
+        /// <param name="sender">the DataGridView</param>
+        /// <param name="e">the formatting event arguments</param>
+        private void selectDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex];
+            foreach (DataRow row in ((DataTable)cell.DataSource).Rows)
+            {
+                if (row[ID_COL].Equals(e.Value) && e.Value.Equals(cell.Value))
+                {
+                    e.Value = row[ITEM_COL];
+                    break;
+                }
+            }
         }
 
         /// <summary>
@@ -374,6 +409,7 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
 
             // 列の追加
             selectDataGridView.Columns.Add(dgvCmbBoxCol);
+            selectDataGridView.CellFormatting += new DataGridViewCellFormattingEventHandler(this.selectDataGridView_CellFormatting);
 
             // parameterノード列は名前または番号でソートできないようにする
             selectDataGridView.Columns[ITEM_COL].SortMode = DataGridViewColumnSortMode.NotSortable;
