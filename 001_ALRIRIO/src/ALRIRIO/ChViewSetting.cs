@@ -19,7 +19,7 @@ namespace ALRIRIO
         {
             Index = index;
             checkBox_Visible = new CheckBox();
-            checkBox_Visible.Text = "Show";
+            checkBox_Visible.Text = Properties.Resources.Str_Show;
             checkBox_Visible.AutoSize = true;
             checkBox_Visible.Location = new Point(3, 3);
             checkBox_Visible.CheckedChanged += new EventHandler(checkBox_Visible_CheckedChanged);

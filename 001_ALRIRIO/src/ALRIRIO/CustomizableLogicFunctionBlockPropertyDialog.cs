@@ -148,28 +148,28 @@ namespace ALRIRIO
 
             label_Name.AutoSize = true;
             label_Name.Location = new Point(12, 15);
-            label_Name.Text = "Name:";
+            label_Name.Text = Properties.Resources.Str_Name;
             textBox_Name.Location = new Point(100, 12);
             textBox_Name.Size = new Size(260, 19);
             textBox_Name.MaxLength = CustomizableLogicIni.CSTMINF.MaxFBName;
             textBox_Name.TextChanged += new EventHandler(textBox_Name_TextChanged);
             label_InCount.AutoSize = true;
             label_InCount.Location = new Point(12, 45);
-            label_InCount.Text = "Inputs:";
+            label_InCount.Text = Properties.Resources.Str_Inputs;
             numericUpDown_InCount.Location = new Point(100, 42);
             numericUpDown_InCount.Size = new Size(60, 19);
             numericUpDown_InCount.Minimum = 0;
             numericUpDown_InCount.Maximum = CustomizableLogicIni.CSTMINF.MaxInputNumFB;
             label_OutCount.AutoSize = true;
             label_OutCount.Location = new Point(190, 45);
-            label_OutCount.Text = "Outputs:";
+            label_OutCount.Text = Properties.Resources.Str_Outputs;
             numericUpDown_OutCount.Location = new Point(260, 42);
             numericUpDown_OutCount.Size = new Size(60, 19);
             numericUpDown_OutCount.Minimum = 0;
             numericUpDown_OutCount.Maximum = CustomizableLogicIni.CSTMINF.MaxOutputNumFB;
             label_Explanation.AutoSize = true;
             label_Explanation.Location = new Point(12, 75);
-            label_Explanation.Text = "Explanation:";
+            label_Explanation.Text = Properties.Resources.Str_Explanation;
             textBox_Explanation.Location = new Point(100, 72);
             textBox_Explanation.Size = new Size(260, 80);
             textBox_Explanation.Multiline = true;
@@ -181,7 +181,7 @@ namespace ALRIRIO
             button_OK.Click += new EventHandler(button_OK_Click);
             button_Cancel.Location = new Point(285, 165);
             button_Cancel.Size = new Size(75, 23);
-            button_Cancel.Text = "Cancel";
+            button_Cancel.Text = Properties.Resources.Str_Cancel;
             button_Cancel.DialogResult = DialogResult.Cancel;
 
             AcceptButton = button_OK;
@@ -194,7 +194,7 @@ namespace ALRIRIO
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Function block property";
+            Text = Properties.Resources.Str_FunctionBlockProperty;
             ResumeLayout(false);
             PerformLayout();
         }

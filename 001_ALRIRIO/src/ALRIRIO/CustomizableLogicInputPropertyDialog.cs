@@ -75,7 +75,7 @@ namespace ALRIRIO
             button_OK.Click += new EventHandler(button_OK_Click);
             button_Cancel.Location = new Point(inoutPropertyControl.Right - 75, inoutPropertyControl.Bottom + 12);
             button_Cancel.Size = new Size(75, 23);
-            button_Cancel.Text = "Cancel";
+            button_Cancel.Text = Properties.Resources.Str_Cancel;
             button_Cancel.DialogResult = DialogResult.Cancel;
 
             AcceptButton = button_OK;
@@ -87,7 +87,7 @@ namespace ALRIRIO
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Input property";
+            Text = Properties.Resources.Str_InputProperty;
             ResumeLayout(false);
             PerformLayout();
         }

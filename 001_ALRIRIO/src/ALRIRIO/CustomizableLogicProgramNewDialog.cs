@@ -82,13 +82,13 @@ namespace ALRIRIO
 
             label_Name.AutoSize = true;
             label_Name.Location = new Point(12, 15);
-            label_Name.Text = "Name:";
+            label_Name.Text = Properties.Resources.Str_Name;
             textBox_Name.Location = new Point(100, 12);
             textBox_Name.Size = new Size(260, 19);
             textBox_Name.TextChanged += new EventHandler(textBox_Name_TextChanged);
             label_Explanation.AutoSize = true;
             label_Explanation.Location = new Point(12, 45);
-            label_Explanation.Text = "Explanation:";
+            label_Explanation.Text = Properties.Resources.Str_Explanation;
             textBox_Explanation.Location = new Point(100, 42);
             textBox_Explanation.Size = new Size(260, 80);
             textBox_Explanation.Multiline = true;
@@ -99,7 +99,7 @@ namespace ALRIRIO
             button_OK.Click += new EventHandler(button_OK_Click);
             button_Cancel.Location = new Point(285, 135);
             button_Cancel.Size = new Size(75, 23);
-            button_Cancel.Text = "Cancel";
+            button_Cancel.Text = Properties.Resources.Str_Cancel;
             button_Cancel.DialogResult = DialogResult.Cancel;
 
             AcceptButton = button_OK;
@@ -111,7 +111,7 @@ namespace ALRIRIO
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "New program";
+            Text = Properties.Resources.Str_NewProgram;
             ResumeLayout(false);
             PerformLayout();
         }

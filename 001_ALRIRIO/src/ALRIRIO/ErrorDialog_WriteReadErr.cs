@@ -25,8 +25,8 @@ namespace ALRIRIO
             this.dataGridView_Error.RowHeadersVisible = false;
             this.dataGridView_Error.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView_Error.Columns.Add("Code", "No.");
-            this.dataGridView_Error.Columns.Add("Name", "Name");
-            this.dataGridView_Error.Columns.Add("Error", "Error");
+            this.dataGridView_Error.Columns.Add("Name", CustomizableLogicResources.FunctionCode_Name);
+            this.dataGridView_Error.Columns.Add("Error", Properties.Resources.Str_Err);
             this.button_OK = new Button();
             this.button_OK.Text = "OK";
             this.button_OK.Dock = DockStyle.Bottom;

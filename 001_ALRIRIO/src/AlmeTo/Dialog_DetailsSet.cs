@@ -47,12 +47,12 @@ namespace AlmeTo
                 this.Controls.Add(box);
             }
             checkBox_Print = new CheckBox();
-            checkBox_Print.Text = "Print set values only (several columns a page)";
+            checkBox_Print.Text = ALRIRIO.Properties.Resources.Str_PrintSetValuesOnly;
             checkBox_Print.Location = new Point(16, 162);
             checkBox_Print.Size = new Size(330, 22);
             this.Controls.Add(checkBox_Print);
             Button clear = new Button();
-            clear.Text = "Clear Errors";
+            clear.Text = ALRIRIO.Properties.Resources.Str_ClearErrors;
             clear.Location = new Point(16, 196);
             clear.Size = new Size(100, 24);
             clear.Click += delegate
@@ -65,7 +65,7 @@ namespace AlmeTo
             ok.Location = new Point(186, 196);
             ok.Click += button_OK_Click;
             Button cancel = new Button();
-            cancel.Text = "Cancel";
+            cancel.Text = ALRIRIO.Properties.Resources.Str_Cancel;
             cancel.DialogResult = DialogResult.Cancel;
             cancel.Location = new Point(267, 196);
             this.Controls.Add(clear);
@@ -73,7 +73,7 @@ namespace AlmeTo
             this.Controls.Add(cancel);
             this.AcceptButton = ok;
             this.CancelButton = cancel;
-            this.Text = "Details";
+            this.Text = ALRIRIO.Properties.Resources.Str_DetailInfo;
             this.ClientSize = new Size(360, 232);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

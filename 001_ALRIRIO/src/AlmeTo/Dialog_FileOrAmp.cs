@@ -44,19 +44,19 @@ namespace AlmeTo
             icon.Location = new Point(12, 12);
             icon.Size = new Size(32, 32);
             Label label = new Label();
-            label.Text = "Open the function codes:";
+            label.Text = ALRIRIO.Properties.Resources.Str_OpenFuncCode;
             label.Location = new Point(56, 14);
             label.AutoSize = true;
             Label labelTarget = new Label();
-            labelTarget.Text = "Target:";
+            labelTarget.Text = ALRIRIO.Properties.Resources.Str_Target;
             labelTarget.Location = new Point(56, 44);
             labelTarget.AutoSize = true;
             comboBox_INV_Target = new ComboBox();
             comboBox_INV_Target.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox_INV_Target.Location = new Point(110, 40);
             comboBox_INV_Target.Size = new Size(200, 24);
-            string readText = target == AmpOrTouch.Touch ? "Read Touch Panel" : "Read Drive";
-            string[] texts = { "New", "File", readText };
+            string readText = target == AmpOrTouch.Touch ? ALRIRIO.Properties.Resources.Str_ReadTouchPanel : ALRIRIO.Properties.Resources.Str_ReadDrive;
+            string[] texts = { ALRIRIO.Properties.Resources.Str_New, ALRIRIO.Properties.Resources.Str_File, readText };
             for (int i = 0; i < texts.Length; i++)
             {
                 Button button = new Button();
@@ -69,7 +69,7 @@ namespace AlmeTo
             }
             this.Controls.AddRange(new Control[] { icon, label, labelTarget, comboBox_INV_Target });
             this.buttonState = -1;
-            this.Text = "Function Code";
+            this.Text = ALRIRIO.Properties.Resources.Str_FunctionCode;
             this.ClientSize = new Size(330, 120);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;

@@ -26,7 +26,7 @@ namespace AlmeTo
         public Dialog_FuncInit()
         {
             Label label = new Label();
-            label.Text = "Initialization:";
+            label.Text = ALRIRIO.Properties.Resources.Str_Initialization;
             label.Location = new Point(12, 16);
             label.AutoSize = true;
             comboBox_Init = new ComboBox();
@@ -38,7 +38,7 @@ namespace AlmeTo
             ok.DialogResult = DialogResult.OK;
             ok.Location = new Point(156, 76);
             Button cancel = new Button();
-            cancel.Text = "Cancel";
+            cancel.Text = ALRIRIO.Properties.Resources.Str_Cancel;
             cancel.DialogResult = DialogResult.Cancel;
             cancel.Location = new Point(237, 76);
             this.Controls.Add(label);
@@ -47,7 +47,7 @@ namespace AlmeTo
             this.Controls.Add(cancel);
             this.AcceptButton = ok;
             this.CancelButton = cancel;
-            this.Text = "Initialize Drive";
+            this.Text = ALRIRIO.Properties.Resources.Str_InitializeDrive;
             this.ClientSize = new Size(326, 112);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

@@ -20,22 +20,22 @@ namespace AlmeTo
         public Dialog_FuncSafeChangePass(WrapFuncCodeCollection collection)
         {
             funcCodeCollection = collection;
-            textBox_Old = AddRow("Present password:", 12);
-            textBox_New = AddRow("New password:", 44);
-            textBox_Confirm = AddRow("New password (again):", 76);
+            textBox_Old = AddRow(ALRIRIO.Properties.Resources.Str_PresentPassword, 12);
+            textBox_New = AddRow(ALRIRIO.Properties.Resources.Str_NewPassword, 44);
+            textBox_Confirm = AddRow(ALRIRIO.Properties.Resources.Str_NewPasswordAgain, 76);
             Button ok = new Button();
             ok.Text = "OK";
             ok.Location = new Point(150, 114);
             ok.Click += button_OK_Click;
             Button cancel = new Button();
-            cancel.Text = "Cancel";
+            cancel.Text = ALRIRIO.Properties.Resources.Str_Cancel;
             cancel.DialogResult = DialogResult.Cancel;
             cancel.Location = new Point(231, 114);
             this.Controls.Add(ok);
             this.Controls.Add(cancel);
             this.AcceptButton = ok;
             this.CancelButton = cancel;
-            this.Text = "Change Safety Password";
+            this.Text = ALRIRIO.Properties.Resources.Str_ChangeSafetyPassword;
             this.ClientSize = new Size(320, 150);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

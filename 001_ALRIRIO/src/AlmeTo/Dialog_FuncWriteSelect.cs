@@ -38,8 +38,8 @@ namespace AlmeTo
         /// <param name="TPFlg">0: inverter 1: touch panel</param>
         public Dialog_FuncWriteSelect(int TPFlg)
         {
-            string[] texts = { "Changed function codes", "Codes that differ from the factory setting",
-                "Codes of a user group", "All function codes" };
+            string[] texts = { ALRIRIO.Properties.Resources.Str_WriteChangedCodes, ALRIRIO.Properties.Resources.Str_WriteFactoryDiffCodes,
+                ALRIRIO.Properties.Resources.Str_WriteUserGroupCodes, ALRIRIO.Properties.Resources.Str_INVWriteAllCode };
             radioButtons = new RadioButton[texts.Length];
             for (int i = 0; i < texts.Length; i++)
             {
@@ -51,7 +51,7 @@ namespace AlmeTo
             }
             radioButtons[0].Checked = true;
             checkBox_ReadBack = new CheckBox();
-            checkBox_ReadBack.Text = TPFlg == 0 ? "Read back from the drive after writing" : "Read back from the touch panel after writing";
+            checkBox_ReadBack.Text = TPFlg == 0 ? ALRIRIO.Properties.Resources.Str_ReadBackDrive : ALRIRIO.Properties.Resources.Str_ReadBackTouchPanel;
             checkBox_ReadBack.Location = new Point(16, 124);
             checkBox_ReadBack.Size = new Size(300, 24);
             this.Controls.Add(checkBox_ReadBack);
@@ -60,14 +60,14 @@ namespace AlmeTo
             ok.DialogResult = DialogResult.OK;
             ok.Location = new Point(150, 160);
             Button cancel = new Button();
-            cancel.Text = "Cancel";
+            cancel.Text = ALRIRIO.Properties.Resources.Str_Cancel;
             cancel.DialogResult = DialogResult.Cancel;
             cancel.Location = new Point(235, 160);
             this.Controls.Add(ok);
             this.Controls.Add(cancel);
             this.AcceptButton = ok;
             this.CancelButton = cancel;
-            this.Text = "Write to Drive";
+            this.Text = ALRIRIO.Properties.Resources.Str_WriteToDrive;
             this.ClientSize = new Size(330, 196);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

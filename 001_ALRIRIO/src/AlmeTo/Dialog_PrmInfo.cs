@@ -43,7 +43,7 @@ namespace AlmeTo
             this.textBox_Info.ScrollBars = ScrollBars.Vertical;
             this.textBox_Info.Dock = DockStyle.Fill;
             this.Controls.Add(this.textBox_Info);
-            this.Text = "Function Code Information";
+            this.Text = ALRIRIO.Properties.Resources.Str_FunctionCodeInformation;
             this.ClientSize = new Size(360, 200);
             this.FormBorderStyle = FormBorderStyle.SizableToolWindow;
             this.ShowInTaskbar = false;

@@ -11,7 +11,7 @@ namespace AlmeTo
         public unsafe InfoDialog_CommWrite(byte flg, int* tmpAcc, int* tmpEnd, WrapFuncCodeCollection funcCollection, int TPFlg)
             : base(flg, tmpAcc, tmpEnd, funcCollection, TPFlg)
         {
-            Label1.Text = TPFlg == 0 ? "Writing to the drive..." : "Writing to the touch panel...";
+            Label1.Text = TPFlg == 0 ? ALRIRIO.Properties.Resources.Str_WritingDrive : ALRIRIO.Properties.Resources.Str_WritingTouchPanel;
         }
     }
 }

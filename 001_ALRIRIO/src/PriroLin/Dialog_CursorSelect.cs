@@ -28,22 +28,22 @@ namespace PriroLin
 
         public Dialog_CursorSelect()
         {
-            Text = "Line colour";
+            Text = ALRIRIO.Properties.Resources.Str_LineColour;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(230, 215);
 
-            radioButton_ChLine = NewRadio("Channel line", 12, true);
-            radioButton_GridLine = NewRadio("Grid line", 37, false);
-            radioButton_CursorA = NewRadio("Cursor A", 62, false);
-            radioButton_CursorB = NewRadio("Cursor B", 87, false);
-            radioButton_Trigger = NewRadio("Trigger line", 112, false);
-            radioButton_BackColor = NewRadio("Graph background", 137, false);
+            radioButton_ChLine = NewRadio(ALRIRIO.Properties.Resources.Str_ChannelLine, 12, true);
+            radioButton_GridLine = NewRadio(ALRIRIO.Properties.Resources.Str_GridLine, 37, false);
+            radioButton_CursorA = NewRadio(ALRIRIO.Properties.Resources.Str_CursorA, 62, false);
+            radioButton_CursorB = NewRadio(ALRIRIO.Properties.Resources.Str_CursorB, 87, false);
+            radioButton_Trigger = NewRadio(ALRIRIO.Properties.Resources.Str_TriggerLine, 112, false);
+            radioButton_BackColor = NewRadio(ALRIRIO.Properties.Resources.Str_GraphBackground, 137, false);
 
             Button button_OK = new Button() { Text = "OK", Location = new Point(62, 180), Size = new Size(75, 23), DialogResult = DialogResult.OK };
-            Button button_Cancel = new Button() { Text = "Cancel", Location = new Point(143, 180), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
+            Button button_Cancel = new Button() { Text = ALRIRIO.Properties.Resources.Str_Cancel, Location = new Point(143, 180), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
             AcceptButton = button_OK;
             CancelButton = button_Cancel;
 

@@ -23,29 +23,29 @@ namespace PriroLin
 
         public Dialog_LineSet(uint color, short kind, short width)
         {
-            Text = "Line settings";
+            Text = ALRIRIO.Properties.Resources.Str_LineSettings;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(260, 170);
 
-            Label label_Color = new Label() { Text = "Colour", Location = new Point(12, 15), AutoSize = true };
+            Label label_Color = new Label() { Text = ALRIRIO.Properties.Resources.Str_Colour, Location = new Point(12, 15), AutoSize = true };
             button_Color = new Button() { Location = new Point(100, 10), Size = new Size(140, 23), Text = "..." };
             button_Color.Click += new EventHandler(button_Color_Click);
 
-            Label label_Kind = new Label() { Text = "Line kind", Location = new Point(12, 45), AutoSize = true };
+            Label label_Kind = new Label() { Text = ALRIRIO.Properties.Resources.Str_LineKind, Location = new Point(12, 45), AutoSize = true };
             comboBox_Kind = new ComboBox() { Location = new Point(100, 42), Size = new Size(140, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-            comboBox_Kind.Items.AddRange(Enum.GetNames(typeof(LoaderDefWaveInfo.GraphLine)));
+            comboBox_Kind.Items.AddRange(ALRIRIO.Properties.Resources.Str_LineKinds.Split(','));
 
-            Label label_Width = new Label() { Text = "Width", Location = new Point(12, 75), AutoSize = true };
+            Label label_Width = new Label() { Text = ALRIRIO.Properties.Resources.Str_Width, Location = new Point(12, 75), AutoSize = true };
             numericUpDown_Width = new NumericUpDown() { Location = new Point(100, 72), Size = new Size(60, 20), Minimum = MIN_WIDTH, Maximum = MAX_WIDTH };
 
             pictureBox_Sample = new PictureBox() { Location = new Point(12, 102), Size = new Size(228, 22), BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle };
             pictureBox_Sample.Paint += new PaintEventHandler(pictureBox_Sample_Paint);
 
             Button button_OK = new Button() { Text = "OK", Location = new Point(84, 135), Size = new Size(75, 23), DialogResult = DialogResult.OK };
-            Button button_Cancel = new Button() { Text = "Cancel", Location = new Point(165, 135), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
+            Button button_Cancel = new Button() { Text = ALRIRIO.Properties.Resources.Str_Cancel, Location = new Point(165, 135), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
             AcceptButton = button_OK;
             CancelButton = button_Cancel;
 

@@ -1064,6 +1064,12 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string InfoMsg_FuncSafeSaveUnlocked {
+            get {
+                return ResourceManager.GetString("InfoMsg_FuncSafeSaveUnlocked", resourceCulture);
+            }
+        }
+        
         internal static string InfoMsg_FuncSafeUnlocked {
             get {
                 return ResourceManager.GetString("InfoMsg_FuncSafeUnlocked", resourceCulture);
@@ -1145,6 +1151,12 @@ namespace ALRIRIO.Properties {
         internal static string InfoMsg_RtmSaveOneScreen {
             get {
                 return ResourceManager.GetString("InfoMsg_RtmSaveOneScreen", resourceCulture);
+            }
+        }
+        
+        internal static string InfoMsg_SaveChanged {
+            get {
+                return ResourceManager.GetString("InfoMsg_SaveChanged", resourceCulture);
             }
         }
         
@@ -1906,6 +1918,12 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string Str_Cancel {
+            get {
+                return ResourceManager.GetString("Str_Cancel", resourceCulture);
+            }
+        }
+        
         internal static string Str_CancelFlg {
             get {
                 return ResourceManager.GetString("Str_CancelFlg", resourceCulture);
@@ -1924,15 +1942,39 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string Str_ChangeSafetyPassword {
+            get {
+                return ResourceManager.GetString("Str_ChangeSafetyPassword", resourceCulture);
+            }
+        }
+        
         internal static string Str_Channel {
             get {
                 return ResourceManager.GetString("Str_Channel", resourceCulture);
             }
         }
         
+        internal static string Str_ChannelLine {
+            get {
+                return ResourceManager.GetString("Str_ChannelLine", resourceCulture);
+            }
+        }
+        
+        internal static string Str_ClearErrors {
+            get {
+                return ResourceManager.GetString("Str_ClearErrors", resourceCulture);
+            }
+        }
+        
         internal static string Str_Code {
             get {
                 return ResourceManager.GetString("Str_Code", resourceCulture);
+            }
+        }
+        
+        internal static string Str_Colour {
+            get {
+                return ResourceManager.GetString("Str_Colour", resourceCulture);
             }
         }
         
@@ -2278,6 +2320,18 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string Str_Explanation {
+            get {
+                return ResourceManager.GetString("Str_Explanation", resourceCulture);
+            }
+        }
+        
+        internal static string Str_File {
+            get {
+                return ResourceManager.GetString("Str_File", resourceCulture);
+            }
+        }
+        
         internal static string Str_Filename {
             get {
                 return ResourceManager.GetString("Str_Filename", resourceCulture);
@@ -2422,6 +2476,42 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string Str_FuncSafeSaveInDrive {
+            get {
+                return ResourceManager.GetString("Str_FuncSafeSaveInDrive", resourceCulture);
+            }
+        }
+        
+        internal static string Str_FunctionBlockProperty {
+            get {
+                return ResourceManager.GetString("Str_FunctionBlockProperty", resourceCulture);
+            }
+        }
+        
+        internal static string Str_FunctionCode {
+            get {
+                return ResourceManager.GetString("Str_FunctionCode", resourceCulture);
+            }
+        }
+        
+        internal static string Str_FunctionCodeInformation {
+            get {
+                return ResourceManager.GetString("Str_FunctionCodeInformation", resourceCulture);
+            }
+        }
+        
+        internal static string Str_GraphBackground {
+            get {
+                return ResourceManager.GetString("Str_GraphBackground", resourceCulture);
+            }
+        }
+        
+        internal static string Str_GridLine {
+            get {
+                return ResourceManager.GetString("Str_GridLine", resourceCulture);
+            }
+        }
+        
         internal static string Str_H_Level {
             get {
                 return ResourceManager.GetString("Str_H_Level", resourceCulture);
@@ -2458,6 +2548,18 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string Str_Initialization {
+            get {
+                return ResourceManager.GetString("Str_Initialization", resourceCulture);
+            }
+        }
+        
+        internal static string Str_InitializeDrive {
+            get {
+                return ResourceManager.GetString("Str_InitializeDrive", resourceCulture);
+            }
+        }
+        
         internal static string Str_InitSettingNum {
             get {
                 return ResourceManager.GetString("Str_InitSettingNum", resourceCulture);
@@ -2485,6 +2587,18 @@ namespace ALRIRIO.Properties {
         internal static string Str_InputNowTime {
             get {
                 return ResourceManager.GetString("Str_InputNowTime", resourceCulture);
+            }
+        }
+        
+        internal static string Str_InputProperty {
+            get {
+                return ResourceManager.GetString("Str_InputProperty", resourceCulture);
+            }
+        }
+        
+        internal static string Str_Inputs {
+            get {
+                return ResourceManager.GetString("Str_Inputs", resourceCulture);
             }
         }
         
@@ -2638,6 +2752,30 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string Str_LineColour {
+            get {
+                return ResourceManager.GetString("Str_LineColour", resourceCulture);
+            }
+        }
+        
+        internal static string Str_LineKind {
+            get {
+                return ResourceManager.GetString("Str_LineKind", resourceCulture);
+            }
+        }
+        
+        internal static string Str_LineKinds {
+            get {
+                return ResourceManager.GetString("Str_LineKinds", resourceCulture);
+            }
+        }
+        
+        internal static string Str_LineSettings {
+            get {
+                return ResourceManager.GetString("Str_LineSettings", resourceCulture);
+            }
+        }
+        
         internal static string Str_LocateIs {
             get {
                 return ResourceManager.GetString("Str_LocateIs", resourceCulture);
@@ -2668,6 +2806,42 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string Str_Name {
+            get {
+                return ResourceManager.GetString("Str_Name", resourceCulture);
+            }
+        }
+        
+        internal static string Str_New {
+            get {
+                return ResourceManager.GetString("Str_New", resourceCulture);
+            }
+        }
+        
+        internal static string Str_NewPassword {
+            get {
+                return ResourceManager.GetString("Str_NewPassword", resourceCulture);
+            }
+        }
+        
+        internal static string Str_NewPasswordAgain {
+            get {
+                return ResourceManager.GetString("Str_NewPasswordAgain", resourceCulture);
+            }
+        }
+        
+        internal static string Str_NewProgram {
+            get {
+                return ResourceManager.GetString("Str_NewProgram", resourceCulture);
+            }
+        }
+        
+        internal static string Str_No {
+            get {
+                return ResourceManager.GetString("Str_No", resourceCulture);
+            }
+        }
+        
         internal static string Str_NoAlarm {
             get {
                 return ResourceManager.GetString("Str_NoAlarm", resourceCulture);
@@ -2695,6 +2869,12 @@ namespace ALRIRIO.Properties {
         internal static string Str_Open {
             get {
                 return ResourceManager.GetString("Str_Open", resourceCulture);
+            }
+        }
+        
+        internal static string Str_OpenFuncCode {
+            get {
+                return ResourceManager.GetString("Str_OpenFuncCode", resourceCulture);
             }
         }
         
@@ -2764,15 +2944,57 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string Str_Outputs {
+            get {
+                return ResourceManager.GetString("Str_Outputs", resourceCulture);
+            }
+        }
+        
+        internal static string Str_PresentPassword {
+            get {
+                return ResourceManager.GetString("Str_PresentPassword", resourceCulture);
+            }
+        }
+        
         internal static string Str_Pretigger {
             get {
                 return ResourceManager.GetString("Str_Pretigger", resourceCulture);
             }
         }
         
+        internal static string Str_PrintSetValuesOnly {
+            get {
+                return ResourceManager.GetString("Str_PrintSetValuesOnly", resourceCulture);
+            }
+        }
+        
         internal static string Str_Printtime {
             get {
                 return ResourceManager.GetString("Str_Printtime", resourceCulture);
+            }
+        }
+        
+        internal static string Str_ReadBackDrive {
+            get {
+                return ResourceManager.GetString("Str_ReadBackDrive", resourceCulture);
+            }
+        }
+        
+        internal static string Str_ReadBackTouchPanel {
+            get {
+                return ResourceManager.GetString("Str_ReadBackTouchPanel", resourceCulture);
+            }
+        }
+        
+        internal static string Str_ReadDrive {
+            get {
+                return ResourceManager.GetString("Str_ReadDrive", resourceCulture);
+            }
+        }
+        
+        internal static string Str_ReadTouchPanel {
+            get {
+                return ResourceManager.GetString("Str_ReadTouchPanel", resourceCulture);
             }
         }
         
@@ -2791,6 +3013,18 @@ namespace ALRIRIO.Properties {
         internal static string Str_sampling_unit_ms {
             get {
                 return ResourceManager.GetString("Str_sampling_unit_ms", resourceCulture);
+            }
+        }
+        
+        internal static string Str_Save {
+            get {
+                return ResourceManager.GetString("Str_Save", resourceCulture);
+            }
+        }
+        
+        internal static string Str_SaveToFile {
+            get {
+                return ResourceManager.GetString("Str_SaveToFile", resourceCulture);
             }
         }
         
@@ -2887,6 +3121,12 @@ namespace ALRIRIO.Properties {
         internal static string Str_Stop {
             get {
                 return ResourceManager.GetString("Str_Stop", resourceCulture);
+            }
+        }
+        
+        internal static string Str_Target {
+            get {
+                return ResourceManager.GetString("Str_Target", resourceCulture);
             }
         }
         
@@ -3034,6 +3274,12 @@ namespace ALRIRIO.Properties {
             }
         }
         
+        internal static string Str_TriggerLine {
+            get {
+                return ResourceManager.GetString("Str_TriggerLine", resourceCulture);
+            }
+        }
+        
         internal static string Str_TriggerTime {
             get {
                 return ResourceManager.GetString("Str_TriggerTime", resourceCulture);
@@ -3061,6 +3307,66 @@ namespace ALRIRIO.Properties {
         internal static string Str_Warning {
             get {
                 return ResourceManager.GetString("Str_Warning", resourceCulture);
+            }
+        }
+        
+        internal static string Str_Width {
+            get {
+                return ResourceManager.GetString("Str_Width", resourceCulture);
+            }
+        }
+        
+        internal static string Str_WriteChangedCodes {
+            get {
+                return ResourceManager.GetString("Str_WriteChangedCodes", resourceCulture);
+            }
+        }
+        
+        internal static string Str_WriteChangesDrive {
+            get {
+                return ResourceManager.GetString("Str_WriteChangesDrive", resourceCulture);
+            }
+        }
+        
+        internal static string Str_WriteChangesTouchPanel {
+            get {
+                return ResourceManager.GetString("Str_WriteChangesTouchPanel", resourceCulture);
+            }
+        }
+        
+        internal static string Str_WriteFactoryDiffCodes {
+            get {
+                return ResourceManager.GetString("Str_WriteFactoryDiffCodes", resourceCulture);
+            }
+        }
+        
+        internal static string Str_WriteToDrive {
+            get {
+                return ResourceManager.GetString("Str_WriteToDrive", resourceCulture);
+            }
+        }
+        
+        internal static string Str_WriteUserGroupCodes {
+            get {
+                return ResourceManager.GetString("Str_WriteUserGroupCodes", resourceCulture);
+            }
+        }
+        
+        internal static string Str_WritingDrive {
+            get {
+                return ResourceManager.GetString("Str_WritingDrive", resourceCulture);
+            }
+        }
+        
+        internal static string Str_WritingTouchPanel {
+            get {
+                return ResourceManager.GetString("Str_WritingTouchPanel", resourceCulture);
+            }
+        }
+        
+        internal static string Str_Yes {
+            get {
+                return ResourceManager.GetString("Str_Yes", resourceCulture);
             }
         }
         
