@@ -18,11 +18,13 @@ namespace AxGRPVGLDRLib
                 if (access == null)
                 {
                     dataCount = null;
+                    dataStart = null;
                     analogData = null;
                     digitalData = null;
                     return;
                 }
                 dataCount = () => (int)access.Data.Count;
+                dataStart = () => (int)access.Data.StartPosition;
                 analogData = (ch, index) =>
                 {
                     switch (ch)

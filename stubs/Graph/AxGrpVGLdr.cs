@@ -3,7 +3,8 @@
  * do not run under Mono. A plain Control that keeps the properties the trace window sets, draws grid,
  * waves, cursors A/B and the trigger line from the trace data it is handed (see AxGrpVGLdr.Trace.cs),
  * and writes its picture to a file for save, copy and print.
- * Units: X in samples (SampleTime ms each, GridTime ms per 50 px division, AxisXOffset = left edge in ms);
+ * Units: X in samples (SampleTime ms each, GridTime ms per 50 px division, AxisXOffset = left edge in ms;
+ * the time axis counts from the number of the data's first sample, a ring trace's start position);
  * Y in rows of a virtual canvas scrolled by ScrollY; a channel's zero line is Bias rows above the
  * channel's home row and one division (50 px) holds ScaleValue. Colours are drawn opaque (COLORREF).
  */
@@ -78,6 +79,7 @@ namespace AxGRPVGLDRLib
 
         /// <summary>Sample count, analog sample (channel 0-7, index) and digital bit (channel 0-15, index) of the trace data.</summary>
         private Func<int> dataCount;
+        private Func<int> dataStart;
         private Func<int, int, int> analogData;
         private Func<int, int, int> digitalData;
 
@@ -592,10 +594,10 @@ namespace AxGRPVGLDRLib
         public int XYTxtFontSize { get; set; }
 
         /// <summary>Time at the left edge of the plot, e.g. "250ms".</summary>
-        public string DispStartTime { get { return FormatTime(AxisXOffset); } }
+        public string DispStartTime { get { return FormatTime(FirstTime() + AxisXOffset); } }
 
         /// <summary>Time at the right edge of the plot.</summary>
-        public string DispEndTime { get { return FormatTime(AxisXOffset + VisibleTime()); } }
+        public string DispEndTime { get { return FormatTime(FirstTime() + AxisXOffset + VisibleTime()); } }
         #endregion
 
         #region Methods
@@ -767,6 +769,12 @@ namespace AxGRPVGLDRLib
             return SampleTime > 0f ? SampleTime : 1f;
         }
 
+        /// <summary>Time of the data's first sample in ms.</summary>
+        private double FirstTime()
+        {
+            return dataStart != null && DataCount() > 0 ? dataStart() * (double)Step() : 0;
+        }
+
         private float XOfIndex(double index)
         {
             return PlotLeft() + (float)((index * Step() - AxisXOffset) / Math.Max(1, GridTime) * DIV);
@@ -884,7 +892,7 @@ namespace AxGRPVGLDRLib
                     for (int x = left, k = 0; x < right; x += DIV, k++)
                     {
                         g.DrawLine(grid, x, 0, x, bottom);
-                        g.DrawString(FormatTime(AxisXOffset + k * GridTime), font, text, x, bottom);
+                        g.DrawString(FormatTime(FirstTime() + AxisXOffset + k * GridTime), font, text, x, bottom);
                     }
                     for (int y = DIV - ScrollY % DIV; y < bottom; y += DIV)
                         g.DrawLine(grid, left, y, right, y);

@@ -7,7 +7,8 @@
  * maximum frequency F03, acceleration/deceleration times F07/F08, alarm X00 and alarm reset S14.
  * Outputs (raw): M09 output frequency (0.01 Hz, negative in reverse), M11 output current (0.01 A),
  * M12 output voltage (0.1 V), M14 operating status, M15 bit 0 Y1 (E20) and bit 4 30A/B/C,
- * M52/M53 FM output (0.01 V / 0.01 mA, F31 = 0). The output frequency ramps toward the command at
+ * M52/M53 FM output (0.01 V / 0.01 mA, F31 = 0), the trace's M01-M04 (M09, M11, M12, torque %) and
+ * status word M05 (codes_trace.csv). The output frequency ramps toward the command at
  * the set rates; it is brought up to date from the time elapsed since the last update whenever
  * the station is read or written (no thread). An alarm written to X00 enters the history
  * (X10-X19, X60-X89, M16) and coasts the output to 0 until a reset.
@@ -47,7 +48,7 @@ internal static class SimDriveDynamics
     private static readonly Dictionary<short, State> states = new Dictionary<short, State>();
 
     /// <summary>Codes the dynamics keep up to date.</summary>
-    private static readonly string[] derived = { "M09", "M11", "M12", "M14", "M15", "M52", "M53" };
+    private static readonly string[] derived = { "M01", "M02", "M03", "M04", "M05", "M09", "M11", "M12", "M14", "M15", "M52", "M53" };
 
     /// <summary>Forgets the state of every station.</summary>
     internal static void Reset()
@@ -205,6 +206,14 @@ internal static class SimDriveDynamics
         Set(store, "M11", (int)Math.Round(amps));
         Set(store, "M12", (int)Math.Round(volts * 10));
         Set(store, "M14", (ushort)status);
+
+        // The trace's codes: torque as the load part of the current, signed by the direction
+        Set(store, "M01", Get(store, "M09"));
+        Set(store, "M02", Get(store, "M11"));
+        Set(store, "M03", Get(store, "M12"));
+        Set(store, "M04", (int)Math.Round(Math.Sign(state.Hz) * (baseHz > 0 ? Math.Min(1.0, hz / baseHz) : 0) * 50));
+        Set(store, "M05", (running ? 0x01 : 0) | (int)(status & (RunStatus.Forward | RunStatus.Reverse)) << 1
+            | (alarm ? 0x08 : 0x80) | ((status & RunStatus.Arrival) != 0 ? 0x10 : 0));
 
         // Y1 by its function E20 (0 running, 1 frequency arrival, 2 frequency detected, 99 alarm), 30A/B/C alarm relay
         ushort y1Function = Get(store, "E20");

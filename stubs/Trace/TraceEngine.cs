@@ -40,7 +40,7 @@ public static unsafe class NativeMethods
     private class Source
     {
         public short Station;
-        public int Analogs, Digitals;
+        public int Analogs;
         public string[] AnalogCode = new string[8];
         public ushort[] Mask = new ushort[8];
         public int[] Shift = new int[8];
@@ -206,7 +206,7 @@ public static unsafe class NativeMethods
         return true;
     }
 
-    /// <summary>Trigger settings: analog channel (-1 none), edge type (0 rising, 1 falling), level, pre-trigger; digital channels/edges.</summary>
+    /// <summary>Trigger settings: analog channel (-1 none), edge type (2 falling, else rising: the detail settings' 1 rising, 2 falling), level, pre-trigger; digital channels/edges.</summary>
     public static void WriteSourceInf(short nATrgCh, short nReserve1, short nDataType, short nReserve2, float fTrgValue, short nATrgType, short nPreTrg, short nDigitalCount, short* pnDTrgCh, short* pnDTrgType)
     {
         lock (sync)
@@ -289,8 +289,9 @@ public static unsafe class NativeMethods
     }
 
     // Real-time trace. With a trigger set: samples until the trigger, then until the buffer is full
-    // (one shot). Without: samples until stopped, the buffer keeping the last samples (ring), and each
-    // half buffer of new samples is handed to the save buffers for the automatic save.
+    // (one shot). Without: samples until stopped (ring): a full buffer raises the ring-wrap bit and
+    // starts over from its last sample, whose number is the start position; each half buffer of new
+    // samples is handed to the save buffers for the automatic save.
     private static void RealTime(Session s, IntPtr cmd, Source src, LTRSMEMTBL ltrs)
     {
         int capacity = Math.Max(0, ltrs.NumOfData);
@@ -299,7 +300,7 @@ public static unsafe class NativeMethods
         int period = Math.Max(1, ltrs.SamplingTime_us / 1000);
         bool oneShot = HasTrigger();
         bool triggered = !oneShot;
-        int unsaved = 0;
+        int unsaved = 0, page = 0, start = 0;
         List<Frame> frames = new List<Frame>();
         Frame last = null;
         if (triggered)
@@ -326,13 +327,21 @@ public static unsafe class NativeMethods
             else if (!oneShot && frames.Count > capacity)
             {
                 frames.RemoveAt(0);
+            }
+            if (!oneShot && ++page > capacity)
+            {
+                page = 2;
+                start += capacity - 1;
+            }
+            if (!oneShot && page == capacity)
+            {
                 lock (sync)
                 {
                     triggerStatus |= TRS_RINGWRAP;
                 }
             }
             last = f;
-            Write(s, frames, capacity);
+            Write(s, oneShot ? frames : frames.GetRange(frames.Count - page, page), capacity, start);
             if (!oneShot && half > 0 && ++unsaved >= half)
             {
                 unsaved = 0;
@@ -416,7 +425,7 @@ public static unsafe class NativeMethods
             if (aTrgCh >= 0 && aTrgCh < 8)
             {
                 float a = before.Analog[aTrgCh], b = now.Analog[aTrgCh];
-                if (aTrgType == 0 ? (a < trgValue && b >= trgValue) : (a > trgValue && b <= trgValue))
+                if (aTrgType != 2 ? (a < trgValue && b >= trgValue) : (a > trgValue && b <= trgValue))
                 {
                     return true;
                 }
@@ -447,7 +456,9 @@ public static unsafe class NativeMethods
             v = src.Shift[ch] >= 0 ? v >> src.Shift[ch] : v << -src.Shift[ch];
             f.Analog[ch] = src.Signed[ch] ? (short)v : v;
         }
-        for (int ch = 0; ch < src.Digitals && ch < 16; ch++)
+        // the digital word has a buffer of its own: every channel named is sampled, also where the
+        // channel setting counts none (4 analog channels)
+        for (int ch = 0; ch < 16; ch++)
         {
             ushort raw = SimDrive.Read(src.Station, src.DigitalCode[ch]);
             if (((raw >> src.DigitalBit[ch]) & 1) != 0)
@@ -516,7 +527,7 @@ public static unsafe class NativeMethods
     private static void Fill(Session s, stTRACECOMMANDPRM* cmd, Frame[] frames)
     {
         int capacity = Capacity(s, cmd);
-        Write(s, new List<Frame>(frames), capacity);
+        Write(s, new List<Frame>(frames), capacity, 0);
         lock (sync)
         {
             triggerStatus = TRS_START | TRS_STOP;
@@ -524,7 +535,7 @@ public static unsafe class NativeMethods
         }
     }
 
-    private static void Write(Session s, List<Frame> frames, int capacity)
+    private static void Write(Session s, List<Frame> frames, int capacity, int start)
     {
         IntPtr* slot = (IntPtr*)s.Data->Slot;
         int count = Math.Min(frames.Count, capacity);
@@ -545,7 +556,7 @@ public static unsafe class NativeMethods
         }
         lock (sync)
         {
-            *(int*)((byte*)s.Data + TrcStart) = 0;
+            *(int*)((byte*)s.Data + TrcStart) = start;
             *(int*)((byte*)s.Data + TrcEnd) = Math.Max(0, count - 1);
             *(int*)((byte*)s.Data + TrcCount) = count;
         }
@@ -638,7 +649,6 @@ public static unsafe class NativeMethods
         Source src = new Source();
         src.Station = Station(cmd);
         src.Analogs = *(int*)(p + 212);
-        src.Digitals = *(int*)(p + 216);
         for (int ch = 0; ch < 8; ch++)
         {
             src.AnalogCode[ch] = CodeName(p[598 + ch], p[622 + ch]);

@@ -138,21 +138,22 @@ public class TraceLibTests
 	}
 
 	[Fact]
-	public void RealTimeRunSamplesTheDriveUntilTheBufferIsFull()
+	public void RealTimeRunSamplesTheRunningDriveUntilTheBufferIsFull()
 	{
 		// start from the model ini's channels, not from what another test kept
 		File.Delete(Path.Combine(Path.GetDirectoryName(typeof(RtmDoc).Assembly.Location), "RtmWaveInfo.dat"));
+		SimDrive.Reset();
 		using (RtmDoc doc = new RtmDoc(TraceMode.RTM))
 		{
+			// as the detail settings leave it: 4 analog channels and no digital one, A-CH1 rising (1) through 1.00 Hz
 			RTM_WAVEINF wave = doc.getRtmWaveInfo().m_stRtmWaveInf;
 			short station = wave.astAnalogCh[0].nInvNo;
 			wave.nSamplingTime = 1.0;
 			wave.nNumOfPreTrig = 20;
+			wave.nNumOfDigitalCh = 0;
 			wave.astAnalogCh[0].bTrgFlg = (int)RtmWaveInfo.TRG_FLG.ON;
 			wave.astAnalogCh[0].fTrgValue = 100f;
-			wave.astAnalogCh[0].byTrgEdge = 0;
-			Assert.True(SimDrive.Write(station, "M01", 0));
-			Assert.True(SimDrive.Write(station, "M05", 0x0003));
+			wave.astAnalogCh[0].byTrgEdge = 1;
 
 			// started as the trace window starts it: the simulated model (1,3) is not the refused
 			// binary-trace model (1,2)
@@ -165,18 +166,24 @@ public class TraceLibTests
 			Assert.True(WaitFor(() => access.Data.Count == 20));
 			Assert.Equal(2, access.GetTriggerStatus() & 3);
 
-			SimDrive.Write(station, "M01", 250);
+			// FWD at 30 Hz by link, as the trial-run drive panel writes it: the output ramps through the level
+			PrdAdaptor.WriteFuncCode(station, "H30", 3);
+			PrdAdaptor.WriteFuncCode(station, "S05", 3000);
+			PrdAdaptor.WriteFuncCode(station, "S06", 1);
 			Assert.True(WaitFor(() => (access.GetTriggerStatus() & 4) != 0));
 			Assert.Equal(1000u, access.Data.Count);
-			Assert.Equal(0, access.Data.get_Ch1Data(0));
-			Assert.Equal(250, access.Data.get_Ch1Data(999));
+			Assert.InRange(access.Data.get_Ch1Data(0), 0, 99);
+			Assert.InRange(access.Data.get_Ch1Data(999), 101, 3000);
+			Assert.True(access.Data.get_Ch3Data(999) > 0);
 			Assert.False(access.WatchThread());
 
+			// status word M05: running, forward, not reverse, ready
 			access.UpdateDigitalData();
 			access.MakeVisibleWaveData();
-			Assert.Equal(250, access.Data.get_Ch1ViewData(500));
-			Assert.Equal(1, access.DigitalData.get_Ch2ViewBitData(10));
-			Assert.Equal(0, access.DigitalData.get_Ch3ViewBitData(10));
+			Assert.Equal(1, access.DigitalData.get_Ch1ViewBitData(999));
+			Assert.Equal(1, access.DigitalData.get_Ch2ViewBitData(999));
+			Assert.Equal(0, access.DigitalData.get_Ch3ViewBitData(999));
+			Assert.Equal(1, access.DigitalData.get_Ch8ViewBitData(0));
 			SimDrive.Reset();
 		}
 	}

@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ALRIRIO;
 using Xunit;
 
@@ -76,6 +79,44 @@ public class TraceWindowTests
 		finally
 		{
 			File.Delete(path);
+		}
+	}
+
+	// No trigger: the 1000-sample buffer is full after about a second at 1 ms; the window goes on
+	// drawing the newest samples, its time axis past the second buffer.
+	[Fact]
+	public void RealTimeTracePastAFullBufferKeepsDrawing()
+	{
+		File.Delete(Path.Combine(Path.GetDirectoryName(typeof(RtmDoc).Assembly.Location), "RtmWaveInfo.dat"));
+		// the main window's start-up warnings (files beside the test host) are closed
+		Timer closer = new Timer { Interval = 300 };
+		closer.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+		closer.Start();
+		MainForm main = new MainForm();
+		try
+		{
+			main.Show();
+			Assert.True(main.RealTimeTraceForm_Making("", RealTimeTraceForm.TRACE_MODE.RTM));
+			RealTimeTraceForm form = main.MdiChildren.OfType<RealTimeTraceForm>().Single();
+			RTM_WAVEINF wave = ((RtmWaveInfo)typeof(RealTimeTraceForm).GetField("rtm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).m_stRtmWaveInf;
+			// 1 ms under the 50 ms index, which the model's setting index (RS485) lets stand
+			wave.nSamplingIndex = 9;
+			wave.nSamplingTime = 1.0;
+			Button startStop = (Button)form.Controls.Find("button_Start_Stop", true)[0];
+			Control label = form.Controls.Find("label_TraceTime", true)[0];
+			startStop.PerformClick();
+			for (DateTime end = DateTime.Now.AddSeconds(10); DateTime.Now < end && !label.Text.StartsWith("1998ms"); )
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+			startStop.PerformClick();
+			Assert.StartsWith("1998ms", label.Text);
+		}
+		finally
+		{
+			main.Close();
+			closer.Dispose();
 		}
 	}
 

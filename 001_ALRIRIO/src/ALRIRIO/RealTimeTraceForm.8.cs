@@ -138,7 +138,8 @@ namespace ALRIRIO
                 Common.dispWarning(ALRIRIO.Properties.Resources.WarnMsg_Discontinuous);
             }
 
-            if (gstSTraceTbl.Count <= m_nNumOfData)
+            // a full ring buffer starts over with fewer samples: draw whenever the count changed
+            if (gstSTraceTbl.Count == m_nNumOfData)
             {
                 Thread.Sleep(5);
                 return;
