@@ -145,14 +145,14 @@ public class TraceLibTests
 		SimDrive.Reset();
 		using (RtmDoc doc = new RtmDoc(TraceMode.RTM))
 		{
-			// as the detail settings leave it: 4 analog channels and no digital one, A-CH1 rising (1) through 1.00 Hz
+			// as the detail settings leave it: 4 analog channels and no digital one, A-CH1 rising (1) through 1.00 Hz (raw 100)
 			RTM_WAVEINF wave = doc.getRtmWaveInfo().m_stRtmWaveInf;
 			short station = wave.astAnalogCh[0].nInvNo;
 			wave.nSamplingTime = 1.0;
 			wave.nNumOfPreTrig = 20;
 			wave.nNumOfDigitalCh = 0;
 			wave.astAnalogCh[0].bTrgFlg = (int)RtmWaveInfo.TRG_FLG.ON;
-			wave.astAnalogCh[0].fTrgValue = 100f;
+			wave.astAnalogCh[0].fTrgValue = 1f;
 			wave.astAnalogCh[0].byTrgEdge = 1;
 
 			// started as the trace window starts it: the simulated model (1,3) is not the refused
@@ -172,7 +172,8 @@ public class TraceLibTests
 			PrdAdaptor.WriteFuncCode(station, "S06", 1);
 			Assert.True(WaitFor(() => (access.GetTriggerStatus() & 4) != 0));
 			Assert.Equal(1000u, access.Data.Count);
-			Assert.InRange(access.Data.get_Ch1Data(0), 0, 99);
+			Assert.InRange(access.Data.get_Ch1Data(18), 0, 99);
+			Assert.InRange(access.Data.get_Ch1Data(19), 100, 3000);
 			Assert.InRange(access.Data.get_Ch1Data(999), 101, 3000);
 			Assert.True(access.Data.get_Ch3Data(999) > 0);
 			Assert.False(access.WatchThread());

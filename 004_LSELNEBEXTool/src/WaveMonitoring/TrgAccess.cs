@@ -609,7 +609,8 @@ namespace WaveMonitoring
                 {
                     aTrgCh = (short)ch;
                     aTrgEdge = analog.byTrgEdge;
-                    aTrgValue = analog.fTrgValue;
+                    // the level is set in the channel's unit; the drive compares raw samples
+                    aTrgValue = analog.fTrgValue * analog.conversionFormula.Division / analog.conversionFormula.Multiplication;
                     aDataFormat = analog.nDataFomat;
                 }
             }
