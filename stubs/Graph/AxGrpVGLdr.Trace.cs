@@ -23,7 +23,8 @@ namespace AxGRPVGLDRLib
                     digitalData = null;
                     return;
                 }
-                dataCount = () => (int)access.Data.Count;
+                // the samples the form's tick handed over (bits unpacked, then copied), not the live count
+                dataCount = () => (int)System.Math.Min(access.Data.Count, access.DigitalData.Count);
                 dataStart = () => (int)access.Data.StartPosition;
                 analogData = (ch, index) =>
                 {

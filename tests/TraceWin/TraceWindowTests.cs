@@ -133,6 +133,7 @@ public class TraceWindowTests
 				data.set_Ch1Data(i, 5000);
 			}
 			data.Count = 200;
+			doc.Access.UpdateDigitalData();
 			doc.Access.MakeVisibleWaveData();
 
 			GraphAdaptor adaptor = new GraphAdaptor(graph, doc.getRtmWaveInfo(), RealTimeTraceForm.TRACE_MODE.RTM);
