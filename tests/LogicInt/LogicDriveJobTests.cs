@@ -10,7 +10,7 @@ using Xunit;
 [Collection("SimDrive")]
 public class LogicDriveJobTests
 {
-	private static CustomizableLogicForm NewProject(out CustomizableLogicLogicControl logic)
+	private static void LoadSettings()
 	{
 		typeof(LogicDataTests).GetMethod("ReadSettings", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 		Assert.True(CustomizableLogicGlobal.LoadSetting());
@@ -20,6 +20,11 @@ public class LogicDriveJobTests
 		{
 			if (!images.ContainsKey(type) || images[type] == null) images[type] = new Bitmap(40, 20);
 		}
+	}
+
+	private static CustomizableLogicForm NewProject(out CustomizableLogicLogicControl logic)
+	{
+		LoadSettings();
 		CustomizableLogicForm form = new CustomizableLogicForm(true, CustomizableLogicIni.STARTUP.Inverter);
 		form.Show();
 		CustomizableLogicTabControl tabControl = (CustomizableLogicTabControl)typeof(CustomizableLogicForm).GetField("tabControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -164,5 +169,37 @@ public class LogicDriveJobTests
 			Assert.False(form.IsMonitoring);
 		}
 		SimDrive.Reset();
+	}
+
+	[Fact]
+	public void AssignmentShowsTheStepNumbersOfAFunctionBlockOnItsSymbol()
+	{
+		LoadSettings();
+		// Symbol n at (100 + 200 * (n % 3), 100); a line from the output of one symbol to the input of the next.
+		Func<string, int, string, string> symbol = (type, n, body) => "<Symbol type=\"" + type + "\"><SymbolID>" + n + "</SymbolID><Location>" + (100 + 200 * (n % 3)) + ",100</Location>" + body + "</Symbol>";
+		Func<string, int, string> connector = (type, n) => "<Connectors type=\"" + type + "\"><Connector><LineID>" + n + "</LineID></Connector></Connectors>";
+		Func<int, string> line = n => "<Line><LineID>" + n + "</LineID><Connectors><Connector><SymbolID>" + n + "</SymbolID><ConnectType>1</ConnectType><ConnectIndex>0</ConnectIndex></Connector>" +
+			"<Connector><SymbolID>" + (n + 1) + "</SymbolID><ConnectType>0</ConnectType><ConnectIndex>0</ConnectIndex></Connector></Connectors></Line>";
+		string fb = "<Name>F</Name><InCount>1</InCount><OutCount>1</OutCount>";
+		// Program P: running -> FB F -> Y1; F: FB input 1 -> NOT -> FB output 1
+		string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".cmx");
+		System.Xml.Linq.XDocument.Parse("<CustomizableLogic><TargetInverter><KisyuCode>1</KisyuCode><GenerationCode>3</GenerationCode><VoltageCode>2</VoltageCode><Capacity>0.75</Capacity><MaxNumStep>10</MaxNumStep></TargetInverter><Assigned>False</Assigned>" +
+			"<Tree><Programs><Program><RelativePath>\\P</RelativePath><Name>P</Name></Program></Programs><FunctionBlocks><FunctionBlock><RelativePath>\\F</RelativePath>" + fb + "</FunctionBlock></FunctionBlocks></Tree><Tabs>" +
+			"<Tab relativepath=\"\\P\"><Scale>100</Scale><Symbols>" + symbol("InOut", 0, "<InOutType>0</InOutType><InOutNo>0035</InOutNo>" + connector("OUT", 0)) +
+			symbol("FunctionBlock", 1, "<RelativePath>\\F</RelativePath>" + fb + connector("IN", 0) + connector("OUT", 1)) +
+			symbol("InOut", 2, "<InOutType>1</InOutType><InOutNo>0000</InOutNo>" + connector("IN", 1)) + "</Symbols><Lines>" + line(0) + line(1) + "</Lines></Tab>" +
+			"<Tab relativepath=\"\\F\"><Scale>100</Scale><Symbols>" + symbol("InOut", 3, "<InOutType>0</InOutType><FbInOutNo>1</FbInOutNo>" + connector("OUT", 3)) +
+			symbol("Logic", 4, "<StepFunctionNo>2004</StepFunctionNo>" + connector("IN", 3) + connector("OUT", 4)) +
+			symbol("InOut", 5, "<InOutType>1</InOutType><FbInOutNo>1</FbInOutNo>" + connector("IN", 4)) + "</Symbols><Lines>" + line(3) + line(4) + "</Lines></Tab></Tabs></CustomizableLogic>").Save(path);   // indented, as the program writes
+		using (CustomizableLogicForm form = new CustomizableLogicForm(false, null))
+		{
+			Assert.True(form.Open(path));
+			int nErrors = 0, nWarnings = 0;
+			Assert.Equal(CustomizableLogicForm.AssignResults.Succeeded, form.AssignStepFunction(false, false, ref nErrors, ref nWarnings));
+			CustomizableLogicTabSymbolItem item = form.TabSymbolList.TabSymbolList.Find(i => i.ObjectType == CustomizableLogicTabSymbolItem.Types.FB);
+			Assert.True(item.SymbolControl.CheckCompleted);
+			Assert.Equal("S1", typeof(CustomizableLogicFunctionBlockControl).GetProperty("StepNoText", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item.SymbolControl));
+		}
+		File.Delete(path);
 	}
 }

@@ -244,10 +244,15 @@ namespace ALRIRIO
                 item.StepNoAuto = nNext;
             }
 
+            // Steps and FB symbols (a checked FB shows the step range of its contents)
             bool bSuccess = (m_assignErrorList.Count == 0);
-            foreach (CustomizableLogicTabSymbolItem item in stepItemList)
+            foreach (CustomizableLogicTabSymbolItem item in m_tabSymbolList.TabSymbolList)
             {
-                CustomizableLogicStepControl control = (CustomizableLogicStepControl)item.SymbolControl;
+                CustomizableLogicStepControl control = item.SymbolControl as CustomizableLogicStepControl;
+                if (control == null)
+                {
+                    continue;
+                }
                 control.CheckCompleted = bSuccess;
                 control.UpdateStepNo();
             }
