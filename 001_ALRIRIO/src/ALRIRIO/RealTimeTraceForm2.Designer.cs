@@ -152,6 +152,7 @@ namespace ALRIRIO
             // splitContainer1
             resources.ApplyResources(this.splitContainer1, "splitContainer1");
             this.splitContainer1.Name = "splitContainer1";
+            this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer1.Panel1.Controls.Add(this.button_ReLoad);
             this.splitContainer1.Panel1.Controls.Add(this.button_RtmDetailInfo);
             this.splitContainer1.Panel1.Controls.Add(this.button_Import);
