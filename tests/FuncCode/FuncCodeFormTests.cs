@@ -146,6 +146,17 @@ public class FuncCodeFormTests
 	}
 
 	[Fact]
+	public void RefusedTextKeepsThePreviousValueAndTheCellOpensAgain()
+	{
+		Edit("F08", "abc");
+		Assert.NotEmpty(messages);
+		Grid.CurrentCell = Row("F07").Cells[3];
+		Grid.CurrentCell = Row("F08").Cells[3];   // entering the cell parses its value
+		Assert.Equal("6.00", Row("F08").Cells[3].Value);
+		Assert.Equal(6.0, Code("F08").getValue());
+	}
+
+	[Fact]
 	public void UserGroupAndSearchFilterTheList()
 	{
 		Code("F08").setUserDefineBitArray(EnumUserDef.Define2);

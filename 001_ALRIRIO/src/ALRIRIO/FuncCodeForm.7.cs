@@ -942,6 +942,12 @@ namespace ALRIRIO
 
             Common.dispWarning(Resources.WarnMsg_OutOfRangeFuncCodeValue_Pre_Value);
             this.setValue = stUndo.undoMember[0].stroldCodeValTmp.ToString();
+            // Mono stores the typed text after CellValidated: the previous value goes back when the edit ends
+            DataGridViewCell refusedCell = dataGridView.CurrentCell;
+            string keptValue = this.setValue;
+            DataGridViewCellEventHandler keep = null;
+            keep = delegate { dataGridView.CellEndEdit -= keep; refusedCell.Value = keptValue; };
+            if (dataGridView.IsCurrentCellInEditMode) dataGridView.CellEndEdit += keep;
         }
 
         /// <summary>
