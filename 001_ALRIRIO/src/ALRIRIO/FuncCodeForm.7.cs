@@ -728,12 +728,14 @@ namespace ALRIRIO
                 {
                     Common.dispWarning(Resources.WarnMsg_OutOfRangeFuncCodeValue_Pre_Value);
                     setValue = LET_dataGridView.CurrentCell.Value.ToString();
+                    keepValueAfterEdit(dataGridView);
                     return;
                 }
                 if (chkInt % 2 != 0)
                 {
                     Common.dispWarning(Resources.WarnMsg_OutOfRangeFuncCodeValue_Pre_Value);
                     setValue = LET_dataGridView.CurrentCell.Value.ToString();
+                    keepValueAfterEdit(dataGridView);
                     return;
                 }
             }
@@ -753,6 +755,7 @@ namespace ALRIRIO
                 {
                     Common.dispWarning(Resources.WarnMsg_OutOfRangeFuncCodeValue_Pre_Value);
                     setValue = this.stUndo.undoMember[0].stroldCodeValTmp.ToString();
+                    keepValueAfterEdit(dataGridView);
                     return;
                 }
                 Int32.TryParse(hexValue.ToString(), out iResult);
@@ -942,7 +945,14 @@ namespace ALRIRIO
 
             Common.dispWarning(Resources.WarnMsg_OutOfRangeFuncCodeValue_Pre_Value);
             this.setValue = stUndo.undoMember[0].stroldCodeValTmp.ToString();
-            // Mono stores the typed text after CellValidated: the previous value goes back when the edit ends
+            keepValueAfterEdit(dataGridView);
+        }
+
+        /// <summary>
+        /// Mono stores the typed text after CellValidated: the refused cell gets the kept value back when the edit ends
+        /// </summary>
+        private void keepValueAfterEdit(DataGridView dataGridView)
+        {
             DataGridViewCell refusedCell = dataGridView.CurrentCell;
             string keptValue = this.setValue;
             DataGridViewCellEventHandler keep = null;
