@@ -212,7 +212,7 @@ namespace ALRIRIO
         /// <param name="wParam"></param>
         /// <param name="lParam"></param>
         [DllImport("user32")]
-        private static extern int SendMessage(IntPtr hWnd, uint Msg, long wParam, long lParam);
+        private static extern int SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
         #endregion
 
         #region 通信状態取得-送信
@@ -949,7 +949,7 @@ namespace ALRIRIO
         /// <param name="control"></param>
         public static void SuspendUpdate(System.Windows.Forms.Control control)
         {
-            SendMessage(control.Handle, 0x000B, 0, 0);
+            SendMessage(control.Handle, 0x000B, IntPtr.Zero, IntPtr.Zero);
         }
 
         /// <summary>
@@ -958,7 +958,7 @@ namespace ALRIRIO
         /// <param name="control"></param>
         public static void ResumeUpdate(System.Windows.Forms.Control control)
         {
-            SendMessage(control.Handle, 0x000B, 1, 0);
+            SendMessage(control.Handle, 0x000B, (IntPtr)1, IntPtr.Zero);
             control.Refresh();
         }
 
