@@ -166,6 +166,7 @@ namespace ALRIRIO.Class
                 }
                 graphics.FillRectangle(bgBrush, cellBounds);
             }
+            bgBrush.Dispose();
 
             if ((paintParts & DataGridViewPaintParts.Border) == DataGridViewPaintParts.Border)
             {
