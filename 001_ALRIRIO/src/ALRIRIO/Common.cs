@@ -334,10 +334,11 @@ namespace ALRIRIO
                 String[] szGetData = API.GetConnectionInverterList();
 
                 Items.AddRange(szGetData);
-                nSetInvLen = Items.Count;
 
+                m_aoConnectInf = null;
                 ConnectDoc connectDoc = new ConnectDoc();
                 m_aoConnectInf = connectDoc.getConnectInfo().GetCheckedInvList();
+                nSetInvLen = Items.Count;
 
                 if (Items.Count > 0)
                 {
@@ -418,7 +419,7 @@ namespace ALRIRIO
                 for (int nLoop = 0; nLoop < m_aoConnectInf.Length; nLoop++)
                 {
                     if (((CONNECTINF)m_aoConnectInf[nLoop]).nID == sKyoku
-                        && nLoop <= Items.Count)
+                        && nLoop < Items.Count)
                     {
                         SelectedIndex = nLoop;
                     }
