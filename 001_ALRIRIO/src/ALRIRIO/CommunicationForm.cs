@@ -280,9 +280,9 @@ namespace ALRIRIO
             {
                 dataComm.nConnectType = PORT_BOARD;
 
-                Type_comboBox.Enabled = false;
-                Parameter_textBox.Enabled = false;
-                PortNo_textBox.Enabled = false;
+                Type_comboBox.Enabled = true;
+                Parameter_textBox.Enabled = true;
+                PortNo_textBox.Enabled = true;
             }
             else
             {
