@@ -169,6 +169,10 @@ namespace ALRIRIO
                         if (!String.IsNullOrEmpty(astrColor[0]))
                         {
                             cr = Color.FromName(astrColor[0]);
+                            if (!cr.IsKnownColor)
+                            {
+                                cr = crDefault;
+                            }
                         }
                         break;
 
