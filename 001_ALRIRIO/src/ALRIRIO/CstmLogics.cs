@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Globalization;
 using System.Collections.Generic;
 
 namespace ALRIRIO
@@ -172,10 +173,10 @@ namespace ALRIRIO
                             root.InnerText = data.Tab[i].Steps[j].U03Input.ToString();
                             node.AppendChild(root);
                             root = xdoc.CreateElement("U04Code");
-                            root.InnerText = data.Tab[i].Steps[j].U04Code.ToString();
+                            root.InnerText = data.Tab[i].Steps[j].U04Code.ToString(CultureInfo.InvariantCulture);
                             node.AppendChild(root);
                             root = xdoc.CreateElement("U05Code");
-                            root.InnerText = data.Tab[i].Steps[j].U05Code.ToString();
+                            root.InnerText = data.Tab[i].Steps[j].U05Code.ToString(CultureInfo.InvariantCulture);
                             node.AppendChild(root);
                             root = xdoc.CreateElement("XCoord");
                             root.InnerText = data.Tab[i].Steps[j].XCoord.ToString();
@@ -305,10 +306,10 @@ namespace ALRIRIO
                                         MStep.U03Input = Int32.Parse(childNode.InnerText);
                                         break;
                                     case "U04Code":
-                                        MStep.U04Code = double.Parse(childNode.InnerText);
+                                        MStep.U04Code = ParseDouble(childNode.InnerText);
                                         break;
                                     case "U05Code":
-                                        MStep.U05Code = double.Parse(childNode.InnerText);
+                                        MStep.U05Code = ParseDouble(childNode.InnerText);
                                         break;
                                     case "XCoord":
                                         MStep.XCoord = Int32.Parse(childNode.InnerText);
@@ -405,6 +406,13 @@ namespace ALRIRIO
             return TabList;
         }
 
+        private static double ParseDouble(string s)
+        {
+            double d;
+            if (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
+                return d;
+            return double.Parse(s);
+        }
 
     }
 }
