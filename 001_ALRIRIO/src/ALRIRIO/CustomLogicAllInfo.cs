@@ -397,6 +397,15 @@ namespace ALRIRIO
                     ((CustomizedLogicStep)((CustomLogicInfo.StepInfo)logic.m_TargetInfo).m_TargetControl).ImageIndex = 0;
 
                 }
+                else if (logic.m_eLogicType == CustomLogicInfo.LogicControlType.LT_OUTSELECT)
+                {
+                    ((CustomLogicInfo.OutPutInfo)logic.m_TargetInfo).m_bMonitor = false;
+
+                    // 色を変える
+                    var colArr = BitConverter.GetBytes(CustomizableLogicForm.m_RGBStopping);
+                    ((CustomizedLogicStep)((CustomLogicInfo.OutPutInfo)logic.m_TargetInfo).m_TargetControl).BackColor = Color.FromArgb(255, colArr[2], colArr[1], colArr[0]);
+                    ((CustomizedLogicStep)((CustomLogicInfo.OutPutInfo)logic.m_TargetInfo).m_TargetControl).ImageIndex = 0;
+                }
             }
         }
 
