@@ -296,7 +296,10 @@ namespace ALRIRIO
 
             public void DeleteInfo()
             {
-                this.m_InputLineInfo.m_EndStepInfo.m_EndLineInfo = null;
+                if (this.m_InputLineInfo != null && this.m_InputLineInfo.m_StartStepInfo != null)
+                {
+                    this.m_InputLineInfo.m_StartStepInfo.m_StartLineInfo = null;
+                }
                 this.m_InputLineInfo = null;
                 
             }
@@ -339,7 +342,14 @@ namespace ALRIRIO
             public void DeleteInfo()
             {
                 this.m_StartStepInfo.m_StartLineInfo = null;
-                this.m_EndStepInfo.m_EndLineInfo = null;
+                if (this.m_EndStepInfo != null)
+                {
+                    this.m_EndStepInfo.m_EndLineInfo = null;
+                }
+                if (this.m_EndOutputInfo != null)
+                {
+                    this.m_EndOutputInfo.m_InputLineInfo = null;
+                }
             }
         };
 
