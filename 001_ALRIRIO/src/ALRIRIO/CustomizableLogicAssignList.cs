@@ -115,7 +115,7 @@ namespace ALRIRIO
             switch (eType)
             {
                 case CustomizableLogicAssign.Types.ProgramTab: strAssignType = "PG"; break;
-                case CustomizableLogicAssign.Types.ProgramTabReturn: strAssignType = "PG(Return)"; return;
+                case CustomizableLogicAssign.Types.ProgramTabReturn: strAssignType = "PG(Return)"; break;
 
                 case CustomizableLogicAssign.Types.FBTab: strAssignType = "FB"; break;
                 case CustomizableLogicAssign.Types.FBTabReturn: strAssignType = "End of FB"; break;
