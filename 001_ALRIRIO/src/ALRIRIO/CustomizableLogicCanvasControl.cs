@@ -936,12 +936,14 @@ namespace ALRIRIO {
                   nNestDepth++;
                   if (nNestDepth > CustomizableLogicIni.CSTMINF.MaxNestFB) {
                      CustomizableLogicErrorCheck.CheakSymbol_MaxFBNestOver(logicForm, ref nErrorCount, ref nWarningCount, this, symbol, CustomizableLogicIni.CSTMINF.MaxNestFB);
+                     nNestDepth--;
                      // An over-limit FB is reported and the rest of its checks and its contents
                      // are skipped.
                      continue;
                   }
                   if (nFBCount > CustomizableLogicIni.CSTMINF.MaxNumFB) {
                      CustomizableLogicErrorCheck.CheakSymbol_MaxFBCountOver(logicForm, ref nErrorCount, ref nWarningCount, CustomizableLogicIni.CSTMINF.MaxNumFB);
+                     nNestDepth--;
                      continue;
                   }
                   CustomizableLogicFunctionBlockControl functionBlockControl = symbol as CustomizableLogicFunctionBlockControl;
@@ -1562,7 +1564,7 @@ namespace ALRIRIO {
             // 200).
             int nX = pointCenter.X - nSizeX < 0 ? 0 : pointCenter.X - nSizeX;
             int nY = pointCenter.Y - nSizeY < 0 ? 0 : pointCenter.Y - nSizeY;
-            tabPage.AutoScrollPosition = CustomizableLogicFunc.Convert_ViewPoint(new Point(nX, nY), this.m_nDisplayScale);
+            tabPage.AutoScrollPosition = new Point(nX, nY);
          }
       }
       /// <summary>
@@ -1768,10 +1770,10 @@ namespace ALRIRIO {
                   int nAdd = 0;
                   // The delta sits in the high word of WParam, so the sign of the whole value
                   // gives the direction and zero gives no zoom.
-                  if (m.WParam.ToInt32() == 0) {
+                  if (unchecked((int)m.WParam.ToInt64()) == 0) {
                      return;
                   }
-                  if (m.WParam.ToInt32() < 0) {
+                  if (unchecked((int)m.WParam.ToInt64()) < 0) {
                      nAdd = -1 * CustomizableLogicIni.LAYOUT.ScaleIncrement;
                   } else  {
                      nAdd = CustomizableLogicIni.LAYOUT.ScaleIncrement;
