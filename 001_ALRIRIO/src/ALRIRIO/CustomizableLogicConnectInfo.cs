@@ -648,7 +648,9 @@ namespace ALRIRIO
                         if (exitConnect != null)
                         {
                             CustomizableLogicSymbolConnectList list = new CustomizableLogicSymbolConnectList();
-                            list.AddRow((CustomizableLogicSymbolControl )fb, exitConnect, symbolGoesBackList);
+                            List<CustomizableLogicSymbolControl> exitGoesBackList = new List<CustomizableLogicSymbolControl>(symbolGoesBackList);
+                            exitGoesBackList.Remove(fb);
+                            list.AddRow((CustomizableLogicSymbolControl )fb, exitConnect, exitGoesBackList);
                             AddListToOneSide(returnlist, GetReferenceConnectInfoList(list, bDirectionRight, logicForm, ref SymbolGoesBack));
                         }
                     }
