@@ -324,6 +324,7 @@ namespace ALRIRIO
             int nPlace2 = 0;            // 変換定数／変換基準値の桁数２
             int nRow = 0;           	// 対象データグリッドの行
             int nDecimalPoint;			// 変換定数／変換基準値の桁数
+            List<double> values = new List<double>();   // 入力値（すべて正常時にデータを更新する）
             foreach (CustomizableLogicConversionFunctionCodeItem item in conversionFunctionCodeList)
             {
                 bError = false;
@@ -368,7 +369,7 @@ namespace ALRIRIO
                     bError = true;
                 }
 
-                // エラーの時はセルの文字の色を赤色に、正常時はデータを更新する
+                // エラーの時はセルの文字の色を赤色に、正常時は入力値を保持する
                 if (bError)
                 {
                     bChk = true;
@@ -376,7 +377,7 @@ namespace ALRIRIO
                 }
                 else
                 {
-                    item.Value = dValue;
+                    values.Add(dValue);
                 }
                 
                 nRow++;
@@ -394,6 +395,11 @@ namespace ALRIRIO
                 }
 
                 return true;
+            }
+
+            for (int i = 0; i < values.Count; i++)
+            {
+                conversionFunctionCodeList[i].Value = values[i];
             }
 
             return false;
