@@ -164,15 +164,15 @@ namespace ALRIRIO
 				m_nMoveY			= nMoveY;
 				m_bMultipleMove		= bMultipleMove;
 			}
-			private int MoveX
+			public int MoveX
 			{
 				get { return m_nMoveX; }
 			}
-			private int MoveY
+			public int MoveY
 			{
 				get { return m_nMoveY; }
 			}
-			private bool MultipleMove
+			public bool MultipleMove
 			{
 				get { return m_bMultipleMove; }
 			}
