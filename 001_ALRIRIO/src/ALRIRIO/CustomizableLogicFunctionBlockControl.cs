@@ -449,7 +449,7 @@ namespace ALRIRIO
         /// <param name="disposing">Disposeメソッドの呼び出し元の判定パラメータ</param>
         protected override void Dispose(bool disposing)
         {
-            m_tvnFunctionBlock = null;
+            SetFunctionBlockNode(null);
             m_source = null;
 
             base.Dispose(disposing);
@@ -777,6 +777,7 @@ namespace ALRIRIO
             lblFuncBlkName.Size = new Size(50, NameHeight);
             lblFuncBlkName.Font = CustomizableLogicIni.LAYOUT.GetLayoutFbNameFont().ChangeFont(lblFuncBlkName.Font);
             lblFuncBlkName.DrawToBitmap(bitmap, m_fbInfo.Name);
+            lblFuncBlkName.Dispose();
         }
 
         /// <summary>
@@ -825,6 +826,7 @@ namespace ALRIRIO
             lblMonitorValue.Height = 10;
             lblMonitorValue.Font = CustomizableLogicIni.LAYOUT.GetFbMonitorValueFont().ChangeFont(lblMonitorValue.Font);
             lblMonitorValue.DrawToBitmap(bitmap, strMonitorValue);
+            lblMonitorValue.Dispose();
         }
 
         /// <summary>
@@ -882,6 +884,11 @@ namespace ALRIRIO
         /// <param name="tvnFunctionBlock">設定するファンクションブロックのノード</param>
         private void SetFunctionBlockNode(CustomizableLogicFunctionBlockNode tvnFunctionBlock)
         {
+            if (m_tvnFunctionBlock != null)
+            {
+                m_tvnFunctionBlock.FunctionBlockInfoChange -= new EventHandler(tvnFunctionBlock_FunctionBlockInfoChanged);
+            }
+
             // ファンクションブロックのノード変更
             m_tvnFunctionBlock = tvnFunctionBlock;
 
