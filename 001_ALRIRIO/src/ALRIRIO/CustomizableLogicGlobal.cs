@@ -275,7 +275,7 @@ namespace ALRIRIO
             bNormalOpen = false;
             // The item dictionary for a type is stored only after LoadInOutSetting succeeds for
             // it. The lookup is by signal number and also returns the normally-open flag.
-            return m_inoutItemDictionary[eFileType] != null && m_inoutItemDictionary[eFileType].TryGetValue(strInOutNo, out itemSetting, out bNormalOpen);
+            return m_inoutItemDictionary.ContainsKey(eFileType) && m_inoutItemDictionary[eFileType] != null && m_inoutItemDictionary[eFileType].TryGetValue(strInOutNo, out itemSetting, out bNormalOpen);
         }
 
         /// <summary>
