@@ -408,7 +408,12 @@ namespace ALRIRIO
 		}
 		protected override void SetImage(Image newImage)
 		{
+			Image oldImage = this.Image;
 			this.Image = newImage;
+			if (oldImage != null && oldImage != newImage && oldImage != CustomizableLogicGlobal.GetInOutImage(this.m_eInOutType))
+			{
+				oldImage.Dispose();
+			}
 		}
 		public override CustomizableLogicDef.SignalTypes GetSignalType(CustomizableLogicConnectInfo.Types eConnectType, int nConnectIndex)
 		{
@@ -698,6 +703,7 @@ namespace ALRIRIO
 			customizableLogicDrawingLabel.Font = CustomizableLogicIni.LAYOUT.GetInOutSignalNameFont().ChangeFont(customizableLogicDrawingLabel.Font);
 			customizableLogicDrawingLabel.Text = strText;
 			customizableLogicDrawingLabel.DrawToBitmap(bitmap, new Rectangle(customizableLogicDrawingLabel.Location, customizableLogicDrawingLabel.Size));
+			customizableLogicDrawingLabel.Dispose();
 		}
 		private void DrawMonitorValue(Bitmap bitmap, string strText)
 		{
@@ -706,6 +712,7 @@ namespace ALRIRIO
 			customizableLogicMonitorValueLabel.Size = CustomizableLogicDef.INOUT_SYMBOL_SIGNAL_NAME_SIZE;
 			customizableLogicMonitorValueLabel.Font = CustomizableLogicIni.LAYOUT.GetInOutMonitorValueFont().ChangeFont(customizableLogicMonitorValueLabel.Font);
 			customizableLogicMonitorValueLabel.DrawToBitmap(bitmap, strText);
+			customizableLogicMonitorValueLabel.Dispose();
 		}
 		private void DrawSignalName(Bitmap bitmap)
 		{
