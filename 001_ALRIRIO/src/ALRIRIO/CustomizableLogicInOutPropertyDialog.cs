@@ -290,6 +290,8 @@ namespace ALRIRIO
             button_OK = new Button();
             inoutPropertyControl = new CustomizableLogicInOutPropertyControl();
             contextMenuStrip = new CustomizableLogicOutputSelectionContextMenuStrip();
+            components = new Container();
+            components.Add(contextMenuStrip);
             textBox_U71FunctionCode = new TextBox();
             label_OutputSelection = new Label();
             label_U71FunctionCode = new Label();
