@@ -66,16 +66,21 @@ namespace ALRIRIO
                 // The destination model is stored as soon as the model read succeeds, before the
                 // three name codes are read.
                 compareResult.DestinationKisyu = connectedInvInfo.Kisyu;
-                isReadCurrentFunctionCode = true;
 
                 // インバータ機種の読込み
                 ushort usModelValue = 0, usCapacityValue = 0, usCodeValue = 0;
-                // The three read results are not checked. ReadFuncCode sets its output to 0 before
-                // reading, so a code that cannot be read contributes 0 to the type name.
-                ReadFuncCode( online, WrapInvTypeDisplay.GetModelFuncCode(), out usModelValue );
-                ReadFuncCode( online, WrapInvTypeDisplay.GetCapacityFuncCode(), out usCapacityValue );
-                ReadFuncCode( online, WrapInvTypeDisplay.GetInitSetValFuncCode(), out usCodeValue );
-                compareResult.DestinationName = PrdAdaptor.CreateInverterTypeName( usModelValue, usCapacityValue, usCodeValue );
+                // The type name is stored only when all three codes are read successfully.
+                isReadCurrentFunctionCode = ReadFuncCode( online, WrapInvTypeDisplay.GetModelFuncCode(), out usModelValue )
+                    && ReadFuncCode( online, WrapInvTypeDisplay.GetCapacityFuncCode(), out usCapacityValue )
+                    && ReadFuncCode( online, WrapInvTypeDisplay.GetInitSetValFuncCode(), out usCodeValue );
+                if( isReadCurrentFunctionCode )
+                {
+                    compareResult.DestinationName = PrdAdaptor.CreateInverterTypeName( usModelValue, usCapacityValue, usCodeValue );
+                }
+                else
+                {
+                    Common.dispWarning( Properties.Resources.WarnMsg_NotGetINVModel );
+                }
             }
 
             return isReadCurrentFunctionCode;
