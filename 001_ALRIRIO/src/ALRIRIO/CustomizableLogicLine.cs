@@ -503,7 +503,7 @@ namespace ALRIRIO
                 // 原点1つ指定。初期位置に点1 と 点2， 点３と 点４ と 点５を同じ所にもって行く。
                 // 線タイプで線は計算されるが、線が非表示のため同じ所に重なる。
                 m_pointBase1 = CustomizableLogicFunc.Convert_ViewPointWithGrid(point1.Value, DisplayScale);
-                switch (infoIn.Direction)
+                switch (infoIn != null ? infoIn.Direction : CustomizableLogicConnectInfo.Directions.Right)
                 {
                     case CustomizableLogicConnectInfo.Directions.Right:
                         m_pointBase2 = new Point(m_pointBase1.X + GridLength, m_pointBase1.Y);
@@ -533,7 +533,7 @@ namespace ALRIRIO
                 // 原点1つ指定。初期位置に点1 と 点2， 点３と 点４ と 点５を同じ所にもって行く。
                 // 線タイプで線は計算されるが、線が非表示のため同じ所に重なる。
                 m_pointBase5 = CustomizableLogicFunc.Convert_ViewPointWithGrid(point5.Value, DisplayScale);
-                switch (infoOut.Direction)
+                switch (infoOut != null ? infoOut.Direction : CustomizableLogicConnectInfo.Directions.Left)
                 {
                     case CustomizableLogicConnectInfo.Directions.Left:
                         m_pointBase1 = new Point(m_pointBase5.X - GridLength * 2, m_pointBase5.Y);
@@ -599,6 +599,7 @@ namespace ALRIRIO
                                                                   , CustomizableLogicFunc.Convert_ViewPoint(m_pointBase2_100, canvasLabel.DisplayScale)
                                                                   , CustomizableLogicFunc.Convert_ViewPoint(m_pointBase5_100, canvasLabel.DisplayScale)
                                                                   , null);
+            line.m_lLineId = m_lLineId;
             return line;
         }
 
@@ -870,7 +871,9 @@ namespace ALRIRIO
             CustomizableLogicLineUndoSnapshot snapshot = undoSnapshot as CustomizableLogicLineUndoSnapshot;
             if (snapshot != null)
             {
-                ConnectLineResize(snapshot.Connector1BeforeLocation, snapshot.Connector2BeforeLocation, snapshot.Connector5BeforeLocation);
+                ConnectLineResize(CustomizableLogicFunc.Convert_ViewPoint(snapshot.Connector1BeforeLocation, DisplayScale)
+                                , CustomizableLogicFunc.Convert_ViewPoint(snapshot.Connector2BeforeLocation, DisplayScale)
+                                , CustomizableLogicFunc.Convert_ViewPoint(snapshot.Connector5BeforeLocation, DisplayScale));
             }
         }
 
