@@ -721,7 +721,7 @@ namespace ALRIRIO {
 			xmlWriter.WriteElementString (XML_TAG_INPUT_NORMAL_OPEN, CommonParts.CommonFunc.Join (m_abInputNormalOpen, INPUT_NORMAL_OPEN_SEPARATOR.ToString()));
 			xmlWriter.WriteElementString (XML_TAG_PARAMETER1, m_dParameter1.ToString());
 			xmlWriter.WriteElementString (XML_TAG_PARAMETER2, m_dParameter2.ToString());
-			switch (m_setting.CustomPropertyType) {
+			switch (this.CustomPropertyType) {
 				case CustomizableLogicStepFunctionChildBlock.CustomPropertyTypes.Conversion:
 				m_conversionFunctionCodeGroup.WriteXmlElement(xmlWriter);
 				break;
