@@ -298,12 +298,12 @@ namespace ALRIRIO
         {
             // Parameter 1 is checked before parameter 2, and the first failure stops the check. At
             // most one warning is shown, and focus lands on the failing box.
-            if( !CheckParameter( numericUpDown_Parameter1, m_control.Setting.U04, CustomizableLogicResources.Parameter1 ) )
+            if( m_control.IsU04Enabled && !CheckParameter( numericUpDown_Parameter1, m_control.Setting.U04, CustomizableLogicResources.Parameter1 ) )
             {
                 return false;
             }
 
-            if( !CheckParameter( numericUpDown_Parameter2, m_control.Setting.U05, CustomizableLogicResources.Parameter2 ) )
+            if( m_control.IsU05Enabled && !CheckParameter( numericUpDown_Parameter2, m_control.Setting.U05, CustomizableLogicResources.Parameter2 ) )
             {
                 return false;
             }
