@@ -225,6 +225,7 @@ namespace ALRIRIO
                 // ログ ***********************************
                 m_logger.LogWriterError(String.Format(CustomizableLogicResources.Monitor_Exception, ex.Message));
                 // ***********************************
+                throw;
             }
             finally
             {
