@@ -301,6 +301,7 @@ namespace ALRIRIO
             {
                 if (programPriorityDialog.ShowDialog() == DialogResult.OK)
                 {
+                    m_bPriorityChanged = true;
                     // Reloading updates the priority text and also sets the name and explanation
                     // boxes back to the node's values.
                     UpdateData();
