@@ -466,24 +466,25 @@ namespace ALRIRIO
         /// <param name="bitmap">シンボルランプ用の画像</param>
         protected virtual void DrawStepNo(Bitmap bitmap)
         {
-            Label lblStepNo = new Label();
-
-            lblStepNo.AutoSize = false;
-            lblStepNo.AutoEllipsis = true;
-            lblStepNo.BackColor = this.BackColor;
-            lblStepNo.ForeColor = (CheckCompleted)
-                ? CustomizableLogicIni.LAYOUT.StepCheckedRGB
-                : CustomizableLogicIni.LAYOUT.StepUncheckedRGB;
-            lblStepNo.TextAlign = ContentAlignment.MiddleCenter;
-            lblStepNo.Location = StepNoLabelLocation;
-            lblStepNo.Size = StepNoLabelSize;
-            if (StepNoLabelFont != null)
+            using (Label lblStepNo = new Label())
             {
-                lblStepNo.Font = StepNoLabelFont.ChangeFont(lblStepNo.Font);
-            }
-            lblStepNo.Text = StepNoText;
+                lblStepNo.AutoSize = false;
+                lblStepNo.AutoEllipsis = true;
+                lblStepNo.BackColor = this.BackColor;
+                lblStepNo.ForeColor = (CheckCompleted)
+                    ? CustomizableLogicIni.LAYOUT.StepCheckedRGB
+                    : CustomizableLogicIni.LAYOUT.StepUncheckedRGB;
+                lblStepNo.TextAlign = ContentAlignment.MiddleCenter;
+                lblStepNo.Location = StepNoLabelLocation;
+                lblStepNo.Size = StepNoLabelSize;
+                if (StepNoLabelFont != null)
+                {
+                    lblStepNo.Font = StepNoLabelFont.ChangeFont(lblStepNo.Font);
+                }
+                lblStepNo.Text = StepNoText;
 
-            lblStepNo.DrawToBitmap(bitmap, new Rectangle(lblStepNo.Location, lblStepNo.Size));
+                lblStepNo.DrawToBitmap(bitmap, new Rectangle(lblStepNo.Location, lblStepNo.Size));
+            }
         }
 
         #endregion
