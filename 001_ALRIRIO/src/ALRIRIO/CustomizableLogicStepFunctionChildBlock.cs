@@ -280,8 +280,14 @@ namespace ALRIRIO
                     // one starting halfway across the 100-pixel width, at x 50.
                     using (Graphics g = Graphics.FromImage(m_image))
                     {
-                        g.DrawImage(Image.FromFile(this.LeftPicsFullPath), Point.Empty);
-                        g.DrawImage(Image.FromFile(this.RightPicsFullPath), new Point(50, 0));
+                        using (Image imgLeft = Image.FromFile(this.LeftPicsFullPath))
+                        {
+                            g.DrawImage(imgLeft, Point.Empty);
+                        }
+                        using (Image imgRight = Image.FromFile(this.RightPicsFullPath))
+                        {
+                            g.DrawImage(imgRight, new Point(50, 0));
+                        }
                     }
                     return;
                 }
@@ -290,11 +296,15 @@ namespace ALRIRIO
                 {
                     // With only one file present, that picture replaces the canvas at its own
                     // size; when both are missing, the canvas stays.
+                    Image imgCanvas = m_image;
                     m_image = Image.FromFile(this.LeftPicsFullPath);
+                    imgCanvas.Dispose();
                 }
                 else if (File.Exists(this.RightPicsFullPath))
                 {
+                    Image imgCanvas = m_image;
                     m_image = Image.FromFile(this.RightPicsFullPath);
+                    imgCanvas.Dispose();
                 }
             }
             catch (Exception)
