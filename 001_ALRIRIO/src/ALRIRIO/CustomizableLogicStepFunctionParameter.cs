@@ -69,7 +69,7 @@ namespace ALRIRIO
                 string strName = this.Name;
                 int index1 = this.Name.IndexOf("(");
                 int index2 = this.Name.LastIndexOf(")");
-                if(index1 < index2)
+                if(index1 >= 0 && index1 < index2)
                 {
                     strName = this.Name.Remove(index1, (index2 - index1 + 1));
                 }
