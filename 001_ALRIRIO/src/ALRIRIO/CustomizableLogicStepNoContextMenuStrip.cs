@@ -57,7 +57,7 @@ namespace ALRIRIO
 
                 // 最大値に制限をかける
                 nEnd = (nEnd > nMaxNo) ? nMaxNo : nEnd;
-                if (nStart >= nEnd)
+                if (nStart > nEnd)
                     break;
 
                 // 階層を生成
