@@ -470,9 +470,9 @@ namespace ALRIRIO
                                 CustomizableLogicStepControl control = assign.Column_StepControl;
                                 if (control != null)//固定関係の処理
                                 {
-                                    strPreValue = CommonParts.CommonFunc.ToString(m_dgv[DGV_COLUMN_PRIORITY, cnt].Value);
-                                    strPreValue2 = CommonParts.CommonFunc.ToString(m_dgv[DGV_COLUMN_STEPNO_USER, cnt].Value);
-                                    bPreValue = (bool)m_dgv[DGV_COLUMN_FIX, cnt].Value;
+                                    strPreValue = control.Priority.ToString();
+                                    strPreValue2 = control.StepNoUserAssign.ToString();
+                                    bPreValue = control.StepNoFixed;
                                     if (m_dgv[DGV_COLUMN_PRIORITY, cnt].Value != null && (string)m_dgv[DGV_COLUMN_PRIORITY, cnt].Value != "")//空白対応
                                     {
                                         control.Priority = ConversionFunc.toInt(CommonParts.CommonFunc.ToString(m_dgv[DGV_COLUMN_PRIORITY, cnt].Value), -1);
@@ -497,9 +497,9 @@ namespace ALRIRIO
                                     {
                                         control.StepNoFixed = false;
                                     }
-                                    if (strPreValue != CommonParts.CommonFunc.ToString(m_dgv[DGV_COLUMN_PRIORITY, cnt].Value) || //１つでも値が変更されているならば処理
-                                        strPreValue2 != CommonParts.CommonFunc.ToString(m_dgv[DGV_COLUMN_STEPNO_USER, cnt].Value) ||
-                                        bPreValue != (bool)m_dgv[DGV_COLUMN_FIX, cnt].Value)
+                                    if (strPreValue != control.Priority.ToString() || //１つでも値が変更されているならば処理
+                                        strPreValue2 != control.StepNoUserAssign.ToString() ||
+                                        bPreValue != control.StepNoFixed)
                                     {
                                         control.CheckCompleted = false;
                                         if (control is CustomizableLogicFunctionBlockControl)
@@ -551,12 +551,12 @@ namespace ALRIRIO
                 if (bStepNo)
                 {
                     if (nTemp > m_form.MaxNumOfStep)
-                        return string.Format(CustomizableLogicResources.OutputText_PriorityMaxOver, m_form.MaxNumOfStep);
+                        return string.Format(CustomizableLogicResources.OutputText_StepNoUserMaxOver, m_form.MaxNumOfStep);
                 }
                 else
                 {
                     if (nTemp > CustomizableLogicIni.CSTMINF.MaxPriority)
-                        return string.Format(CustomizableLogicResources.OutputText_StepNoUserMaxOver, CustomizableLogicIni.CSTMINF.MaxPriority);
+                        return string.Format(CustomizableLogicResources.OutputText_PriorityMaxOver, CustomizableLogicIni.CSTMINF.MaxPriority);
                 }
             }
 
@@ -999,7 +999,7 @@ namespace ALRIRIO
 
         private void button_EmptyStepList_Click(object sender, EventArgs e)
         {
-            this.ShowContextMenuStrip_StepNo(new Point(4, 4));
+            this.ShowContextMenuStrip_StepNo(new Point(-1, -1));
         }
 
         /// <summary>
@@ -1072,8 +1072,7 @@ namespace ALRIRIO
                         {
                             e.Cancel = true;
                         }
-
-                        if (!ListSaveData())
+                        else if (!ListSaveData())
                         {
                             e.Cancel = true;
                         }
@@ -1138,6 +1137,10 @@ namespace ALRIRIO
         /// <param name="e"></param>
         private void contextMenuStrip_StepNo_MenuItemClick(object sender, CustomizableLogicStepNoContextMenuStrip.MenuItemEventArgs e)
         {
+            if (m_pointCellContextMenu.X < 0 || m_pointCellContextMenu.Y < 0)
+            {
+                return;
+            }
             m_dgv[m_pointCellContextMenu.X, m_pointCellContextMenu.Y].Value = CommonParts.CommonFunc.ToString(e.MenuItem.Tag);
         }
 
