@@ -314,6 +314,11 @@ namespace ALRIRIO
         public void Clear()
         {
             TabPages.Clear();
+            foreach (CustomizableLogicTabPage tabPage in m_tabPageDictionary.Values)
+            {
+                tabPage.UIMaskChange -= new CustomizableLogicTabPage.UIMaskChangeEventHandler(tabPage_UIMaskChanged);
+                tabPage.Dispose();
+            }
             m_tabPageDictionary.Clear();
         }
 
@@ -530,12 +535,18 @@ namespace ALRIRIO
         {
             if (m_tabPageDictionary.ContainsKey(tvnNode))
             {
-                TabPages.Remove(m_tabPageDictionary[tvnNode]);
+                CustomizableLogicTabPage tabPage = m_tabPageDictionary[tvnNode];
+                TabPages.Remove(tabPage);
 
                 //ファンクションブロック（シンボル、接続記号、線、コメント）のインスタンスを解放
                 m_tabPageDictionary[tvnNode].DeleteAllFunctionBlockControl();
 
                 m_tabPageDictionary.Remove(tvnNode);
+                tabPage.UIMaskChange -= new CustomizableLogicTabPage.UIMaskChangeEventHandler(tabPage_UIMaskChanged);
+                if (!m_tabPageDictionary.ContainsValue(tabPage))
+                {
+                    tabPage.Dispose();
+                }
             }
         }
 
@@ -639,7 +650,9 @@ namespace ALRIRIO
         {
             if (SelectedCustomizableLogicTabPage != null)
             {
-                SelectedCustomizableLogicTabPage.IsolateTabPage(frmParent, this.PointToScreen(this.Location), this.Size);
+                // An MDI child's location is in its MDI client's coordinates.
+                System.Drawing.Point location = this.PointToScreen(System.Drawing.Point.Empty);
+                SelectedCustomizableLogicTabPage.IsolateTabPage(frmParent, (frmParent.MdiParent != null) ? frmParent.Parent.PointToClient(location) : location, this.Size);
                 TabPages.Remove(SelectedCustomizableLogicTabPage);
             }
         }
