@@ -754,6 +754,10 @@ namespace ALRIRIO
         {
             // Drops the page's references to the canvas and the parent tab control before base
             // disposal.
+            if (disposing && m_tvnNode != null)
+            {
+                m_tvnNode.TextChanged -= new System.EventHandler(tvnNode_TextChanged);
+            }
             m_canvasControl = null;
             m_parent = null;
 
