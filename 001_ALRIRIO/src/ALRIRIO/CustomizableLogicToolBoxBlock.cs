@@ -100,7 +100,14 @@ namespace ALRIRIO
         /// </summary>
         public void RemoveAllItem()
         {
+            Control[] items = new Control[Items.Count];
+            Items.CopyTo(items, 0);
             Items.Clear();
+            foreach (Control item in items)
+            {
+                toolTip.SetToolTip(item, null);
+                item.Dispose();
+            }
         }
 
         /// <summary>
