@@ -236,6 +236,8 @@ namespace ALRIRIO
             // 見た目の調整 
             label.Font = CustomizableLogicIni.LAYOUT.GetToolBoxFbNameFont().ChangeFont(label.Font);
             label.DrawToBitmap(bitmap, m_fbInfo.Name);
+            label.Font.Dispose();
+            label.Dispose();
         }
 
         #endregion
