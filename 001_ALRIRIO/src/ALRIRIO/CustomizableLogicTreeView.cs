@@ -835,6 +835,7 @@ namespace ALRIRIO {
 								}
 
 								tvnProgram.ResetRelativePath();
+								SetModify();
 							}
 						}
 					} else {
