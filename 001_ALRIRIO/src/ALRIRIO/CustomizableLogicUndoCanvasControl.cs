@@ -19,6 +19,7 @@ namespace ALRIRIO
         public void SetScale(int nScale)
         {
             //拡大率を設定する
+            m_nDisplayScale = nScale;
             try
             {
                 foreach (Control ctrl in this.Controls)
