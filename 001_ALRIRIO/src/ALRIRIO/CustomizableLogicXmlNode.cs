@@ -378,7 +378,7 @@ namespace ALRIRIO
                         ReadParentXml(xmlSub, tvnParent, strTreeNodes);
 
                         // 情報（ Workmap ）の読込み
-                        if (xmlReader.ReadToFollowing("Tabs"))
+                        if (xmlSub.ReadToFollowing("Tabs"))
                         {
                             tvnParent.Instance.CustomizableLogicTreeView.CustomizableLogicTabControl.ReadXml(xmlSub);
                         }
