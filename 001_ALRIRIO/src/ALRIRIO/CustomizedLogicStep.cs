@@ -740,7 +740,9 @@ namespace ALRIRIO
 				{
 					// The check reads the stored m_U02InputType, set by StepSettingValue or
 					// U02InputType, while the suffix follows the new function's input type and is
-					// appended to the current text, so (U02) becomes (U02)(D) for a DIGITAL input.
+					// appended to the current text without any earlier (D) or (A), so (U02) becomes
+					// (U02)(D) for a DIGITAL input.
+					label_U02.Text = RemoveTypeSuffix(label_U02.Text);
 					if(value.U02InputType == SettingXMLLoader.SettingType.DIGITAL)
 					{
 						label_U02.Text += "(D)";
@@ -754,6 +756,7 @@ namespace ALRIRIO
 				// function's U03 input is ANALOG.
 				if(m_U03InputType == SettingXMLLoader.SettingType.REPETITION)
 				{
+					label_U03.Text = RemoveTypeSuffix(label_U03.Text);
 					if(value.U03InputType == SettingXMLLoader.SettingType.DIGITAL)
 					{
 						label_U03.Text += "(D)";
@@ -1388,6 +1391,18 @@ namespace ALRIRIO
 			// still held and clear the three boxes.
 			this.LogicPicture_Middle = null;
 			this.LogicPicture_Right = null;
+		}
+
+		/// <summary>
+		/// 末尾の(D)/(A)表示を取り除いたテキストを返す
+		/// </summary>
+		private static string RemoveTypeSuffix(string text)
+		{
+			if(text != null && (text.EndsWith("(D)") || text.EndsWith("(A)")))
+			{
+				return text.Substring(0, text.Length - 3);
+			}
+			return text;
 		}
 		#endregion
 	}
