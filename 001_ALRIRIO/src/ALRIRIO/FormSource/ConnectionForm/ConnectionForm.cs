@@ -67,8 +67,9 @@ namespace ALRIRIO.FormSource.ConnectionForm
                 this.Close(); // 閉じる
                 return; // ここで終了
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Common.dispWarning(ex.Message);
                 this.Close(); // 閉じる
                 return; // ここで終了
             }
@@ -100,7 +101,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
                         // 状態
                         string kisyu = "";
                         Int32 state = DLL_API.getState(i, ref kisyu);
-                        if (kisyu == "" || line.nState != (Int32)GlobalConstants.ConnectState.CONNECT)
+                        if (kisyu == "" || state != (Int32)GlobalConstants.ConnectState.CONNECT)
                         {
                             kisyu = Properties.Resources.Str_KisyuUnknown;
                         }
@@ -358,7 +359,7 @@ namespace ALRIRIO.FormSource.ConnectionForm
         private void ConnectionForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // 重複エラー有りなら、終了をキャンセルする
-            e.Cancel = isErrorDuplication();
+            e.Cancel = dataTable != null && dataOldTable != null && isErrorDuplication();
         }
 
         private void dataGridConnect_CellContentClick(object sender, DataGridViewCellEventArgs e)
