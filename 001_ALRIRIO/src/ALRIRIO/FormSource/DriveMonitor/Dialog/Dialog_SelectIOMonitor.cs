@@ -173,10 +173,12 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
                 }
                 else
                 {
+                    openFileDialog1.Dispose();
                     return;
                 }
             }
             this.filePath = openFileDialog1.FileName;
+            openFileDialog1.Dispose();
 
             //設定値の表示
             SetIOMonitorItem();
@@ -215,6 +217,10 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
                         return;
                     case DialogResult.Yes:
                         SaveIOFile();
+                        if (this.updateFlg == true)
+                        {
+                            return;
+                        }
                         break;
                     default:
                         break;
@@ -624,7 +630,11 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
             }
             else
             {
-                int iCount = int.Parse(dispReader.GetIniString(KEY_IO_FILE, keyCount));
+                int iCount;
+                if (!int.TryParse(dispReader.GetIniString(KEY_IO_FILE, keyCount), out iCount))
+                {
+                    return false;
+                }
                 for (int i = 0; i < iCount; i++)
                 {
                     if (dispReader.GetIniString(KEY_IO_FILE, string.Format(keyDisp, i)) == "")
