@@ -186,6 +186,7 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
             {
                 if (ofd.ShowDialog() != DialogResult.OK)
                 {
+                    ofd.Dispose();
                     return;
                 }
 
@@ -199,6 +200,7 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
             }
 
             filePath = ofd.FileName;
+            ofd.Dispose();
             SetOperationMonitorItem();
             WriteMonitorSet(filePath);
             updateFlg = false;
@@ -234,6 +236,10 @@ namespace ALRIRIO.FormSource.DriveMonitor.Dialog
                 {
                     case DialogResult.Yes:
                         SaveOpeFile();
+                        if (updateFlg)
+                        {
+                            return;
+                        }
                         break;
                     case DialogResult.Cancel:
                         return;
