@@ -191,7 +191,7 @@ namespace ALRIRIO.FormSource.DriveMonitor
         public IOMonitorData this[int idx]
         {
             get { return this.dataList[idx]; }
-            set { this.dataList.Add(value); }
+            set { if (idx >= 0 && idx < this.dataList.Count) this.dataList[idx] = value; else this.dataList.Add(value); }
         }
 
         /// <summary>
