@@ -41,12 +41,14 @@ namespace ALRIRIO
                     if (Common.dispInfoOKCancel(ALRIRIO.Properties.Resources.InfoMsg_FuncSafeNoSaveClose) == DialogResult.Cancel)
                     {
                         rtValue = -1;
+                        settings_FuncSafe.Dispose();
                         return rtValue;
                     }
                 }
                 else
                 {
                     rtValue = -1;
+                    settings_FuncSafe.Dispose();
                     return rtValue;
                 }
                 settings_FuncSafe.Dispose();
@@ -64,7 +66,7 @@ namespace ALRIRIO
                 {
                     if (settings.CheckBox_Inv == true)
                     {
-                        if (this.Close_InverterWritingPreparation() != 0)
+                        if (this.Close_InverterWritingPreparation() != -1)
                         {
                             rtValue = -1;
                         }
@@ -73,7 +75,7 @@ namespace ALRIRIO
                     {
                         if (FileSaveToName() == true)
                         {
-                            rtValue = 1;
+                            if (rtValue != -1) rtValue = 1;
                         }
                         else
                         {
