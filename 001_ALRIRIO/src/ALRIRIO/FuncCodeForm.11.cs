@@ -218,7 +218,6 @@ namespace ALRIRIO
                                 else
                                  {
                                     // フォーマットして表示
-                                    txtCell.Value = ToDispString(fc.getDefaltValue(), fc.getDataFormat());
                                     string str = ToDispString(fc.getDefaltValue(), fc.getDataFormat());
                                     LET_dataGridView.Rows[grid_no].Cells[7].Value = str;
                                  }
@@ -1028,6 +1027,8 @@ namespace ALRIRIO
             {
                 funcCodeCollection.exportFile(exportFileDlg.FileName);
             }
+
+            exportFileDlg.Dispose();
         }
 
         /// 関数名   : ExistCodeRead
