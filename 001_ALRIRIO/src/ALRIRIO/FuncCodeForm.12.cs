@@ -237,7 +237,7 @@ namespace ALRIRIO
                             // PgDn/PgUpのBIN選択可
                             if (tmpstParaMem.getValue() == 32767)
                             {
-                                if (tmpstParaMem.getCancelBitArray() != 0)
+                                if (tmpstParaMem.getCancelBitArray() == 1 || tmpstParaMem.getCancelBitArray() == 3)
                                 {
                                     // CheckCancelBit(ref stParaMem) = 0, 6, 9 のとき何もしない
                                     if (tmpstParaMem.getCancelBitArray() == 1 || tmpstParaMem.getCancelBitArray() == 3)
@@ -320,7 +320,7 @@ namespace ALRIRIO
                             // PgDn/PgUpのBIN選択可
                             if (tmpstParaMem.getDefaltValue() == 32767)
                             {
-                                if (tmpstParaMem.getCancelBitArray() != 1)
+                                if (tmpstParaMem.getCancelBitArray() == 1 || tmpstParaMem.getCancelBitArray() == 3)
                                 {
                                     // CheckCancelBit(ref stParaMem) = 0, 6, 9 のとき何もしない
                                     if (tmpstParaMem.getCancelBitArray() == 1 || tmpstParaMem.getCancelBitArray() == 3)
@@ -337,27 +337,27 @@ namespace ALRIRIO
                                     }
                                     else if (tmpstParaMem.getCancelBitArray() == 7)
 							        {
-							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvdefaltVal].Value = "Infinit";
+							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvBaseVal].Value = "Infinit";
 							        }
 							        else if (tmpstParaMem.getCancelBitArray() == 8)
 							        {
-							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvdefaltVal].Value = "Test";
+							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvBaseVal].Value = "Test";
 							        }
 							        else if (tmpstParaMem.getCancelBitArray() == 10 || tmpstParaMem.getCancelBitArray() == 16)
 							        {
-							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvdefaltVal].Value = "Auto";
+							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvBaseVal].Value = "Auto";
 							        }
 							        else if (tmpstParaMem.getCancelBitArray() == 15)
 							        {
-							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvdefaltVal].Value = "Inherit";
+							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvBaseVal].Value = "Inherit";
 							        }
 							        else if (tmpstParaMem.getCancelBitArray() == 17)
 							        {
-							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvdefaltVal].Value = "Cont.";
+							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvBaseVal].Value = "Cont.";
 							        }
 							        else if (tmpstParaMem.getCancelBitArray() == 18)
 							        {
-							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvdefaltVal].Value = "On/Off";
+							            LET_dataGridView.Rows[loopCnt].Cells[(int)dgvParameterCol.dgvBaseVal].Value = "On/Off";
 							        }
                                     else
                                     {
@@ -485,7 +485,8 @@ namespace ALRIRIO
                                         funcArray[0] = funcArray[0].Trim();
                                         funcArray = funcArray[0].Split(' ');
 
-                                        if ((int.Parse(funcArray[0]) == int.Parse(v.getValue().ToString())))
+                                        int nFuncVal;
+                                        if (int.TryParse(funcArray[0], out nFuncVal) && (nFuncVal == int.Parse(v.getValue().ToString())))
                                         {
                                             LET_dataGridView.Rows[i].Cells[(int)dgvParameterCol.dgvdefaltVal].Value = strTemp;
                                             break;
@@ -525,7 +526,7 @@ namespace ALRIRIO
                                 // PgDn/PgUpのBIN選択可
                                 if (v.getValue() == 32767)
                                 {
-                                    if (v.getCancelBitArray() != 0)
+                                    if (v.getCancelBitArray() == 1 || v.getCancelBitArray() == 3)
                                     {
                                         // CheckCancelBit(ref stParaMem) = 0, 6, 9 のとき何もしない
                                         if (v.getCancelBitArray() == 1 || v.getCancelBitArray() == 3)
