@@ -430,7 +430,7 @@ namespace ALRIRIO
                     }
 
                     // 配列に格納してあるデータをPrintItemに格納する。
-                    for( int i = 0; i < rowsPerCol + col2Index; i++ ) {
+                    for( int i = 0; i < rowsPerCol + col2Index && i < LET_dataGridView.Rows.Count; i++ ) {
                         PrintItem itm = new PrintItem(colCount * _colPerLine);
                         itm._text[0] = functionCode1[ i, 0 ];
                         itm._text[1] = source1[ i, 0 ];
@@ -555,7 +555,7 @@ namespace ALRIRIO
                     }
 
                     // 配列に格納してあるデータをPrintItemに格納する。
-                    for( int i = 0; i < rowsPerCol + col2Index; i++ ) {
+                    for( int i = 0; i < rowsPerCol + col2Index && i < LET_dataGridView.Rows.Count; i++ ) {
                         PrintItem itm = new PrintItem(colCount * _colPerLine);
                         itm._text[0] = functionCode1[ i, 0 ];
                         itm._text[1] = setValue[ i, 0 ];
