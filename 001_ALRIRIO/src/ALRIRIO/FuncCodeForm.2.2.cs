@@ -91,16 +91,27 @@ namespace ALRIRIO
 			int sumRows = funcCodeCollection.getSizeAllFuncCode() + listOriginNoExist.Length;
 
 			//Rows are added only if the table does not already hold them.
-			if(sumRows > LET_dataGridView.Rows.Count)
+			bool isAddRows = sumRows > LET_dataGridView.Rows.Count;
 			{
 				int rowCount;	//Comparison number of new rows Cash
 				foreach (WrapFuncCode wfc in listOriginNoExist)
 				{
-					rowCount = LET_dataGridView.Rows.Add();	
-					LET_dataGridView.Rows[rowCount].Cells[1].Value = wfc.getCode();
-					LET_dataGridView.Rows[rowCount].Cells[2].Value = wfc.getName();
-					LET_dataGridView.Rows[rowCount].Cells[3].Value = "";
-					LET_dataGridView.Rows[rowCount].Cells[4].Value = wfc.getValue();
+					if(isAddRows)
+					{
+						rowCount = LET_dataGridView.Rows.Add();	
+						LET_dataGridView.Rows[rowCount].Cells[1].Value = wfc.getCode();
+						LET_dataGridView.Rows[rowCount].Cells[2].Value = wfc.getName();
+						LET_dataGridView.Rows[rowCount].Cells[3].Value = "";
+						LET_dataGridView.Rows[rowCount].Cells[4].Value = wfc.getValue();
+					}
+					else
+					{
+						rowCount = FindFuncCodeRowIndex(wfc.getCode());
+						if(rowCount < 0)
+						{
+							continue;
+						}
+					}
 					LET_dataGridView.Rows[rowCount].Visible = false;
 
 					// Decoding machine is 2.
@@ -141,6 +152,19 @@ namespace ALRIRIO
 				}
 			}
 			return count;
+		}
+
+		///<summary>Index of the row holding the code, or -1</summary>
+		private int FindFuncCodeRowIndex(string code)
+		{
+			foreach (DataGridViewRow dgvr in LET_dataGridView.Rows)
+			{
+				if(code == Convert.ToString(dgvr.Cells[1].Value))
+				{
+					return dgvr.Index;
+				}
+			}
+			return -1;
 		}
 		#endregion
 
