@@ -35,6 +35,7 @@ namespace ALRIRIO
 
             // shift_jisにして渡す
             fileName = System.Text.Encoding.Convert(System.Text.Encoding.Unicode, System.Text.Encoding.GetEncoding("shift_jis"), fileName);
+            Array.Resize( ref fileName, fileName.Length + 1 );
 
             fixed ( byte* pFileName = fileName )
             {
@@ -239,6 +240,7 @@ namespace ALRIRIO
             // ギブス書込み 対象,ファイル名選択ダイアログ表示
             AlmeTo.Dialog_FuncWriteSelect dlg = new AlmeTo.Dialog_FuncWriteSelect( TPFlg );
             dlg.StartPosition = FormStartPosition.CenterParent;
+            using ( dlg )
             if ( dlg.ShowDialog() == DialogResult.OK )
             {
                 switch ( dlg.GetRadioButton )
@@ -467,13 +469,13 @@ namespace ALRIRIO
                 if ( !funcCodeCollection.IsSameModelAsInverter() )
                 {
                     Common.dispWarning( Properties.Resources.WarnMsg_DifferentInvModel );
-                    return -1;
+                    return 0;
                 }
             }
             catch
             {
                 Common.dispWarning( Properties.Resources.WarnMsg_NotGetINVModel );
-                return -1;
+                return 0;
             }
 
             // インバーター接続中か判断
@@ -482,7 +484,7 @@ namespace ALRIRIO
             // 電圧容量のチェック
             if ( Voltage_Capacity_Check() != 0 )
             {
-                return -1;
+                return 0;
             }
 
             //ギブス書込み設定を＜全機能＞にする
@@ -778,6 +780,7 @@ namespace ALRIRIO
 
             if ( singleton.NCancelFlg == 0 )
             {
+                InvReadWriteErrDlg(Properties.Resources.IDD_InvReadErr_Title);
                 LET_DataGridView_Comp();
                 LET_DataGridView_CompChangeColumns(true);
                 FilterComparison();
@@ -813,7 +816,6 @@ namespace ALRIRIO
             }
 
             singleton.Flg = 0;
-            InvReadWriteErrDlg(Properties.Resources.IDD_InvReadErr_Title);
             Thread.Sleep(CONVERSION_BUFFER_SIZE);
             singleton.Flg = ( singleton.Flg == 3 ) ? (byte)0 : (byte)2;
             while ( singleton.Flg == 2 ) ;
@@ -963,6 +965,7 @@ namespace ALRIRIO
             {
                 dlg.ShowDialog();
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -1222,6 +1225,7 @@ namespace ALRIRIO
             if ( Flg == 1 )
             {
                 Common.dispInfoOK( Properties.Resources.WarnMsg_Init_TPConect );
+                mainForm.StartConnectionCheck();
                 PrdAdaptor.EndCommunication( this );
                 return;
             }
@@ -1383,6 +1387,7 @@ namespace ALRIRIO
                 if ( mainForm == null )
                 {
                     Common.dispError(Properties.Resources.WarnMsg_ForcedEnding);
+                    PrdAdaptor.EndCommunication( this );
                     return;
                 }
 
@@ -1400,6 +1405,8 @@ namespace ALRIRIO
             }
 
             dlg.Dispose();
+
+            PrdAdaptor.EndCommunication( this );
             
         }
 
