@@ -75,6 +75,7 @@ namespace ALRIRIO
 					//Do not do anything if Decoding Password is done.
 					if(isDecodeSecretCode1())
 					{
+						dlg.Dispose();
 						return;
 					}
 
@@ -86,6 +87,7 @@ namespace ALRIRIO
 					//Do not do anything if Decoding Password is done.
 					if(isDecodeSecretCode2())
 					{
+						dlg.Dispose();
 						return;
 					}
 
@@ -238,8 +240,10 @@ namespace ALRIRIO
 			{
 				Dialog_FuncSafeChangePass dlgChg = new Dialog_FuncSafeChangePass(funcCodeCollection);
 				dlgChg.ShowDialog();
+				dlgChg.Dispose();
 				stateSecretFuncSafe = SECRET_FUNCSAFE_STATE.NO;
 			}
+			dlg.Dispose();
 
 			//Unlock the successful behavine
 			if (flgUnlockOk)
