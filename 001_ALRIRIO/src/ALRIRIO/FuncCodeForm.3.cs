@@ -104,6 +104,7 @@ namespace ALRIRIO
 
                 if (ret != DialogResult.OK)
                 {
+                    dlg.Dispose();
                     return;
                 }
 
@@ -172,6 +173,7 @@ namespace ALRIRIO
             }
 
             UpdateFileInfo();
+            dlg.Dispose();
         }
         #endregion
 
@@ -352,6 +354,8 @@ namespace ALRIRIO
 
             if (node == null)
             {
+                API.ResumeUpdate(LET_treeView_FuncCode);
+                API.ResumeUpdate(LET_dataGridView);
                 return;
             }
 
@@ -755,6 +759,7 @@ namespace ALRIRIO
         public bool FileSaveToName()
         {
             int iii= 0;
+            int writeRet = 0;
             bool return_value = false;
             string[] arry;
             SaveFileDialog tmp_Fsave = new SaveFileDialog();
@@ -803,7 +808,7 @@ namespace ALRIRIO
                             tmp_Fsave.FileName = tmp_Fsave.FileName + ".FN1";
                         }
 
-                        funcCodeCollection.writeToFile(tmp_Fsave.FileName);
+                        writeRet = funcCodeCollection.writeToFile(tmp_Fsave.FileName);
 
                         break;
 
@@ -813,9 +818,15 @@ namespace ALRIRIO
                             tmp_Fsave.FileName = tmp_Fsave.FileName + ".csv";
                         }
 
-                        funcCodeCollection.writeToFile(tmp_Fsave.FileName);
+                        writeRet = funcCodeCollection.writeToFile(tmp_Fsave.FileName);
 
                         break;
+                }
+
+                if (writeRet != 0)
+                {
+                    Common.dispWarning(Resources.WarnMsg_FileSaveErr);
+                    return false;
                 }
 
                 // 「最近使用したファイル」に追加する
@@ -1155,7 +1166,7 @@ namespace ALRIRIO
 
             foreach (DataGridViewRow row in LET_dataGridView.Rows)
 		    {
-			    if(row.Index > sizeAllFuncCode)
+			    if(row.Index >= sizeAllFuncCode)
 			    {
 				    row.Visible = false;
 			    }
