@@ -181,7 +181,7 @@ namespace ALRIRIO
 						{
 							LET_dataGridView.Rows[i].Visible = true;
 						}
-						if (!flg)
+						if (!flg && LET_dataGridView.Rows[i].Visible)
 						{
 							flg = true;
 							n_cnt = i;
@@ -244,7 +244,7 @@ namespace ALRIRIO
 						{
 							LET_dataGridView.Rows[i].Visible = true;
 						}
-						if (!flg)
+						if (!flg && LET_dataGridView.Rows[i].Visible)
 						{
 							flg = true;
 							n_cnt = i;
@@ -309,7 +309,7 @@ namespace ALRIRIO
 						{
 							LET_dataGridView.Rows[i].Visible = true;
 						}
-						if (!flg)
+						if (!flg && LET_dataGridView.Rows[i].Visible)
 						{
 							flg = true;
 							n_cnt = i;
