@@ -27,7 +27,7 @@ namespace ALRIRIO
 
             //↑各見出しNoの最上部において、クリックイベントが1回しか実行されないので
             //                     先に行くと2回実行されてしまう現象の対策。
-            if (!ExistCell() && codeNum != 0)
+            if (!ExistCell() && codeNum != 0 && e.ColumnIndex >= 0)
             {
                 this.LET_dataGridView.CurrentCell = LET_dataGridView.Rows[codeNum].Cells[e.ColumnIndex];
                 this.LET_dataGridView.Rows[codeNum].Cells[e.ColumnIndex].Selected = true;
@@ -402,6 +402,7 @@ namespace ALRIRIO
                 if (strCodeNo == "n01" &&
                     IsVG7() == true)
                 {
+                    int nVoltBefore = NVolt;
                     try
                     {
                         int nWkVoltIndex = 0;
@@ -426,14 +427,19 @@ namespace ALRIRIO
                                 wrapFuncCode.setValue(stUndo.CurrentUndo.droldCodeVal.ToString());
                                 LET_dataGridView.Rows[nRow].Cells[3].Value = stUndo.CurrentUndo.stroldCodeVal;
                             }
-                            NCapa = nWkCapaIndex;
+                            else
+                            {
+                                NCapa = nWkCapaIndex;
 
-                            UpdateAllFuncCodeDataGridView("n01");
+                                UpdateAllFuncCodeDataGridView("n01");
+                            }
                         }
                     }
                     catch
                     {
                         Common.dispWarning(Resources.WarnMsg_OutOfRangeFuncCodeValue);
+                        NVolt = nVoltBefore;
+                        wrapFuncCode.setValue(stUndo.CurrentUndo.droldCodeVal.ToString());
                         LET_dataGridView.Rows[nRow].Cells[3].Value = stUndo.CurrentUndo.stroldCodeVal;
                     }
                 }
