@@ -817,6 +817,7 @@ namespace ALRIRIO {
 		}
 
 		private void ATT_ShowAutoTuningResult(AutoTuningSettingItem[] tuningResult, bool flg) {
+			int row = 0;
 			for (int i = 0; i < tuningResult.Length; i++) {
 				string fc = tuningResult[i].FunctionCode;
 				if (tuningResult[i].FunctionName != "" && fc != "") {
@@ -824,12 +825,13 @@ namespace ALRIRIO {
 					string attribute = tuningResult[i].FunctionName;
 					if (!flg) {
 						ATT_dataGridView.Rows.Add();
-						ATT_dataGridView.Rows[i].Cells[0].Value = attribute;
-						ATT_dataGridView.Rows[i].Cells[1].Value = text;
-						ATT_dataGridView.Rows[i].Cells[2].Value = null;
+						ATT_dataGridView.Rows[row].Cells[0].Value = attribute;
+						ATT_dataGridView.Rows[row].Cells[1].Value = text;
+						ATT_dataGridView.Rows[row].Cells[2].Value = null;
 					} else {
-						ATT_dataGridView.Rows[i].Cells[2].Value = text;
+						ATT_dataGridView.Rows[row].Cells[2].Value = text;
 					}
+					row++;
 
 				}
 			}
