@@ -194,6 +194,7 @@ namespace ALRIRIO
                 {
                     ATT_STOP(ampNo);
                     Common.dispWarning(ALRIRIO.Properties.Resources.WarnMsg_NotConnectINV);
+                    plusDlg.Dispose();
                     return;
                 }
 
@@ -203,6 +204,7 @@ namespace ALRIRIO
                 Common.dispInfoOK(
                     ALRIRIO.Properties.Resources.InfoMsg_AutoTuningStopped
                     );
+                plusDlg.Dispose();
                 return;
             }
             else if (plusDlg.GetExitCase() == InfoDialog_Communicating.ATT_EXIT_STATUS.TP_STOP)
@@ -213,6 +215,7 @@ namespace ALRIRIO
                 Common.dispInfoOK(
                     ALRIRIO.Properties.Resources.InfoMsg_AutoTuningStopped
                     );
+                plusDlg.Dispose();
                 return;
             }
             else if (plusDlg.GetExitCase() == InfoDialog_Communicating.ATT_EXIT_STATUS.ALARM)
