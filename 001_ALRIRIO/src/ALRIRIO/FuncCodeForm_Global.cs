@@ -96,7 +96,7 @@ namespace ALRIRIO
                       this.FIT_Label_SaveFileData = funcCodeCollection.getFilePath();
 
                       // Window情報欄で、ファイルパスの長さがWindow枠を超えない様にする 
-                      if (FIT_label_NowFileData.Width > FIT_groupBox_Property.Width)
+                      if (FIT_label_NowFileData.Width > FIT_groupBox_Property.Width && FIT_Label_SaveFileData.Length >= 50)
                       {
                           FIT_Label_SaveFileData = FIT_Label_SaveFileData.Substring(0, 25) + Environment.NewLine
                           + FIT_Label_SaveFileData.Substring(25, 25) + Environment.NewLine + FIT_Label_SaveFileData.Substring(50);
@@ -150,6 +150,7 @@ namespace ALRIRIO
                     }
                     else
                     {
+                        Cursor.Current = Cursors.Default;
                         return nReturn;
                     }
 
@@ -159,7 +160,7 @@ namespace ALRIRIO
                     this.FIT_Label_SaveFileData = funcCodeCollection.getFilePath();
 
                     // Window情報欄で、ファイルパスの長さがWindow枠を超えない様にする 
-                    if (FIT_label_NowFileData.Width > FIT_groupBox_Property.Width)
+                    if (FIT_label_NowFileData.Width > FIT_groupBox_Property.Width && FIT_Label_SaveFileData.Length >= 50)
                     {
                         FIT_Label_SaveFileData = FIT_Label_SaveFileData.Substring(0, 25) + Environment.NewLine
                         + FIT_Label_SaveFileData.Substring(25, 25) + Environment.NewLine + FIT_Label_SaveFileData.Substring(50);
