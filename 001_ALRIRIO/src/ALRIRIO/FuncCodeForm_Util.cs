@@ -69,6 +69,7 @@ namespace ALRIRIO
             if (dlg.WriteReadErr_count() > 0)
             {
                 dlg.ShowDialog();
+                dlg.Dispose();
             }
             else
             {
@@ -99,6 +100,7 @@ namespace ALRIRIO
             {
                 Common.dispWarning(Properties.Resources.WarnMsg_InvalidDefineFile_InvalidFuncCode);
                 dlg.ShowDialog();
+                dlg.Dispose();
             }
         }
     }
