@@ -20,6 +20,7 @@ namespace ALRIRIO
         private readonly AxGrpVGLdr graph;
         private readonly RtmWaveInfo data;
         private readonly RealTimeTraceForm.TRACE_MODE mode;
+        private readonly string graphFileName = "grp" + Guid.NewGuid().ToString("N") + ".bmp";
         //==================================================================
         private GraphAdaptor() { }
         public GraphAdaptor(AxGrpVGLdr graph, RtmWaveInfo data,RealTimeTraceForm.TRACE_MODE mode)        
@@ -31,7 +32,13 @@ namespace ALRIRIO
         //==================================================================
         ~GraphAdaptor()
         {
-            File.Delete(GetGraphFileName());
+            try
+            {
+                File.Delete(GetGraphFileName());
+            }
+            catch (Exception)
+            {
+            }
         }
         //==================================================================
         public void SetDataReference(TrgAccess access)
@@ -392,12 +399,12 @@ namespace ALRIRIO
             bool []datashow = new bool[datasizeShow];
             int datasizetitle = datashow.Length;
             //analogchannelの数分表示フラグを取り出す。
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < 8; i++)
             {
                 datashow[i] = Acharray[i].bDispFlg == 1 ? true : false;
             }
             //デジタルチャンネルの数分表示フラグを取り出す。
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < 16; i++)
             {
                 int showIndex = i + 8;
                 datashow[showIndex] = Dcharray[i].bDispFlg == 1 ? true : false;
@@ -514,13 +521,13 @@ namespace ALRIRIO
             bool[] triggerConditionCheckArray = new bool[24];
 
             //アナログチャンネル
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < 8; i++)
             {
                 triggerConditionCheckArray[i] = Acharray[i].bTrgFlg == 1 ? true : false;
             }
 
             //デジタルチャンネル
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < 16; i++)
             {
                 triggerConditionCheckArray[i + 8] = (Dcharray[i].bTrgFlg == 0) ? false : true;
             }
@@ -622,7 +629,7 @@ namespace ALRIRIO
         private string GetGraphFileName()
         {
             string FilePath = System.IO.Path.GetTempPath();
-            FilePath += "grp.bmp";
+            FilePath += graphFileName;
             return FilePath;
         }
 
@@ -637,7 +644,10 @@ namespace ALRIRIO
             {
                 try
                 {
-                    temp = Image.FromFile(FilePath);
+                    using (Image loaded = Image.FromFile(FilePath))
+                    {
+                        temp = new Bitmap(loaded);
+                    }
                 }
                 catch (Exception)
                 {
