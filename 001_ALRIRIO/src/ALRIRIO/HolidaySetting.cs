@@ -204,6 +204,9 @@ namespace ALRIRIO
                 this.radioButton_Day.Checked = true;
             }
 
+            this.radioButton_Day_CheckedChanged(this.radioButton_Day, EventArgs.Empty);
+            this.radioButton_Week_CheckedChanged(this.radioButton_Week, EventArgs.Empty);
+
             // A stored date is used only for the Day type with a valid month and a DayOrWeek other
             // than -1. Otherwise the picker shows 1 January of the current year.
             if (m_HolidaySettingRow.HolidayType == HolidayType.Day &&
