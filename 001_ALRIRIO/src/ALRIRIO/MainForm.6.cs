@@ -215,6 +215,7 @@ namespace ALRIRIO
                 // GetValue gives null for an absent value name, and concatenating null later adds
                 // nothing to the message.
                 version = (string)key.GetValue("Version");
+                key.Close();
             }
 
             string message = "FRENIC-HVAC/AQUA Loader\n";
