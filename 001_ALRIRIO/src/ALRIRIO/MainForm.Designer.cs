@@ -1171,7 +1171,7 @@ namespace ALRIRIO
             IsMdiContainer = true;
             MainMenuStrip = menuStrip;
             Name = "MainForm";
-            TransparencyKey = System.Drawing.Color.White;
+            TransparencyKey = System.Drawing.Color.Empty;
             Shown += MainForm_Shown;
             FormClosed += MainForm_FormClosed;
             MdiChildActivate += ParentForm_MdiChildActivate;
