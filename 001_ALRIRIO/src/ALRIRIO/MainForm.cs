@@ -368,6 +368,7 @@ namespace ALRIRIO
                         if (5 <= nFucnCount)
                         {
                             Common.dispWarning(Properties.Resources.WarnMsg_FunccodeOpenDialog);
+                            dlg.Dispose();
                             return;
                         }
                         bOpenProcess = this.FuncCodeForm_Making_Inv_OpenFile(dlg.FileName);
@@ -405,6 +406,7 @@ namespace ALRIRIO
                                 if (5 <= nFucnCount)
                                 {
                                     Common.dispWarning(Properties.Resources.WarnMsg_FunccodeOpenDialog);
+                                    dlg.Dispose();
                                     return;
                                 }
                                 bOpenProcess = this.FuncCodeForm_Making_Inv_OpenFile(dlg.FileName);
@@ -423,6 +425,7 @@ namespace ALRIRIO
                 if (bOpenProcess != true)
                 {
                     Common.dispWarning(Properties.Resources.WarnMsg_FileOpen);
+                    dlg.Dispose();
                     return;
                 }
                 else
@@ -452,6 +455,7 @@ namespace ALRIRIO
                     dlg.Dispose();
                 }
             }
+            dlg.Dispose();
         }
         /// <summary>
         /// グループ編集ボタンクリック	
@@ -737,17 +741,18 @@ namespace ALRIRIO
             timerOnline.Stop();
 
             string str = "";
-            if (currentConnect != null)
+            ConnectViewDataLine connect = currentConnect;
+            if (connect != null)
             {
-                if (currentConnect.nState == ONL_INV_STATE_ONLINE
-                    && additionalInfo.ContainsKey(currentConnect.nID)
-                    && additionalInfo[currentConnect.nID].isProcessing)
+                if (connect.nState == ONL_INV_STATE_ONLINE
+                    && additionalInfo.ContainsKey(connect.nID)
+                    && additionalInfo[connect.nID].isProcessing)
                 {
-                    str = string.Format(Properties.Resources.Str_StatusHeader, currentConnect.nNo) + Properties.Resources.Str_StatusConnectedAndProcessing;
+                    str = string.Format(Properties.Resources.Str_StatusHeader, connect.nNo) + Properties.Resources.Str_StatusConnectedAndProcessing;
                 }
                 else
                 {
-                    str = string.Format(Properties.Resources.Str_StatusHeader, currentConnect.nNo) + currentConnect.getDispState();
+                    str = string.Format(Properties.Resources.Str_StatusHeader, connect.nNo) + connect.getDispState();
                 }
             }
             this.label_OnlineStatus.Text = str;
@@ -848,14 +853,15 @@ namespace ALRIRIO
 
         private void timerAlarm_Tick(object sender, EventArgs e)
         {
-            if ((this.label_AlarmStatus.Text != "") || (currentConnect == null) || (!additionalInfo.ContainsKey(currentConnect.nID)))
+            ConnectViewDataLine connect = currentConnect;
+            if ((this.label_AlarmStatus.Text != "") || (connect == null) || (!additionalInfo.ContainsKey(connect.nID)))
             {
                 this.label_AlarmStatus.Text = "";
                 return;
             }
-            if (additionalInfo[currentConnect.nID].isAlarm)
+            if (additionalInfo[connect.nID].isAlarm)
             {
-                this.label_AlarmStatus.Text = string.Format(Properties.Resources.Str_StatusAlarmExist, currentConnect.nNo);
+                this.label_AlarmStatus.Text = string.Format(Properties.Resources.Str_StatusAlarmExist, connect.nNo);
             }
         }
 
