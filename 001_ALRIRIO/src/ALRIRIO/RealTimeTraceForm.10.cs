@@ -564,6 +564,7 @@ namespace ALRIRIO
             catch(System.Exception)
             {
                 Common.dispWarning(Resources.WarnMsg_NotConnectINV);
+                parent.StartConnectionCheck();
                 return;
             }
 
@@ -572,7 +573,11 @@ namespace ALRIRIO
             CONNECTINF cinf = c_info.getConnectInfo(InvNo);
 
             if ((cinf.index - 1) < 0)
+            {
                 Common.dispWarning(Resources.WarnMsg_NotConnectINV);
+                parent.StartConnectionCheck();
+                return;
+            }
             
 
             parent.CreateFuncCodeFormByInverterRead(cinf.index - 1, true);
@@ -944,7 +949,7 @@ namespace ALRIRIO
             D_ChMonSetting[7].CHPict.Paint += new PaintEventHandler(this.pictureBox_C_DIG_CH8_Paint);
 
             // スプリッターを超えたら一番下のチャネルが見えるようにする
-            vScrollBar_MonTab.Maximum = (this.groupBox_Mon_Spr.Location.Y + 15 + (8 - D_ChMonSetting[7].Height));
+            vScrollBar_MonTab.Maximum = (this.groupBox_Mon_Spr.Location.Y + 15 + (8 * D_ChMonSetting[7].Height));
         }
 
         /// <summary>
