@@ -317,6 +317,7 @@ namespace ALRIRIO
 			this.logfont = new RealTimeTraceForm.LOGFONT();
 			System.Drawing.Font font = new System.Drawing.Font(this.axGrpVGLdr1.XYTxtFont, (float)this.axGrpVGLdr1.XYTxtFontSize);
 			font.ToLogFont(this.logfont);
+			font.Dispose();
 			this.logfont.lfHeight = this.logfont.lfHeight / 10;
 			if (this.traceMode == RealTimeTraceForm.TRACE_MODE.TBM)
 			{
@@ -376,7 +377,7 @@ namespace ALRIRIO
 			grph.DCh8Enable = false;
 			grph.DCh9Enable = false;
 			grph.DCh10Enable = false;
-			grph.DCh10Enable = false;
+			grph.DCh11Enable = false;
 			grph.DCh12Enable = false;
 			grph.DCh13Enable = false;
 			grph.DCh14Enable = false;
