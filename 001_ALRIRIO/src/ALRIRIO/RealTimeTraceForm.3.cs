@@ -113,11 +113,13 @@ namespace ALRIRIO
 						}
 						float num5 = 0f;
 						float num6 = 0f;
-						float.TryParse(text2, out num5);
-						float.TryParse(text, out num6);
+						bool flag = float.TryParse(text2, out num5) & float.TryParse(text, out num6);
 						float num7 = num5 - num6;
 						string text4 = num7.ToString();
-						this.A_ChMonSetting[(int)num3].GraphDataAB.Text = text4;
+						if (flag && bDsp)
+						{
+							this.A_ChMonSetting[(int)num3].GraphDataAB.Text = text4;
+						}
 					}
 				}
 				for (short num8 = 0; num8 < 8; num8 += 1)
