@@ -203,7 +203,7 @@ namespace ALRIRIO
         {
             int maxTimePos = 0;
             decimal chData = new decimal(0);
-            decimal chMaxData = new decimal(0);
+            decimal chMaxData = decimal.MinValue;
             uint wTotalCnt = 0;
 
             wTotalCnt = gstSTraceTbl.Count;
