@@ -461,7 +461,7 @@ namespace ALRIRIO
 					i += _graphLine;
 					_currentLine += _graphLine;
 				}
-				else if (_currentLine == triggerHeaderLine || (i == 0 && _isTriggerInfoDrawing))
+				else if (_currentLine == triggerHeaderLine || (i == 0 && _isTriggerInfoDrawing && _currentLine < commentLine))
 				{
 					if (_isTriggerInfoDrawing)
 					{
@@ -556,6 +556,7 @@ namespace ALRIRIO
 				}
 				else if (_currentLine == commentLine)
 				{
+					_isTriggerInfoDrawing = false;
 					e.Graphics.DrawString(_comment, _font, Brushes.Black, labelX - 5, y);
 				}
 				else if (_currentLine == fileInfoLine)
@@ -607,7 +608,7 @@ namespace ALRIRIO
 			int remaining = _pagePerLine;
 			int pageCount = 1;
 			int count;
-			for (count = 5, count++; count > 0; count--)
+			for (count = 8, count++; count > 0; count--)
 			{
 				remaining--;
 				if (remaining <= 0)
@@ -644,17 +645,16 @@ namespace ALRIRIO
 					remaining = _pagePerLine;
 				}
 			}
-			for (count = _validAnalogCh.Count + _validDigitalCh.Count, count++; count > 0; count--)
+			for (count = 1; count > 0; count--)
 			{
 				remaining--;
 				if (remaining <= 0)
 				{
 					pageCount++;
 					remaining = _pagePerLine;
-					remaining--;
 				}
 			}
-			if (remaining == _pagePerLine - 1)
+			if (remaining >= _pagePerLine - 1)
 			{
 				pageCount--;
 			}
