@@ -472,11 +472,13 @@ namespace ALRIRIO
             if (trg == -2)
             {
                 Common.dispWarning(ALRIRIO.Properties.Resources.WarnMsg_TraceTrg);
+                inst.StartConnectionCheck();
                 return;
             }
             if (trg == -1 && traceMode == TRACE_MODE.HIM)
             {
                 Common.dispWarning(ALRIRIO.Properties.Resources.WarnMsg_TraceTrgNo);
+                inst.StartConnectionCheck();
                 return;
             }
             PrdAdaptor.StartCommunicationWithoutPortLock(this);
@@ -947,11 +949,11 @@ namespace ALRIRIO
 
                 if (flg == true)
                 {
-                    splitfilename[0] = splitfilename[0].Replace("_0", "");
+                    if (splitfilename[0].EndsWith("_0")) splitfilename[0] = splitfilename[0].Substring(0, splitfilename[0].Length - "_0".Length);
                 }
                 sSaveFileName = splitfilename[0];
 
-                string ext = dlg.FileName.Substring(dlg.FileName.Length - ".CSV".Length, ".CSV".Length);
+                string ext = dlg.FileName.Substring(dlg.FileName.Length - ".CSV".Length, ".CSV".Length).ToUpperInvariant();
                 if (ext == ".CSV")
                 {
                     rtm.m_stRtmWaveInf.bySaveKind = 0;
