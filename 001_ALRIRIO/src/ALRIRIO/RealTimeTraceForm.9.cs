@@ -24,6 +24,7 @@ namespace ALRIRIO
             Image img = adaptor.GetGraphImage();
             if (img == null)
             {
+                bmp.Dispose();
                 Common.dispWarning(ALRIRIO.Properties.Resources.WarnMsg_CopyErr);
                 return;
             }
@@ -67,6 +68,7 @@ namespace ALRIRIO
             if (!bCreateRes)
             {
                 // 失敗
+                f.Dispose();
                 return;
             }
             f.ShowDialog();
@@ -79,6 +81,7 @@ namespace ALRIRIO
                     if (0 != doc.SendTriggerInfo(traceMode))
                     {
                         Common.dispWarning(ALRIRIO.Properties.Resources.WarnMsg_NotGetINVModel);
+                        f.Dispose();
                         return;
                     }
                 }
@@ -525,6 +528,10 @@ namespace ALRIRIO
                 this.isDrawView = false;
                 this.TracingControl(true);  // 波形取得中は操作禁止
             }
+            else
+            {
+                mainForm.StartConnectionCheck();
+            }
         }
 
         /*******************************************************************
@@ -560,7 +567,7 @@ namespace ALRIRIO
                 this.axGrpVGLdr2.Takasa = this.axGrpVGLdr2.Size.Height;   // グラフの高さ
                 this.axGrpVGLdr2.XYTxtFont = "ＭＳ Ｐゴシック";   // グラフ文字フォント
                 this.axGrpVGLdr2.XYTxtFontSize = 90;  // グラフ文字サイズ
-                this.axGrpVGLdr1.FuncGrpErase(0);  // グラフ初期化
+                this.axGrpVGLdr2.FuncGrpErase(0);  // グラフ初期化
             }
 
             // trace表示画面にデータを詰める前に時間を再設定する(Resizeイベント回避)
