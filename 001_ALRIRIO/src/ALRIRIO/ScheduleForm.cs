@@ -2007,8 +2007,19 @@ namespace ALRIRIO
             if ((int)e.Result == 0)
             {
                 // 画面設定変更
-                scheduleSetting();
-                scheduleWeekWrite();
+                MethodInvoker screenSetting = delegate
+                {
+                    scheduleSetting();
+                    scheduleWeekWrite();
+                };
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(screenSetting);
+                }
+                else
+                {
+                    screenSetting();
+                }
 
                 m_bReadConvert = true;
                 for (int count = 0; count < m_ScheduleTimer.Length; count++)
@@ -2089,16 +2100,20 @@ namespace ALRIRIO
                         m_InvReadingForm.EnableOK = true;
                     }
                 }
-                formAllEnable();
                 
             }
             catch
             {
                 // 処理をスキップ
+                if (m_InvReadingForm != null)
+                {
+                    m_InvReadingForm.Close();
+                }
             }
             finally
             {
                 PrdAdaptor.EndCommunication(this);
+                formAllEnable();
             }
         }
 
@@ -2109,8 +2124,10 @@ namespace ALRIRIO
         /// <param name="e"></param>
         private void button_Save_Click(object sender, EventArgs e)
         {
-            saveCSV();
-            this.m_SettingChanged = false;
+            if (saveCSV())
+            {
+                this.m_SettingChanged = false;
+            }
         }
 
         /// <summary>
@@ -2302,6 +2319,10 @@ namespace ALRIRIO
             }
             catch
             {
+                System.Windows.Forms.MessageBox.Show(ALRIRIO.Properties.Resources.Schedule_CSVOpenError,
+                                                     ALRIRIO.Properties.Resources.Schedule_CSVOpenErrorCaption,
+                                                     MessageBoxButtons.OK,
+                                                     MessageBoxIcon.Hand);
             }
             return res;
         }
@@ -2394,6 +2415,10 @@ namespace ALRIRIO
             {
                 ret = false;
             }
+            finally
+            {
+                parser.Close();
+            }
             return ret;
         }
 
@@ -2423,6 +2448,7 @@ namespace ALRIRIO
             catch
             {
                 // 取得失敗
+                throw;
             }
 
             return readScheduleTimer;
@@ -2443,6 +2469,7 @@ namespace ALRIRIO
             catch
             {
                 // 取得失敗
+                throw;
             }
             
             return readHolidaySetting;
