@@ -173,5 +173,18 @@ namespace ALRIRIO
                 m_ToolTip.SetToolTip(this, value);
             }
         }
+
+        // -------------------------------------------------------------------------------
+        // [Protected / ScheduleLabel - Dispose]
+        // Release label's tooltip
+        // -------------------------------------------------------------------------------
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                m_ToolTip.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
