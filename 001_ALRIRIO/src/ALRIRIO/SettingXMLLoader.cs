@@ -299,8 +299,9 @@ namespace ALRIRIO
                 xFunctionDocument.Load(m_SignalFilePath + @"\" + m_FunctionXMLPath);   //StepFunction.xmlのStepFunctionタグ以下を読み込む
                 loadFunction(xFunctionDocument);
             }
-            catch
+            catch (System.Exception ex)
             {
+                System.Diagnostics.Trace.TraceError(m_FunctionXMLPath + ": " + ex.Message);
                 result = false;
             }
 
@@ -309,8 +310,9 @@ namespace ALRIRIO
                 xInputDocument.Load(m_SignalFilePath + @"\" + m_InputXMLPath);   //StepInput.xmlのStepInputタグ以下を読み込む
                 loadInput(xInputDocument, m_StepInputList);
             }
-            catch
+            catch (System.Exception ex)
             {
+                System.Diagnostics.Trace.TraceError(m_InputXMLPath + ": " + ex.Message);
                 result = false;
             }
 
@@ -319,8 +321,9 @@ namespace ALRIRIO
                 xOutputFunctionDocument.Load(m_SignalFilePath + @"\" + m_OutputFunctionXMLPath);   //OutputFunction.xmlのOutputFunctionタグ以下を読み込む
                 loadOutputFunction(xOutputFunctionDocument);
             }
-            catch
+            catch (System.Exception ex)
             {
+                System.Diagnostics.Trace.TraceError(m_OutputFunctionXMLPath + ": " + ex.Message);
                 result = false;
             }
 
@@ -329,8 +332,9 @@ namespace ALRIRIO
                 xOutputOperationDocument.Load(m_SignalFilePath + @"\" + m_OutputOperationXMLPath);   //OutputOperaton.Xmlのタグ以下を読み込む
                 loadOutputOperation(xOutputOperationDocument);
             }
-            catch
+            catch (System.Exception ex)
             {
+                System.Diagnostics.Trace.TraceError(m_OutputOperationXMLPath + ": " + ex.Message);
                 result = false;
             }
 
