@@ -950,7 +950,7 @@ namespace ALRIRIO
         private bool repetitionCheck(ContextMenuStrip cms, string itemNo)
         {
             // Returns false when itemNo is already used as a Tag in the menu. Top-level entries
-            // with more than one child are searched one level down; all other entries are matched
+            // with at least one child are searched one level down; all other entries are matched
             // by their own Tag. Entries without a Tag never match.
             bool result = true;
             for (int i = 0; i < cms.Items.Count; i++)
@@ -958,7 +958,7 @@ namespace ALRIRIO
                 // The cast assumes that every top-level entry is a ToolStripMenuItem, which holds
                 // for the items the builders here add.
                 ToolStripMenuItem itemLayer1 = (ToolStripMenuItem)cms.Items[i];
-                if (itemLayer1.DropDownItems.Count > 1)
+                if (itemLayer1.DropDownItems.Count > 0)
                 {
                     for (int j = 0; j < itemLayer1.DropDownItems.Count; j++)
                     {
