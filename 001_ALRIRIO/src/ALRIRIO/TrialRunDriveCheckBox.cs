@@ -55,6 +55,8 @@ namespace ALRIRIO
 
         public bool m_bCheckedBoldFont = false;
 
+        private Font m_oCreatedFont = null;
+
         /// <summary>
 		/// 本プロパティで取得できる値は上位から「AND (トライアルランを有効にした場合)」の結果
         /// 本プロパティを使ってコントロールの色を設定しない様に注意！
@@ -221,7 +223,13 @@ namespace ALRIRIO
             {
                 this.BackColor = crBackColor;
             }
+            Font oldCreatedFont = m_oCreatedFont;
             this.Font = new Font(orgFont, this.m_bCheckedBoldFont && this.Checked ? FontStyle.Bold : FontStyle.Regular);
+            m_oCreatedFont = this.Font;
+            if (oldCreatedFont != null && oldCreatedFont != m_oCreatedFont)
+            {
+                oldCreatedFont.Dispose();
+            }
         }
 
         private void updateEnabled()
