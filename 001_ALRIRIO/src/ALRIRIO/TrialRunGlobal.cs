@@ -227,8 +227,7 @@ namespace ALRIRIO
             }
             else
             {
-                //通信終了
-                PrdAdaptor.EndCommunication(eControl);
+                //通信終了は終了確認の後で行う
                 
             }
 
@@ -252,6 +251,12 @@ namespace ALRIRIO
                     //終了確認がキャンセルならここまで
                     return false;
                 }                                
+            }
+
+            if (!bVisible)
+            {
+                //通信終了
+                PrdAdaptor.EndCommunication(eControl);
             }
 
             restoreActiveMdiForm();
