@@ -213,6 +213,7 @@ namespace ALRIRIO
             m_oFrequencyInstructionMaxFunc.clear();
             m_oInstructionSwitch.clear();
             m_oInstructionOperation.clear();
+            m_oAlarmReset.clear();
             m_oMonitor.clear();
             m_oDriveItems.Clear();
         }
