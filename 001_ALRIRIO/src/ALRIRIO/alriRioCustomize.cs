@@ -203,6 +203,7 @@ namespace ALRIRIO
                         }
                         catch
                         {
+                            result = false;
                         }
                     }
 
