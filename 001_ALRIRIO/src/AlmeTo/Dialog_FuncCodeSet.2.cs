@@ -87,11 +87,12 @@ namespace AlmeTo
                         //数値変換可能かチェック
                         try
                         {
-                            System.Convert.ToInt32(base.Text, 16);
+                            System.Convert.ToInt32(value, 16);
                         }
                         catch
                         {
                             Common.dispWarning(ALRIRIO.Properties.Resources.WarnMsg_OutOfRangeFuncCodeValue);
+                            return;
                         }
 
                         base.Text = "0x" + value;
