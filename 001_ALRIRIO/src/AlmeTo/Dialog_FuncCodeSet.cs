@@ -123,7 +123,8 @@ namespace AlmeTo
                     || ((cell.DataGridView.Rows[row].Cells[9].Value.ToString() == "Cont.") && ((cancel_flg & 23) != 0))
                     || ((cell.DataGridView.Rows[row].Cells[9].Value.ToString() == "On/Off") && ((cancel_flg & 24) != 0)))
                 {
-                    this.minVal = decimal.Parse( cell.DataGridView.Rows[row].Cells[8].Value.ToString() );
+                    decimal tmpMin;
+                    this.minVal = decimal.TryParse( cell.DataGridView.Rows[row].Cells[8].Value.ToString(), out tmpMin ) ? tmpMin : decimal.Parse( "0" );
                     this.maxVal = decimal.Parse( "32767" );
                 }
                 else if (((cell.DataGridView.Rows[row].Cells[8].Value.ToString() == "OFF") && ((cancel_flg & 6) != 0))
