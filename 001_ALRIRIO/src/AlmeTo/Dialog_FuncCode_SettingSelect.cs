@@ -338,7 +338,8 @@ namespace AlmeTo
         {
             if (this.comboBox_Voltage.Items.Count != 0)
             {
-                this.comboBox_Voltage.SelectedIndex = 0;
+                if (this.comboBox_Voltage.SelectedIndex == -1) this.comboBox_Voltage.SelectedIndex = 0;
+                this.comboBox_Voltage.SelectedIndexChanged -= new EventHandler(this.comboBox_Voltage_SelectedIndexChanged);
                 this.comboBox_Voltage.SelectedIndexChanged += new EventHandler(this.comboBox_Voltage_SelectedIndexChanged);
             }
         }
@@ -352,7 +353,8 @@ namespace AlmeTo
         {
             if (this.comboBox_Capacity.Items.Count != 0)
             {
-                this.comboBox_Capacity.SelectedIndex = 0;
+                if (this.comboBox_Capacity.SelectedIndex == -1) this.comboBox_Capacity.SelectedIndex = 0;
+                this.comboBox_Capacity.SelectedIndexChanged -= new EventHandler(this.comboBox_Capacity_SelectedIndexChanged);
                 this.comboBox_Capacity.SelectedIndexChanged += new EventHandler(this.comboBox_Capacity_SelectedIndexChanged);
                 this.button_OK.Enabled = true;
             }
@@ -524,6 +526,17 @@ namespace AlmeTo
                 // パスを格納.
                 string[] path = this.pathDefineFile.Split('\0');
                 this.pathDefineFile = path[0];
+
+                // 機種に合わせて地域/電圧/容量を再設定.
+                this.indexRegion = -1;
+                this.indexVoltage = -1;
+                this.indexCapacity = -1;
+                this.comboBox_Select.Items.Clear();
+                this.comboBox_Voltage.Items.Clear();
+                this.comboBox_Capacity.Items.Clear();
+                this.comboBox_Capacity.Enabled = false;
+                this.button_OK.Enabled = false;
+                this.comboBox_Select.Items.AddRange(API.GetRegionList(this.comboBox_Type.SelectedIndex));
             }
             else
             {
