@@ -42,12 +42,13 @@ namespace AlmeTo
             if(checkBox_OSTime.Checked)
             {
                 // OS時刻
-                year   = System.DateTime.Now.Year;
-                month  = System.DateTime.Now.Month;
-                day    = System.DateTime.Now.Day;
-                hour   = System.DateTime.Now.Hour;
-                minute = System.DateTime.Now.Minute;
-                second = System.DateTime.Now.Second;
+                System.DateTime now = System.DateTime.Now;
+                year   = now.Year;
+                month  = now.Month;
+                day    = now.Day;
+                hour   = now.Hour;
+                minute = now.Minute;
+                second = now.Second;
             }
             else
             {
