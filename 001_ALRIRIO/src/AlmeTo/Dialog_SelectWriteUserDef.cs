@@ -16,7 +16,7 @@ namespace AlmeTo
     {
         /// <summary>
         /// This is the selection mask: bit 0x01 is user 1, 0x02 user 2, 0x04 user 3, 0x08 user 4
-        /// and 0x10 user 5. It starts at 0.
+        /// and 0x10 user 5. It starts at 0x01 when the first box is pre-ticked, else at 0.
         /// </summary>
         int nSelectUserFlg;
 
@@ -29,7 +29,7 @@ namespace AlmeTo
 
             button_OK.Enabled = checkFlg;
 
-            nSelectUserFlg = 0;
+            nSelectUserFlg = checkFlg ? 0x0001 : 0;
 
             checkBox_User1.CheckedChanged += new EventHandler(checkBox_User1_CheckedChanged);
             checkBox_User2.CheckedChanged += new EventHandler(checkBox_User2_CheckedChanged);
