@@ -36,7 +36,7 @@ namespace AlmeTo
 		private int		INVCapaIndexNo = -1;
 		private int    voltageIndexNo = -1;
 		private int       capaIndexNo = -1;
-		private int       typeIndexNo;
+		private int       typeIndexNo = -1;
 
 		public Dialog_Initialization()
 		{
@@ -177,7 +177,7 @@ namespace AlmeTo
 				}
 				if (ret != 13)
 				{
-					filePath = System.Text.Encoding.GetEncoding(932).GetString(FilepathByte);
+					filePath = System.Text.Encoding.GetEncoding(932).GetString(FilepathByte).Split(new char[] {'\0'})[0];
 					String [] iniFileNames = filePath.Split(new char[] {'\\'});
 					string   iniFileName	= iniFileNames[iniFileNames.Length-1];
 					String [] csvFileNames  = iniFileName.Split(new char[] {'\0'});
