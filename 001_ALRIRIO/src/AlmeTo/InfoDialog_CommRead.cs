@@ -240,7 +240,7 @@ namespace AlmeTo
                 }
                 if ((*pnSumOfAccecDat != 0) && (*pnSumOfAccecDat <= *pnSumOfEndDat))
                 {
-                    if (endFlg == true)
+                    if (endFlg == false)
                     {
                         if (this.InvokeRequired)
                         {
