@@ -36,7 +36,7 @@ namespace CommonParts
             {
                 while (xmlSubTreeReader.ReadToFollowing(strChildTag))
                 {
-                    using (XmlReader subReader = xmlReader.ReadSubtree())
+                    using (XmlReader subReader = xmlSubTreeReader.ReadSubtree())
                     {
                         if (subReader.Read())
                         {
