@@ -469,6 +469,9 @@ namespace PriroLin
             // 加算値取得
             if (digiInfo == null)
             {
+                waveInf.byFileNo = 0;
+                waveInf.byBitPosi = 0;
+                waveInf.szWaveName = string.Empty;
                 return;
             }
             waveInf.byFileNo = digiInfo.astDigitalBlock[(int)waveInf.byBlock].astDigitaItem[(int)waveInf.byItem].byFileNo;
@@ -670,6 +673,7 @@ namespace PriroLin
 
             // コンボボックスにブロックを反映
             comboBox_Block.Items.Clear();
+            comboBox_Item.Items.Clear();
 
             if (digiInfo == null)
             {
