@@ -708,11 +708,17 @@ namespace PriroLin
                 switch (this.mode)
                 {
                     case ALRIRIO.RealTimeTraceForm.TRACE_MODE.RTM:
-                        strFileName = ALRIRIO.Properties.Resources.Str_RealTimeTrace;
+                        if (strFileName.Length == 0)
+                        {
+                            strFileName = ALRIRIO.Properties.Resources.Str_RealTimeTrace;
+                        }
                         autoTrace.szSaveFile = strFileName + ".RT1";
                         break;
                     case ALRIRIO.RealTimeTraceForm.TRACE_MODE.HIM:
-                        strFileName = ALRIRIO.Properties.Resources.Str_HistoricalTrace;
+                        if (strFileName.Length == 0)
+                        {
+                            strFileName = ALRIRIO.Properties.Resources.Str_HistoricalTrace;
+                        }
                         autoTrace.szSaveFile = strFileName + ".HT1";
                         break;
                     case ALRIRIO.RealTimeTraceForm.TRACE_MODE.TBM:
@@ -951,28 +957,34 @@ namespace PriroLin
 
         private void comboBox_SmpTime1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int sampototal = 0;
             if (this.rtm == null)
             {
                 return;
             }
-            if (this.mode == ALRIRIO.RealTimeTraceForm.TRACE_MODE.RTM)
-            {
-                sampototal = 3;
-            }
-            else if(this.mode == ALRIRIO.RealTimeTraceForm.TRACE_MODE.TBM)
-            {
-                sampototal = 2;
-            }
-            else
-            {
-                sampototal = 0;
-            }
 
             if ((this.rtm.m_stRtmWaveInf.nSamplingIndex) !=
-                (this.comboBox_SmpTime1.SelectedIndex + sampototal))
+                GetSamplingIndex(Convert.ToString(this.comboBox_SmpTime1.SelectedItem)))
             {
                 bStopflg = true;
+            }
+        }
+
+        private static int GetSamplingIndex(string text)
+        {
+            switch (text)
+            {
+                case "Time set 1": return 0;
+                case "Time set 2": return 1;
+                case "Time set 3": return 2;
+                case "1ms": return 3;
+                case "2ms": return 4;
+                case "5ms": return 5;
+                case "10ms": return 6;
+                case "20ms": return 7;
+                case "50ms": return 9;
+                case "100ms": return 10;
+                case "200ms": return 11;
+                default: return -1;
             }
         }
 
@@ -1092,6 +1104,7 @@ namespace PriroLin
             }
 
             // 保存容量
+            checkBox_SaveFile.Checked = (autoTrace.bSaveSize != 0);
             this.numericUpDown_File1Size.Enabled = false;
             this.numericUpDown_File1Size.Value = this.setting.getRealTimeTraceInfo(3, 3).nNumOfRealMaxData / 8;
             this.numericUpDown_FileAllSize.Value = autoTrace.nSaveSizeAll;
