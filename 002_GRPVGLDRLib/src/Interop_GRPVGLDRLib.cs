@@ -150,12 +150,11 @@ namespace GRPVGLDRLib {
 		[DispId(380)]
         int FuncGrpYkCurMoveB([In] int nCursor, [In] int nOffset);
         /// <summary>
-        /// Unlike the other string parameters, the file name is marshaled as a null-terminated
-        /// wide-character string rather than a BSTR.
+        /// Like the other string parameters, the file name is marshaled as a BSTR.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(619)]
-        int FuncGrpSaveTempFile([In, MarshalAs(UnmanagedType.LPWStr)] string szFileName) ;
+        int FuncGrpSaveTempFile([In, MarshalAs(UnmanagedType.BStr)] string szFileName) ;
 		/// <summary>
 		/// -552 is the standard DISPID for a control's About box.
 		/// </summary>
