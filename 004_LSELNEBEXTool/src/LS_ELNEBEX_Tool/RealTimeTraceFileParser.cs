@@ -187,7 +187,7 @@ namespace LS_ELNEBEX_Tool
             returncode[8] = "";
             returncode[9] = "";
             returncode[10] = "";
-            extention = path.Substring(path.Length - ExtentionLength, ExtentionLength);
+            extention = path.Substring(path.Length - ExtentionLength, ExtentionLength).ToUpper();
             switch (mode)
             {
                 case TraceMode.RTM:
@@ -251,7 +251,7 @@ namespace LS_ELNEBEX_Tool
         {
             int ret = 0;
             string extention;
-            extention = path.Substring(path.Length - ExtentionLength, ExtentionLength);
+            extention = path.Substring(path.Length - ExtentionLength, ExtentionLength).ToUpper();
             switch (mode)
             {
                 case TraceMode.RTM:
@@ -520,19 +520,19 @@ namespace LS_ELNEBEX_Tool
             switch (mode)
             {
                 case TraceMode.RTM:
-                    if (lines[0].Substring(0, IdentifierRTX.Length) == IdentifierRTX)
+                    if (lines.Length > 0 && lines[0].StartsWith(IdentifierRTX, StringComparison.Ordinal))
                     {
                         bresult = true;
                     }
                     break;
                 case TraceMode.HIM:
-                    if (lines[0].Substring(0, IdentifierHIX.Length) == IdentifierHIX)
+                    if (lines.Length > 0 && lines[0].StartsWith(IdentifierHIX, StringComparison.Ordinal))
                     {
                         bresult = true;
                     }
                     break;
                 case TraceMode.TBM:
-                    if (lines[0].Substring(0, IdentifierTBX.Length) == IdentifierTBX)
+                    if (lines.Length > 0 && lines[0].StartsWith(IdentifierTBX, StringComparison.Ordinal))
                     {
                         bresult = true;
                     }
