@@ -498,6 +498,7 @@ public partial class RtmWaveInfo : IDisposable
 		}
 		if (realTimeInf == null)
 		{
+			((IDisposable)connectInfo).Dispose();
 			return;
 		}
 		m_stRtmWaveInf.nSamplingSettingIndex = 5;
