@@ -764,7 +764,7 @@ public partial class SettingInfo : IDisposable
 			block.szBlockName = digitalBlock.Name;
 			block.nNumofItem = 0;
 			
-			importCstmzRtmWaveDigitalInfo( block, digitalBlock );
+			result |= importCstmzRtmWaveDigitalInfo( block, digitalBlock );
 
 			info.nNumofBlock = info.nNumofBlock+1;
 		}
