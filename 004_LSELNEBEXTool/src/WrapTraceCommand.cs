@@ -92,7 +92,7 @@ public class WrapTraceCommand : System.IDisposable {
     }
     public unsafe int HistricalTraceMaxSizePerCh {
         get {
-            int result = *(int*)((nint)data + 204);
+            int result = *(int*)((nint)data + 208);
             return result;
         }
     }
