@@ -202,4 +202,33 @@ public class LogicDriveJobTests
 		}
 		File.Delete(path);
 	}
+
+	[Fact]
+	public void AssignmentFollowsALineThroughAFunctionBlockWithoutALogic()
+	{
+		LoadSettings();
+		Func<string, int, string, string> symbol = (type, n, body) => "<Symbol type=\"" + type + "\"><SymbolID>" + n + "</SymbolID><Location>" + (100 + 200 * (n % 4)) + ",100</Location>" + body + "</Symbol>";
+		Func<string, int, string> connector = (type, n) => "<Connectors type=\"" + type + "\"><Connector><LineID>" + n + "</LineID></Connector></Connectors>";
+		Func<int, int, string> line = (n, m) => "<Line><LineID>" + n + "</LineID><Connectors><Connector><SymbolID>" + n + "</SymbolID><ConnectType>1</ConnectType><ConnectIndex>0</ConnectIndex></Connector>" +
+			"<Connector><SymbolID>" + m + "</SymbolID><ConnectType>0</ConnectType><ConnectIndex>0</ConnectIndex></Connector></Connectors></Line>";
+		string fb = "<Name>F</Name><InCount>1</InCount><OutCount>1</OutCount>";
+		// Program P: running -> NOT -> FB F -> Y1; F: FB input 1 -> FB output 1
+		string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".cmx");
+		System.Xml.Linq.XDocument.Parse("<CustomizableLogic><TargetInverter><KisyuCode>1</KisyuCode><GenerationCode>3</GenerationCode><VoltageCode>2</VoltageCode><Capacity>0.75</Capacity><MaxNumStep>10</MaxNumStep></TargetInverter><Assigned>False</Assigned>" +
+			"<Tree><Programs><Program><RelativePath>\\P</RelativePath><Name>P</Name></Program></Programs><FunctionBlocks><FunctionBlock><RelativePath>\\F</RelativePath>" + fb + "</FunctionBlock></FunctionBlocks></Tree><Tabs>" +
+			"<Tab relativepath=\"\\P\"><Scale>100</Scale><Symbols>" + symbol("InOut", 0, "<InOutType>0</InOutType><InOutNo>0035</InOutNo>" + connector("OUT", 0)) +
+			symbol("Logic", 1, "<StepFunctionNo>2004</StepFunctionNo>" + connector("IN", 0) + connector("OUT", 1)) +
+			symbol("FunctionBlock", 2, "<RelativePath>\\F</RelativePath>" + fb + connector("IN", 1) + connector("OUT", 2)) +
+			symbol("InOut", 3, "<InOutType>1</InOutType><InOutNo>0000</InOutNo>" + connector("IN", 2)) + "</Symbols><Lines>" + line(0, 1) + line(1, 2) + line(2, 3) + "</Lines></Tab>" +
+			"<Tab relativepath=\"\\F\"><Scale>100</Scale><Symbols>" + symbol("InOut", 4, "<InOutType>0</InOutType><FbInOutNo>1</FbInOutNo>" + connector("OUT", 4)) +
+			symbol("InOut", 5, "<InOutType>1</InOutType><FbInOutNo>1</FbInOutNo>" + connector("IN", 4)) + "</Symbols><Lines>" + line(4, 5) + "</Lines></Tab></Tabs></CustomizableLogic>").Save(path);
+		using (CustomizableLogicForm form = new CustomizableLogicForm(false, null))
+		{
+			Assert.True(form.Open(path));
+			int nErrors = 0, nWarnings = 0;
+			// the search from NOT's output passes the FB and its inner line without meeting a loop
+			Assert.Equal(CustomizableLogicForm.AssignResults.Succeeded, form.AssignStepFunction(false, false, ref nErrors, ref nWarnings));
+		}
+		File.Delete(path);
+	}
 }
