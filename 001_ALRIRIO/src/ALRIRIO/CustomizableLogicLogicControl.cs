@@ -843,6 +843,7 @@ namespace ALRIRIO {
 			label.Height = 100;
 			label.Font = CustomizableLogicIni.LAYOUT.GetLogicMonitorValueFont ().ChangeFont (label.Font);
 			label.DrawToBitmap (bitmap, string.Join ("\n", textList.ToArray()));
+			label.Dispose ();
 		}
 		/// <summary>
 		/// ロジック出力の値を描画します。
@@ -855,6 +856,7 @@ namespace ALRIRIO {
 			label.Size = CustomizableLogicDef.LOGIC_SYMBOL_OUTPUT_VALUE_SIZE;
 			label.Font = CustomizableLogicIni.LAYOUT.GetLogicMonitorValueFont ().ChangeFont (label.Font);
 			label.DrawToBitmap (bitmap, strValue);
+			label.Dispose ();
 		}
 		/// <summary>
 		/// プロパティダイアログを取得します。
