@@ -168,4 +168,14 @@ public class LogicEditorTests
 		Assert.Same(canvas, Canvas(form));
 		form.Dispose();
 	}
+
+	[Fact]
+	public void LineStartedWithoutADirectionRunsRight()
+	{
+		int g = CustomizableLogicIni.LAYOUT.GridLength;
+		var form = NewProject();
+		var line = new CustomizableLogicLine(Canvas(form), new Point(4 * g, 4 * g), null, null, null);
+		Assert.Equal(new Point(6 * g, 4 * g), line.Connector5.CenterLocation);
+		form.Dispose();
+	}
 }
