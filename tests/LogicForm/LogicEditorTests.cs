@@ -178,4 +178,22 @@ public class LogicEditorTests
 		Assert.Equal(new Point(6 * g, 4 * g), line.Connector5.CenterLocation);
 		form.Dispose();
 	}
+
+	[Fact]
+	public void LogicWithoutAStepFunctionIsSaved()
+	{
+		var form = NewProject();
+		var canvas = Canvas(form);
+		var logic = new CustomizableLogicLogicControl(null);
+		canvas.AddSymbolControl(logic, true);
+		var text = new StringWriter();
+		using (var writer = System.Xml.XmlWriter.Create(text))
+		{
+			writer.WriteStartElement("Tab");
+			canvas.WriteXml(writer);
+			writer.WriteEndElement();
+		}
+		Assert.Contains("<Parameter2>", text.ToString());
+		form.Dispose();
+	}
 }
