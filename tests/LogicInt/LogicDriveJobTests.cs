@@ -231,4 +231,27 @@ public class LogicDriveJobTests
 		}
 		File.Delete(path);
 	}
+
+	[Fact]
+	public void APriorityChangedInTheStepNumberDialogAsksForANewAssignment()
+	{
+		CustomizableLogicLogicControl logic;
+		using (CustomizableLogicForm form = NewProject(out logic))
+		{
+			int nErrors = 0, nWarnings = 0;
+			Assert.Equal(CustomizableLogicForm.AssignResults.Succeeded, form.AssignStepFunction(false, false, ref nErrors, ref nWarnings));
+			CustomizableLogicStepNoSettingDialog dialog = new CustomizableLogicStepNoSettingDialog(form);
+			dialog.Show();
+			DataGridView dgv = (DataGridView)typeof(CustomizableLogicStepNoSettingDialog).GetField("m_dgv", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+			foreach (DataGridViewRow row in dgv.Rows)
+			{
+				if (((CustomizableLogicAssign)row.DataBoundItem).Column_StepControl == logic) row.Cells["Column_Priority"].Value = "5";
+			}
+			Assert.True(logic.CheckCompleted);
+			Assert.True((bool)typeof(CustomizableLogicStepNoSettingDialog).GetMethod("ListSaveData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null));
+			Assert.Equal(5, logic.Priority);
+			Assert.False(logic.CheckCompleted);
+			dialog.Dispose();
+		}
+	}
 }
