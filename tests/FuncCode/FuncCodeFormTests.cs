@@ -17,6 +17,7 @@ public class FuncCodeFormTests
 	private readonly FuncCodeForm form;
 	private readonly List<string> messages = new List<string>();
 	private readonly List<string> windows = new List<string>();
+	private bool writeOnClose;
 
 	public FuncCodeFormTests()
 	{
@@ -85,6 +86,11 @@ public class FuncCodeFormTests
 					ComboBox capacity = f.Controls.OfType<ComboBox>().First(c => c.Name == "comboBox_Capacity");
 					capacity.SelectedIndex = capacity.Items.Count - 1;
 					f.DialogResult = DialogResult.OK;
+				}
+				else if (name == "Dialog_SaveConfirmation" && writeOnClose)
+				{
+					((AlmeTo.Dialog_SaveConfirmation)f).CheckBox_File = false;
+					f.DialogResult = DialogResult.Yes;
 				}
 				else if (name == "Dialog_FuncWriteSelect" || name == "Dialog_FuncInit")
 				{
@@ -223,6 +229,18 @@ public class FuncCodeFormTests
 		Run(() => result = (int)Call(form, "FuncCodeForm_Close"));
 		Assert.Contains("Dialog_SaveConfirmation", windows);
 		Assert.Equal(-1, result);    // the question was closed: the window stays
+	}
+
+	[Fact]
+	public void ClosingAfterWritingTheChangesToTheDriveClosesTheWindow()
+	{
+		Run(() => form.InverterReadingPreparation());
+		Edit("F07", "12.34");
+		writeOnClose = true;
+		int result = 0;
+		Run(() => result = (int)Call(form, "FuncCodeForm_Close"));
+		Assert.Equal(1234, SimDrive.Read(1, "F07"));
+		Assert.Equal(1, result);
 	}
 
 	[Fact]
