@@ -109,10 +109,11 @@ public class ScheduleTests
 		return info;
 	}
 
-	// A CSV that is no schedule, or a cut-off one, is not taken for one.
+	// A CSV that is no schedule, a cut-off one or one with a time that is none, is not taken for one.
 	[Theory]
 	[InlineData("TimerNo,Type\r\n1,3,22:30\r\n")]
 	[InlineData("Schedule\r\nTimerNo,Type\r\n1,3,22:30,06:15\r\n")]
+	[InlineData("Schedule\r\nTimerNo,Type\r\n1,3,25:30,06:15,True,False,False,False,False,False,False\r\n")]
 	public void OtherCsvIsRefused(string text)
 	{
 		string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
