@@ -152,4 +152,19 @@ public class TraceWindowTests
 			}
 		}
 	}
+
+	// Analog channels 5 to 8 and digital channels 9 to 16 flagged for display are shown too.
+	[Fact]
+	public void UpperChannelsFlaggedForDisplayAreShown()
+	{
+		using (RtmDoc doc = new RtmDoc(RealTimeTraceForm.TRACE_MODE.RTM))
+		using (AxGRPVGLDRLib.AxGrpVGLdr graph = new AxGRPVGLDRLib.AxGrpVGLdr())
+		{
+			RTM_WAVEINF wave = doc.getRtmWaveInfo().m_stRtmWaveInf;
+			wave.astAnalogCh[4].bDispFlg = 1;
+			wave.astDigitalCh[8].bDispFlg = 1;
+			new GraphAdaptor(graph, doc.getRtmWaveInfo(), RealTimeTraceForm.TRACE_MODE.RTM).Set();
+			Assert.True(graph.AchY5Show && graph.DchY9Show);
+		}
+	}
 }
