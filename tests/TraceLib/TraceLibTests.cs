@@ -88,6 +88,24 @@ public class TraceLibTests
 		File.Delete(path);
 	}
 
+	// a name typed in lower case is a trace file all the same
+	[Fact]
+	public void TraceFileWithALowerCaseExtensionWrittenAndReadBack()
+	{
+		string path = TempFile(".rt1");
+		using (RtmDoc doc = new RtmDoc(TraceMode.RTM))
+		{
+			doc.Access.Data.set_Ch1Data(0, 7);
+			doc.Access.Data.Count = 1;
+			string[] bank = { "1", "2026/12/18", "10:30:00", "IPE", "50", "1ms", "Own", "3", "4", "5", "6" };
+			Assert.True(doc.SaveFile(path, TraceMode.RTM, 0, 1, 0, 0, bank, 0, 1 << 20, "ja", 0, "2026/12/18 10:00:00", "2026/12/18 10:00:01", "") > 0);
+			doc.Access.Data.Count = 0;
+			Assert.Equal(bank, doc.OpenFile(path, TraceMode.RTM));
+			Assert.Equal(7, doc.Access.Data.get_Ch1Data(0));
+		}
+		File.Delete(path);
+	}
+
 	private static string CopyAs(string path, string extension)
 	{
 		string copy = Path.ChangeExtension(path, extension);
