@@ -82,6 +82,26 @@ public class TraceWindowTests
 		}
 	}
 
+	// Trace details: OK keeps the stored save-size choice (off) and the file name typed without extension
+	[Fact]
+	public void TraceDetailsKeepTheSaveSizeChoiceAndTheTypedFileName()
+	{
+		using (RtmDoc doc = new RtmDoc(RealTimeTraceForm.TRACE_MODE.RTM))
+		{
+			RtmWaveInfo rtm = doc.getRtmWaveInfo();
+			rtm.getAutoTraceInf().bSaveSize = 0;
+			bool shown = true;
+			using (PriroLin.Dialog_WaveDetailsSetting dialog = new PriroLin.Dialog_WaveDetailsSetting(rtm, doc.getSettingInfo(), false, RealTimeTraceForm.TRACE_MODE.RTM, false, ref shown))
+			{
+				Assert.True(shown);
+				dialog.Controls.Find("textBox_fileName", true)[0].Text = "/tmp/run1";
+				dialog.SaveRtmInfo();
+			}
+			Assert.Equal(0, rtm.getAutoTraceInf().bSaveSize);
+			Assert.Equal("/tmp/run1.RT1", rtm.getAutoTraceInf().szSaveFile);
+		}
+	}
+
 	// No trigger: the 1000-sample buffer is full after about a second at 1 ms; the window goes on
 	// drawing the newest samples, its time axis past the second buffer.
 	[Fact]
