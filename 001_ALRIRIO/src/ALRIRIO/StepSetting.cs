@@ -215,7 +215,7 @@ namespace ALRIRIO
                 // The cut runs from the first "(" to the last ")" inclusive. For example, "Flow
                 // (L/min)" is stored as "Flow " while the label still shows "Flow (L/min)". Text
                 // without brackets is stored unchanged.
-                if (index_left < index_right)
+                if (index_left >= 0 && index_left < index_right)
                 {
                     comment = value.Remove(index_left, index_right - index_left + 1);
                 }
@@ -258,7 +258,7 @@ namespace ALRIRIO
                 string comment = value;
                 index_left = value.IndexOf("(");
                 index_right = value.LastIndexOf(")");
-                if (index_left < index_right)
+                if (index_left >= 0 && index_left < index_right)
                 {
                     comment = value.Remove(index_left, index_right - index_left + 1);
                 }
