@@ -1,5 +1,5 @@
 /*
- * Stand-in for the native function-code core that the 005 wrapper (WrapFuncCodeCollection,
+ * Stand-in for the native function-code core that the FuncCodeWrapper (WrapFuncCodeCollection,
  * WrapFuncCode, WrapInvTypeDisplay) calls: the PRD parameter memory (SPrdPara_Data with its
  * per-code records SPrdFuncData), the data-format facade (CDataFormatFacade) and the entry points
  * of WrapCSharpAPI. The memory is allocated on the native heap as the wrapper expects; the texts of

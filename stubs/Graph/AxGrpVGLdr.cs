@@ -1,5 +1,5 @@
 /*
- * Stand-in for the ActiveX trace-graph control (GRPVGLDR, wrapped by AxHost in 003): AxHost and COM
+ * Stand-in for the ActiveX trace-graph control (GRPVGLDR, wrapped by AxHost in AxGRPVGLDRLib): AxHost and COM
  * do not run under Mono. A plain Control that keeps the properties the trace window sets, draws grid,
  * waves, cursors A/B and the trigger line from the trace data it is handed (see AxGrpVGLdr.Trace.cs),
  * and writes its picture to a file for save, copy and print.

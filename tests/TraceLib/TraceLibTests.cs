@@ -6,7 +6,7 @@ using LS_ELNEBEX_Tool;
 using WaveMonitoring;
 using Xunit;
 
-// Trace library (004): the model's trace ini, trace files written and read back, and a real-time
+// Trace library (LSELNEBEXTool): the model's trace ini, trace files written and read back, and a real-time
 // run of the simulated trace engine over the simulated drive's function-code store.
 [Collection("SimDrive")]
 public class TraceLibTests
