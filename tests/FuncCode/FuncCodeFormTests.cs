@@ -9,7 +9,7 @@ using ALRIRIO;
 using LS_ELNEBEX_Tool;
 using Xunit;
 
-// Jobs of the function-code editor (issues 4 and 5), run from the form's class against the
+// Jobs of the function-code editor, run from the form's class against the
 // simulated model and drive (stubs/FuncCode, stubs/SimDrive, stubs/FLoader).
 [Collection("SimDrive")]
 public class FuncCodeFormTests

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ALRIRIO;
 using Xunit;
 
-// Jobs of the customizable-logic data layer and drive session (issue 8) against the shipped
+// Jobs of the customizable-logic data layer and drive session against the shipped
 // CstmLogic files and the simulated drive (model word M25 = 0x1300: model 1).
 [Collection("SimDrive")]
 public class LogicDataTests

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ALRIRIO;
 using Xunit;
 
-// Drive commands of the logic form (issue 10) on a new project of the simulated model.
+// Drive commands of the logic form on a new project of the simulated model.
 [Collection("SimDrive")]
 public class LogicFormTests
 {
