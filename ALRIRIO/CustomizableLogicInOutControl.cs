@@ -461,15 +461,15 @@ namespace ALRIRIO
 		}
 		public override bool GetInputFunctionCodeValue(CustomizableLogicSymbolControl sender, int nIndex, int nStepNo, string strFunctionCode, bool bNonrmalOpen, out ushort usValue)
 		{
-			bool flag = base.GetInputFunctionCodeValue(sender, nIndex, nStepNo, strFunctionCode, bNonrmalOpen, out usValue);
+			bool result = base.GetInputFunctionCodeValue(sender, nIndex, nStepNo, strFunctionCode, bNonrmalOpen, out usValue);
 			if (this.SymbolDetailType == CustomizableLogicInOutControl.SymbolDetailTypes.In && ushort.TryParse(this.m_strInOutNo, out usValue))
 			{
 				this.m_strFunctionCode = strFunctionCode;
 				this.m_nStepNo = nStepNo;
 				this.m_nConnectIndex = nIndex;
-				flag = this.SetMonitorFunctionCode();
+				result = this.SetMonitorFunctionCode();
 			}
-			return flag;
+			return result;
 		}
 		public override bool SetOutputFunctionCode(CustomizableLogicSymbolControl sender, int nStepNo)
 		{
@@ -512,19 +512,19 @@ namespace ALRIRIO
 				base.LoggingMonitorFunctionCode(monitorFuncList[1], KisyuIni.MonitorFunctionCodeGroup.WA02Format, this.m_nStepNo);
 				base.LoggingMonitorFunctionCode(monitorFuncList[2], KisyuIni.MonitorFunctionCodeGroup.WA03Format, this.m_nStepNo);
 				base.LoggingMonitorFunctionCode(monitorFuncList[3], KisyuIni.MonitorFunctionCodeGroup.WA04Format, this.m_nStepNo);
-				string text = string.Empty;
+				string strMonitorValue = string.Empty;
 				switch (this.SymbolDetailType)
 				{
 				case CustomizableLogicInOutControl.SymbolDetailTypes.In:
 				case CustomizableLogicInOutControl.SymbolDetailTypes.FbIn:
-					text = CustomizableLogicStepControl.GetInputMonitorValue(this.m_nConnectIndex, monitorFuncList[0].Value, KisyuIni.MonitorFunctionCodeGroup.WA00Format, monitorFuncList[1].Value, KisyuIni.MonitorFunctionCodeGroup.WA02Format, monitorFuncList[2].Value, KisyuIni.MonitorFunctionCodeGroup.WA03Format, (this.SymbolDetailType == CustomizableLogicInOutControl.SymbolDetailTypes.FbIn) ? this.m_bDigitalInversion : false);
+					strMonitorValue = CustomizableLogicStepControl.GetInputMonitorValue(this.m_nConnectIndex, monitorFuncList[0].Value, KisyuIni.MonitorFunctionCodeGroup.WA00Format, monitorFuncList[1].Value, KisyuIni.MonitorFunctionCodeGroup.WA02Format, monitorFuncList[2].Value, KisyuIni.MonitorFunctionCodeGroup.WA03Format, (this.SymbolDetailType == CustomizableLogicInOutControl.SymbolDetailTypes.FbIn) ? this.m_bDigitalInversion : false);
 					break;
 				case CustomizableLogicInOutControl.SymbolDetailTypes.Out:
 				case CustomizableLogicInOutControl.SymbolDetailTypes.FbOut:
-					text = CustomizableLogicStepControl.GetOutputMonitorValue(this.m_nConnectIndex, monitorFuncList[0].Value, KisyuIni.MonitorFunctionCodeGroup.WA00Format, monitorFuncList[3].Value, KisyuIni.MonitorFunctionCodeGroup.WA04Format);
+					strMonitorValue = CustomizableLogicStepControl.GetOutputMonitorValue(this.m_nConnectIndex, monitorFuncList[0].Value, KisyuIni.MonitorFunctionCodeGroup.WA00Format, monitorFuncList[3].Value, KisyuIni.MonitorFunctionCodeGroup.WA04Format);
 					break;
 				}
-				this.SetImage(this.DrawInOut(true, text));
+				this.SetImage(this.DrawInOut(true, strMonitorValue));
 			}
 		}
 		public bool CollectWriteFunctionCode(CustomizableLogicInverterFunctionCodeList writeFuncCodeList)
@@ -747,7 +747,7 @@ namespace ALRIRIO
 		private CustomizableLogicInOutPropertyDialog CreateInOutPropertyDialog()
 		{
 			CustomizableLogicInOutPropertyDialog result = null;
-			int num = 0;
+			int nInOutCount = 0;
 			Dictionary<int, CustomizableLogicInOutControl> dictionary = null;
 			if (base.CanvasControl != null && this.TabPage != null)
 			{
@@ -757,11 +757,11 @@ namespace ALRIRIO
 					switch (this.FileType)
 					{
 					case CustomizableLogicInOutSetting.FileTypes.StepInput:
-						num = customizableLogicFunctionBlockTabPage.FunctionBlockInfo.InCount;
+						nInOutCount = customizableLogicFunctionBlockTabPage.FunctionBlockInfo.InCount;
 						dictionary = customizableLogicFunctionBlockTabPage.GetFunctionBlockInOutControlDictionary(CustomizableLogicDef.InOutTypes.In);
 						break;
 					case CustomizableLogicInOutSetting.FileTypes.OutputFunction:
-						num = customizableLogicFunctionBlockTabPage.FunctionBlockInfo.OutCount;
+						nInOutCount = customizableLogicFunctionBlockTabPage.FunctionBlockInfo.OutCount;
 						dictionary = customizableLogicFunctionBlockTabPage.GetFunctionBlockInOutControlDictionary(CustomizableLogicDef.InOutTypes.Out);
 						break;
 					}
@@ -770,13 +770,13 @@ namespace ALRIRIO
 			switch (this.FileType)
 			{
 			case CustomizableLogicInOutSetting.FileTypes.StepInput:
-				result = new CustomizableLogicInputPropertyDialog(this, this.FileType, num)
+				result = new CustomizableLogicInputPropertyDialog(this, this.FileType, nInOutCount)
 				{
 					FbInOutControlDictionary = dictionary
 				};
 				break;
 			case CustomizableLogicInOutSetting.FileTypes.OutputFunction:
-				result = new CustomizableLogicOutputPropertyDialog(this, this.FileType, num)
+				result = new CustomizableLogicOutputPropertyDialog(this, this.FileType, nInOutCount)
 				{
 					FbInOutControlDictionary = dictionary
 				};
@@ -804,20 +804,20 @@ namespace ALRIRIO
 			this.m_writeFuncCodeList.Clear(2);
 			if (this.KisyuIni != null)
 			{
-				ushort num = 0;
-				ushort num2 = 0;
+				ushort usU71No = 0;
+				ushort usInOutNo = 0;
 				CustomizableLogicOutputOperationOutput outputSetting = CustomizableLogicGlobal.GetOutputSetting(this.m_nStepNo);
 				CustomizableLogicOutputFunctionCode customizableLogicOutputFunctionCode = this.KisyuIni.OutputFunctionCodeGroup.GetFunctionCode(this.m_nOutputSelection);
-				if (outputSetting != null && ushort.TryParse(outputSetting.U71No, out num) && customizableLogicOutputFunctionCode != null)
+				if (outputSetting != null && ushort.TryParse(outputSetting.U71No, out usU71No) && customizableLogicOutputFunctionCode != null)
 				{
-					base.SetWriteFunctionCode(0, customizableLogicOutputFunctionCode.U71FunctionCode, num, 1, this.m_nStepNo);
+					base.SetWriteFunctionCode(0, customizableLogicOutputFunctionCode.U71FunctionCode, usU71No, 1, this.m_nStepNo);
 					if (string.IsNullOrEmpty(this.m_strInOutNo))
 					{
 						result = true;
 					}
-					else if (ushort.TryParse(this.m_strInOutNo, out num2))
+					else if (ushort.TryParse(this.m_strInOutNo, out usInOutNo))
 					{
-						base.SetWriteFunctionCode(1, customizableLogicOutputFunctionCode.U81FunctionCode, num2, 1, this.m_nStepNo);
+						base.SetWriteFunctionCode(1, customizableLogicOutputFunctionCode.U81FunctionCode, usInOutNo, 1, this.m_nStepNo);
 						result = true;
 					}
 				}

@@ -32,138 +32,138 @@ namespace ALRIRIO
 				{
 					return false;
 				}
-				int num = 0;
-				float num2 = 0f;
+				int nPreTrig = 0;
+				float fPreTrigTime = 0f;
 				if (this.traceMode == RealTimeTraceForm.TRACE_MODE.TBM)
 				{
-					num = this.rtm.m_stRtmWaveInf.nNumOfPreTrig - 1;
+					nPreTrig = this.rtm.m_stRtmWaveInf.nNumOfPreTrig - 1;
 					for (int l = 0; l < this.rtm.m_stRtmWaveInf.nNumOfAnalogCh; l++)
 					{
 						if (this.rtm.m_stRtmWaveInf.astAnalogCh[l].isHighSampling == 0)
 						{
-							num = this.rtm.m_stRtmWaveInf.nNumOfHighPreTrig - 1;
+							nPreTrig = this.rtm.m_stRtmWaveInf.nNumOfHighPreTrig - 1;
 							break;
 						}
 					}
-					num2 = (float)(num * this.getSamplingTime());
+					fPreTrigTime = (float)(nPreTrig * this.getSamplingTime());
 				}
 				else
 				{
-					num = 0;
-					num2 = 0f;
+					nPreTrig = 0;
+					fPreTrigTime = 0f;
 				}
 				double value = 0.0;
-				value = (double)(lXIndex - num) * this.getSamplingTime();
+				value = (double)(lXIndex - nPreTrig) * this.getSamplingTime();
 				switch (this.cursl)
 				{
 				case RealTimeTraceForm.GRP_CURSOR.A:
 					this.textBox_Time_A.Text = this.ToRoundDown(value, 3).ToString();
-					this.textBox_Time_B.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - num2, 3).ToString();
-					this.textBox_Time_AB.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - num2 - value, 3).ToString();
+					this.textBox_Time_B.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - fPreTrigTime, 3).ToString();
+					this.textBox_Time_AB.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - fPreTrigTime - value, 3).ToString();
 					break;
 				case RealTimeTraceForm.GRP_CURSOR.B:
 					this.textBox_Time_B.Text = this.ToRoundDown(value, 3).ToString();
-					this.textBox_Time_A.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime() - num2, 3).ToString();
-					this.textBox_Time_AB.Text = this.ToRoundDown(value - (double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime() + num2, 3).ToString();
+					this.textBox_Time_A.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime() - fPreTrigTime, 3).ToString();
+					this.textBox_Time_AB.Text = this.ToRoundDown(value - (double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime() + fPreTrigTime, 3).ToString();
 					break;
 				case RealTimeTraceForm.GRP_CURSOR.AB:
-					this.textBox_Time_A.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime() - num2, 3).ToString();
-					this.textBox_Time_B.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - num2, 3).ToString();
+					this.textBox_Time_A.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime() - fPreTrigTime, 3).ToString();
+					this.textBox_Time_B.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - fPreTrigTime, 3).ToString();
 					this.textBox_Time_AB.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - (double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime(), 3).ToString();
 					break;
 				}
-				for (short num3 = 0; num3 < 4; num3 += 1)
+				for (short nAnaCh = 0; nAnaCh < 4; nAnaCh += 1)
 				{
-					if (this.analog[(int)num3].bDispFlg != 0)
+					if (this.analog[(int)nAnaCh].bDispFlg != 0)
 					{
-						string text = "";
-						string text2 = "";
+						string szValA = "";
+						string szValB = "";
 						switch (this.cursl)
 						{
 						case RealTimeTraceForm.GRP_CURSOR.A:
-							if (this.getMonitorGageData(num3, lXIndex, out text) && bDsp)
+							if (this.getMonitorGageData(nAnaCh, lXIndex, out szValA) && bDsp)
 							{
-								this.A_ChMonSetting[(int)num3].GraphDataA.Text = text;
+								this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = szValA;
 							}
-							if (this.getMonitorGageData(num3, this.axGrpVGLdr1.CursolXdatB, out text2) && bDsp)
+							if (this.getMonitorGageData(nAnaCh, this.axGrpVGLdr1.CursolXdatB, out szValB) && bDsp)
 							{
-								this.A_ChMonSetting[(int)num3].GraphDataB.Text = text2;
+								this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = szValB;
 							}
 							break;
 						case RealTimeTraceForm.GRP_CURSOR.B:
-							if (this.getMonitorGageData(num3, lXIndex, out text2) && bDsp)
+							if (this.getMonitorGageData(nAnaCh, lXIndex, out szValB) && bDsp)
 							{
-								this.A_ChMonSetting[(int)num3].GraphDataB.Text = text2;
+								this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = szValB;
 							}
-							if (this.getMonitorGageData(num3, this.axGrpVGLdr1.CursolXdat, out text) && bDsp)
+							if (this.getMonitorGageData(nAnaCh, this.axGrpVGLdr1.CursolXdat, out szValA) && bDsp)
 							{
-								this.A_ChMonSetting[(int)num3].GraphDataA.Text = text;
+								this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = szValA;
 							}
 							break;
 						case RealTimeTraceForm.GRP_CURSOR.AB:
-							if (this.getMonitorGageData(num3, this.axGrpVGLdr1.CursolXdat, out text) && bDsp)
+							if (this.getMonitorGageData(nAnaCh, this.axGrpVGLdr1.CursolXdat, out szValA) && bDsp)
 							{
-								this.A_ChMonSetting[(int)num3].GraphDataA.Text = text;
+								this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = szValA;
 							}
-							if (this.getMonitorGageData(num3, this.axGrpVGLdr1.CursolXdatB, out text2) && bDsp)
+							if (this.getMonitorGageData(nAnaCh, this.axGrpVGLdr1.CursolXdatB, out szValB) && bDsp)
 							{
-								this.A_ChMonSetting[(int)num3].GraphDataB.Text = text2;
+								this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = szValB;
 							}
 							break;
 						}
-						float num5 = 0f;
-						float num6 = 0f;
-						bool flag = float.TryParse(text2, out num5) & float.TryParse(text, out num6);
-						float num7 = num5 - num6;
-						string text4 = num7.ToString();
-						if (flag && bDsp)
+						float fValB = 0f;
+						float fValA = 0f;
+						bool bParsed = float.TryParse(szValB, out fValB) & float.TryParse(szValA, out fValA);
+						float fValAB = fValB - fValA;
+						string szValAB = fValAB.ToString();
+						if (bParsed && bDsp)
 						{
-							this.A_ChMonSetting[(int)num3].GraphDataAB.Text = text4;
+							this.A_ChMonSetting[(int)nAnaCh].GraphDataAB.Text = szValAB;
 						}
 					}
 				}
-				for (short num8 = 0; num8 < 8; num8 += 1)
+				for (short nDigCh = 0; nDigCh < 8; nDigCh += 1)
 				{
-					if (this.digital[(int)num8].bDispFlg != 0)
+					if (this.digital[(int)nDigCh].bDispFlg != 0)
 					{
 						switch (this.cursl)
 						{
 						case RealTimeTraceForm.GRP_CURSOR.A:
 						{
-							string text5;
-							if (this.getDigitalDataStrings(num8, lXIndex, out text5) && bDsp)
+							string szVal;
+							if (this.getDigitalDataStrings(nDigCh, lXIndex, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)num8].GraphDataA.Text = text5;
+								this.D_ChMonSetting[(int)nDigCh].GraphDataA.Text = szVal;
 							}
-							if (this.getDigitalDataStrings(num8, this.axGrpVGLdr1.CursolXdatB, out text5) && bDsp)
+							if (this.getDigitalDataStrings(nDigCh, this.axGrpVGLdr1.CursolXdatB, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)num8].GraphDataB.Text = text5;
+								this.D_ChMonSetting[(int)nDigCh].GraphDataB.Text = szVal;
 							}
 							break;
 						}
 						case RealTimeTraceForm.GRP_CURSOR.B:
 						{
-							string text5;
-							if (this.getDigitalDataStrings(num8, lXIndex, out text5) && bDsp)
+							string szVal;
+							if (this.getDigitalDataStrings(nDigCh, lXIndex, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)num8].GraphDataB.Text = text5;
+								this.D_ChMonSetting[(int)nDigCh].GraphDataB.Text = szVal;
 							}
-							if (this.getDigitalDataStrings(num8, this.axGrpVGLdr1.CursolXdat, out text5) && bDsp)
+							if (this.getDigitalDataStrings(nDigCh, this.axGrpVGLdr1.CursolXdat, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)num8].GraphDataA.Text = text5;
+								this.D_ChMonSetting[(int)nDigCh].GraphDataA.Text = szVal;
 							}
 							break;
 						}
 						case RealTimeTraceForm.GRP_CURSOR.AB:
 						{
-							string text5;
-							if (this.getDigitalDataStrings(num8, this.axGrpVGLdr1.CursolXdat, out text5) && bDsp)
+							string szVal;
+							if (this.getDigitalDataStrings(nDigCh, this.axGrpVGLdr1.CursolXdat, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)num8].GraphDataA.Text = text5;
+								this.D_ChMonSetting[(int)nDigCh].GraphDataA.Text = szVal;
 							}
-							if (this.getDigitalDataStrings(num8, this.axGrpVGLdr1.CursolXdatB, out text5) && bDsp)
+							if (this.getDigitalDataStrings(nDigCh, this.axGrpVGLdr1.CursolXdatB, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)num8].GraphDataB.Text = text5;
+								this.D_ChMonSetting[(int)nDigCh].GraphDataB.Text = szVal;
 							}
 							break;
 						}
@@ -181,112 +181,112 @@ namespace ALRIRIO
 				this.textBox_Time_A.Text = "";
 				this.textBox_Time_B.Text = "";
 				this.textBox_Time_AB.Text = "";
-				for (short num9 = 0; num9 < 4; num9 += 1)
+				for (short nAnaCh = 0; nAnaCh < 4; nAnaCh += 1)
 				{
-					if (this.analog[(int)num9].bDispFlg != 0)
+					if (this.analog[(int)nAnaCh].bDispFlg != 0)
 					{
-						float num10;
-						float num11;
-						float num12;
-						float num13;
-						switch (num9)
+						float fCursorA;
+						float fCursorB;
+						float fDataMax;
+						float fDataMin;
+						switch (nAnaCh)
 						{
 						case 0:
-							num10 = this.axGrpVGLdr1.YkY1CsYDat;
-							num11 = this.axGrpVGLdr1.YkY1CsYDatB;
-							num12 = this.axGrpVGLdr1.Ch1DataMax;
-							num13 = this.axGrpVGLdr1.Ch1DataMin;
+							fCursorA = this.axGrpVGLdr1.YkY1CsYDat;
+							fCursorB = this.axGrpVGLdr1.YkY1CsYDatB;
+							fDataMax = this.axGrpVGLdr1.Ch1DataMax;
+							fDataMin = this.axGrpVGLdr1.Ch1DataMin;
 							break;
 						case 1:
-							num10 = this.axGrpVGLdr1.YkY2CsYDat;
-							num11 = this.axGrpVGLdr1.YkY2CsYDatB;
-							num12 = this.axGrpVGLdr1.Ch2DataMax;
-							num13 = this.axGrpVGLdr1.Ch2DataMin;
+							fCursorA = this.axGrpVGLdr1.YkY2CsYDat;
+							fCursorB = this.axGrpVGLdr1.YkY2CsYDatB;
+							fDataMax = this.axGrpVGLdr1.Ch2DataMax;
+							fDataMin = this.axGrpVGLdr1.Ch2DataMin;
 							break;
 						case 2:
-							num10 = this.axGrpVGLdr1.YkY3CsYDat;
-							num11 = this.axGrpVGLdr1.YkY3CsYDatB;
-							num12 = this.axGrpVGLdr1.Ch3DataMax;
-							num13 = this.axGrpVGLdr1.Ch3DataMin;
+							fCursorA = this.axGrpVGLdr1.YkY3CsYDat;
+							fCursorB = this.axGrpVGLdr1.YkY3CsYDatB;
+							fDataMax = this.axGrpVGLdr1.Ch3DataMax;
+							fDataMin = this.axGrpVGLdr1.Ch3DataMin;
 							break;
 						case 3:
-							num10 = this.axGrpVGLdr1.YkY4CsYDat;
-							num11 = this.axGrpVGLdr1.YkY4CsYDatB;
-							num12 = this.axGrpVGLdr1.Ch4DataMax;
-							num13 = this.axGrpVGLdr1.Ch4DataMin;
+							fCursorA = this.axGrpVGLdr1.YkY4CsYDat;
+							fCursorB = this.axGrpVGLdr1.YkY4CsYDatB;
+							fDataMax = this.axGrpVGLdr1.Ch4DataMax;
+							fDataMin = this.axGrpVGLdr1.Ch4DataMin;
 							break;
 						case 4:
-							num10 = this.axGrpVGLdr1.YkY5CsYDat;
-							num11 = this.axGrpVGLdr1.YkY5CsYDatB;
-							num12 = this.axGrpVGLdr1.Ch5DataMax;
-							num13 = this.axGrpVGLdr1.Ch5DataMin;
+							fCursorA = this.axGrpVGLdr1.YkY5CsYDat;
+							fCursorB = this.axGrpVGLdr1.YkY5CsYDatB;
+							fDataMax = this.axGrpVGLdr1.Ch5DataMax;
+							fDataMin = this.axGrpVGLdr1.Ch5DataMin;
 							break;
 						case 5:
-							num10 = this.axGrpVGLdr1.YkY6CsYDat;
-							num11 = this.axGrpVGLdr1.YkY6CsYDatB;
-							num12 = this.axGrpVGLdr1.Ch6DataMax;
-							num13 = this.axGrpVGLdr1.Ch6DataMin;
+							fCursorA = this.axGrpVGLdr1.YkY6CsYDat;
+							fCursorB = this.axGrpVGLdr1.YkY6CsYDatB;
+							fDataMax = this.axGrpVGLdr1.Ch6DataMax;
+							fDataMin = this.axGrpVGLdr1.Ch6DataMin;
 							break;
 						case 6:
-							num10 = this.axGrpVGLdr1.YkY7CsYDat;
-							num11 = this.axGrpVGLdr1.YkY7CsYDatB;
-							num12 = this.axGrpVGLdr1.Ch7DataMax;
-							num13 = this.axGrpVGLdr1.Ch7DataMin;
+							fCursorA = this.axGrpVGLdr1.YkY7CsYDat;
+							fCursorB = this.axGrpVGLdr1.YkY7CsYDatB;
+							fDataMax = this.axGrpVGLdr1.Ch7DataMax;
+							fDataMin = this.axGrpVGLdr1.Ch7DataMin;
 							break;
 						case 7:
-							num10 = this.axGrpVGLdr1.YkY8CsYDat;
-							num11 = this.axGrpVGLdr1.YkY8CsYDatB;
-							num12 = this.axGrpVGLdr1.Ch8DataMax;
-							num13 = this.axGrpVGLdr1.Ch8DataMin;
+							fCursorA = this.axGrpVGLdr1.YkY8CsYDat;
+							fCursorB = this.axGrpVGLdr1.YkY8CsYDatB;
+							fDataMax = this.axGrpVGLdr1.Ch8DataMax;
+							fDataMin = this.axGrpVGLdr1.Ch8DataMin;
 							break;
 						default:
-							num10 = 0f;
-							num11 = 0f;
-							num12 = 0f;
-							num13 = 0f;
+							fCursorA = 0f;
+							fCursorB = 0f;
+							fDataMax = 0f;
+							fDataMin = 0f;
 							break;
 						}
-						string text6;
-						if (this.getYMonitorGageData(num9, num10, out text6))
+						string szVal;
+						if (this.getYMonitorGageData(nAnaCh, fCursorA, out szVal))
 						{
-							if ((double)num13 <= (double)num10 && (double)num10 <= (double)num12)
+							if ((double)fDataMin <= (double)fCursorA && (double)fCursorA <= (double)fDataMax)
 							{
 								if (bDsp)
 								{
-									this.A_ChMonSetting[(int)num9].GraphDataA.Text = text6;
+									this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = szVal;
 								}
 							}
 							else if (bDsp)
 							{
-								this.A_ChMonSetting[(int)num9].GraphDataA.Text = "over";
+								this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = "over";
 							}
 						}
-						if (this.getYMonitorGageData(num9, num11, out text6))
+						if (this.getYMonitorGageData(nAnaCh, fCursorB, out szVal))
 						{
-							if ((double)num13 <= (double)num11 && (double)num11 <= (double)num12)
+							if ((double)fDataMin <= (double)fCursorB && (double)fCursorB <= (double)fDataMax)
 							{
 								if (bDsp)
 								{
-									this.A_ChMonSetting[(int)num9].GraphDataB.Text = text6;
+									this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = szVal;
 								}
 							}
 							else if (bDsp)
 							{
-								this.A_ChMonSetting[(int)num9].GraphDataB.Text = "over";
+								this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = "over";
 							}
 						}
-						if (this.getYMonitorGageData(num9, num11 - num10, out text6))
+						if (this.getYMonitorGageData(nAnaCh, fCursorB - fCursorA, out szVal))
 						{
-							if ((double)num13 <= (double)num10 && (double)num10 <= (double)num12 && (double)num13 <= (double)num11 && (double)num11 <= (double)num12)
+							if ((double)fDataMin <= (double)fCursorA && (double)fCursorA <= (double)fDataMax && (double)fDataMin <= (double)fCursorB && (double)fCursorB <= (double)fDataMax)
 							{
 								if (bDsp)
 								{
-									this.A_ChMonSetting[(int)num9].GraphDataAB.Text = text6;
+									this.A_ChMonSetting[(int)nAnaCh].GraphDataAB.Text = szVal;
 								}
 							}
 							else if (bDsp)
 							{
-								this.A_ChMonSetting[(int)num9].GraphDataAB.Text = "over";
+								this.A_ChMonSetting[(int)nAnaCh].GraphDataAB.Text = "over";
 							}
 						}
 					}
@@ -492,12 +492,12 @@ namespace ALRIRIO
 			}
 			if (nPos + 1u > unRight)
 			{
-				int num = (int)(nPos - this.getGrpRightIndex(this.logfont));
-				if (num + 1 > this.hScrollBar_GrphMove.Maximum)
+				int nScrollPos = (int)(nPos - this.getGrpRightIndex(this.logfont));
+				if (nScrollPos + 1 > this.hScrollBar_GrphMove.Maximum)
 				{
 					return;
 				}
-				ScrollEventArgs e2 = new ScrollEventArgs(ScrollEventType.ThumbPosition, num + 1);
+				ScrollEventArgs e2 = new ScrollEventArgs(ScrollEventType.ThumbPosition, nScrollPos + 1);
 				this.hScrollBar_GrphMove_Scroll(null, e2);
 			}
 		}
@@ -509,63 +509,63 @@ namespace ALRIRIO
 			}
 			if (nPos - 1u < unScPos || nPos == 0u)
 			{
-				int num;
+				int nScrollPos;
 				if (nPos == 0u)
 				{
-					num = 0;
+					nScrollPos = 0;
 				}
 				else
 				{
-					num = (int)(nPos - 50u);
+					nScrollPos = (int)(nPos - 50u);
 				}
-				if (num < 0)
+				if (nScrollPos < 0)
 				{
-					num = 0;
+					nScrollPos = 0;
 				}
-				ScrollEventArgs e = new ScrollEventArgs(ScrollEventType.ThumbPosition, num);
+				ScrollEventArgs e = new ScrollEventArgs(ScrollEventType.ThumbPosition, nScrollPos);
 				this.vScrollBar_GrphMove_Scroll(null, e);
 				return;
 			}
 			if (nPos + 1u > unBottom)
 			{
-				int num2 = (int)(((long)nPos - ((long)this.axGrpVGLdr1.Height - (long)Math.Abs(this.logfont.lfHeight) - 9L)) / 50L) * 50;
-				if (num2 + 1 > this.vScrollBar_GrphMove.Maximum)
+				int nScrollPos = (int)(((long)nPos - ((long)this.axGrpVGLdr1.Height - (long)Math.Abs(this.logfont.lfHeight) - 9L)) / 50L) * 50;
+				if (nScrollPos + 1 > this.vScrollBar_GrphMove.Maximum)
 				{
 					return;
 				}
-				ScrollEventArgs e2 = new ScrollEventArgs(ScrollEventType.ThumbPosition, num2 + 50);
+				ScrollEventArgs e2 = new ScrollEventArgs(ScrollEventType.ThumbPosition, nScrollPos + 50);
 				this.vScrollBar_GrphMove_Scroll(null, e2);
 			}
 		}
 		private void setGraphLeftPosition()
 		{
-			uint num = (uint)this.axGrpVGLdr1.AxisXOffset;
+			uint unAxisXOffset = (uint)this.axGrpVGLdr1.AxisXOffset;
 			this.nSampleTime = this.getSamplingTime();
-			this.getGrpLeftPosition((uint)((double)num / this.nSampleTime), 0);
+			this.getGrpLeftPosition((uint)((double)unAxisXOffset / this.nSampleTime), 0);
 		}
 		private uint getGrpLeftPosition(uint uNow, int lMove)
 		{
-			uint num;
+			uint unLastIndex;
 			if (this.rtm.m_stRtmWaveInf.nNumOfDigitalCh >= 1)
 			{
-				num = this.gstSTraceTbl.Count - 1u;
+				unLastIndex = this.gstSTraceTbl.Count - 1u;
 			}
 			else
 			{
-				num = this.gstSTraceTbl.Count - 1u;
+				unLastIndex = this.gstSTraceTbl.Count - 1u;
 			}
-			int num2 = (int)(uNow + lMove);
-			if (num2 < 0)
+			int nPos = (int)(uNow + lMove);
+			if (nPos < 0)
 			{
-				num2 = 0;
+				nPos = 0;
 			}
-			else if (num2 > (int)num)
+			else if (nPos > (int)unLastIndex)
 			{
-				num2 = (int)num;
+				nPos = (int)unLastIndex;
 			}
-			this.m_unScPos = (uint)num2;
+			this.m_unScPos = (uint)nPos;
 			this.label_TraceTime.Text = this.axGrpVGLdr1.DispStartTime + " - " + this.axGrpVGLdr1.DispEndTime;
-			return (uint)num2;
+			return (uint)nPos;
 		}
 		private void GageYkSetScrollPos(int nPos)
 		{
@@ -593,12 +593,12 @@ namespace ALRIRIO
 		}
 		private void dspGagePosition(int ulXIndex)
 		{
-			int num = 0;
+			int nMove = 0;
 			int value = 0;
 			if (this.dest == RealTimeTraceForm.GRP_DEST.VERTICAL)
 			{
 				value = this.hScrollBar_GageG.Value;
-				num = ulXIndex - value;
+				nMove = ulXIndex - value;
 				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.A)
 				{
 					this.axGrpVGLdr1.CursolXdat = ulXIndex;
@@ -611,48 +611,48 @@ namespace ALRIRIO
 				}
 				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.AB)
 				{
-					int num2;
+					int nCount;
 					if (this.rtm.m_stRtmWaveInf.nNumOfDigitalCh >= 1)
 					{
-						num2 = (int)this.gstSTraceTbl.Count;
+						nCount = (int)this.gstSTraceTbl.Count;
 					}
 					else
 					{
-						num2 = (int)this.gstSTraceTbl.Count;
+						nCount = (int)this.gstSTraceTbl.Count;
 					}
-					if (num + this.axGrpVGLdr1.CursolXdat < 0)
+					if (nMove + this.axGrpVGLdr1.CursolXdat < 0)
 					{
 						this.axGrpVGLdr1.CursolXdatB -= this.axGrpVGLdr1.CursolXdat;
 						this.axGrpVGLdr1.CursolXdat = 0;
 						return;
 					}
-					if (num + this.axGrpVGLdr1.CursolXdatB < 0)
+					if (nMove + this.axGrpVGLdr1.CursolXdatB < 0)
 					{
 						this.axGrpVGLdr1.CursolXdat -= this.axGrpVGLdr1.CursolXdatB;
 						this.axGrpVGLdr1.CursolXdatB = 0;
 						return;
 					}
-					if (num + this.axGrpVGLdr1.CursolXdat >= num2)
+					if (nMove + this.axGrpVGLdr1.CursolXdat >= nCount)
 					{
-						this.axGrpVGLdr1.CursolXdatB = num2 - 1 + this.axGrpVGLdr1.CursolXdatB - this.axGrpVGLdr1.CursolXdat;
-						this.axGrpVGLdr1.CursolXdat = num2 - 1;
+						this.axGrpVGLdr1.CursolXdatB = nCount - 1 + this.axGrpVGLdr1.CursolXdatB - this.axGrpVGLdr1.CursolXdat;
+						this.axGrpVGLdr1.CursolXdat = nCount - 1;
 						return;
 					}
-					if (num + this.axGrpVGLdr1.CursolXdatB >= num2)
+					if (nMove + this.axGrpVGLdr1.CursolXdatB >= nCount)
 					{
-						this.axGrpVGLdr1.CursolXdat = num2 + this.axGrpVGLdr1.CursolXdat - this.axGrpVGLdr1.CursolXdatB - 1;
-						this.axGrpVGLdr1.CursolXdatB = num2 - 1;
+						this.axGrpVGLdr1.CursolXdat = nCount + this.axGrpVGLdr1.CursolXdat - this.axGrpVGLdr1.CursolXdatB - 1;
+						this.axGrpVGLdr1.CursolXdatB = nCount - 1;
 						return;
 					}
-					this.axGrpVGLdr1.CursolXdat += num;
-					this.axGrpVGLdr1.CursolXdatB += num;
+					this.axGrpVGLdr1.CursolXdat += nMove;
+					this.axGrpVGLdr1.CursolXdatB += nMove;
 				}
 				return;
 			}
 			if (this.dest == RealTimeTraceForm.GRP_DEST.HORIZONTAL)
 			{
 				value = this.vScrollBar_GageH.Value;
-				num = ulXIndex - value;
+				nMove = ulXIndex - value;
 				int maximum = this.vScrollBar_GageH.Maximum;
 				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.A)
 				{
@@ -668,64 +668,64 @@ namespace ALRIRIO
 				}
 				if (this.cursl == RealTimeTraceForm.GRP_CURSOR.AB)
 				{
-					if ((float)num + this.axGrpVGLdr1.YkCursolYDat < 0f)
+					if ((float)nMove + this.axGrpVGLdr1.YkCursolYDat < 0f)
 					{
 						this.axGrpVGLdr1.YkCursolYDatB -= this.axGrpVGLdr1.YkCursolYDat;
 						this.axGrpVGLdr1.YkCursolYDat = 0f;
 						return;
 					}
-					if ((float)num + this.axGrpVGLdr1.YkCursolYDatB < 0f)
+					if ((float)nMove + this.axGrpVGLdr1.YkCursolYDatB < 0f)
 					{
 						this.axGrpVGLdr1.YkCursolYDat -= this.axGrpVGLdr1.YkCursolYDatB;
 						this.axGrpVGLdr1.YkCursolYDatB = 0f;
 						return;
 					}
-					if ((float)num + this.axGrpVGLdr1.YkCursolYDat >= (float)maximum)
+					if ((float)nMove + this.axGrpVGLdr1.YkCursolYDat >= (float)maximum)
 					{
 						this.axGrpVGLdr1.YkCursolYDatB = maximum - 1 + this.axGrpVGLdr1.YkCursolYDatB - this.axGrpVGLdr1.YkCursolYDat;
 						this.axGrpVGLdr1.YkCursolYDat = (float)(maximum - 1);
 						return;
 					}
-					if ((float)num + this.axGrpVGLdr1.YkCursolYDatB >= (float)maximum)
+					if ((float)nMove + this.axGrpVGLdr1.YkCursolYDatB >= (float)maximum)
 					{
 						this.axGrpVGLdr1.YkCursolYDat = maximum - 1 + this.axGrpVGLdr1.YkCursolYDat - this.axGrpVGLdr1.YkCursolYDatB;
 						this.axGrpVGLdr1.YkCursolYDatB = (float)(maximum - 1);
 						return;
 					}
-					this.axGrpVGLdr1.YkCursolYDat = (float)num + this.axGrpVGLdr1.YkCursolYDat;
-					this.axGrpVGLdr1.YkCursolYDatB = (float)num + this.axGrpVGLdr1.YkCursolYDatB;
+					this.axGrpVGLdr1.YkCursolYDat = (float)nMove + this.axGrpVGLdr1.YkCursolYDat;
+					this.axGrpVGLdr1.YkCursolYDatB = (float)nMove + this.axGrpVGLdr1.YkCursolYDatB;
 				}
 			}
 		}
 		private int getXTime()
 		{
 			int result = 0;
-			double num = 0.0;
-			double num2 = 0.0;
-			num = this.GetDoubleTime(this.axGrpVGLdr1.DispEndTime);
-			num2 = this.GetDoubleTime(this.axGrpVGLdr1.DispStartTime);
-			result = (int)(num - num2);
+			double dEndTime = 0.0;
+			double dStartTime = 0.0;
+			dEndTime = this.GetDoubleTime(this.axGrpVGLdr1.DispEndTime);
+			dStartTime = this.GetDoubleTime(this.axGrpVGLdr1.DispStartTime);
+			result = (int)(dEndTime - dStartTime);
 			return result;
 		}
 		private double GetDoubleTime(string sTime)
 		{
-			double num = 0.0;
+			double dTime = 0.0;
 			int length = sTime.Length;
 			if (sTime.Substring(length - "s".Length - 1, "ms".Length) == "ms")
 			{
-				num = double.Parse(sTime.Substring(0, length - "ms".Length));
+				dTime = double.Parse(sTime.Substring(0, length - "ms".Length));
 			}
 			else if (sTime.Substring(length - "s".Length, "s".Length) == "s")
 			{
-				num = double.Parse(sTime.Substring(0, length - "s".Length));
-				num *= 1000.0;
+				dTime = double.Parse(sTime.Substring(0, length - "s".Length));
+				dTime *= 1000.0;
 			}
 			else if (sTime.Substring(length - "min".Length, "min".Length) == "min")
 			{
-				num = double.Parse(sTime.Substring(0, length - "min".Length));
-				num = num * 1000.0 * 60.0;
+				dTime = double.Parse(sTime.Substring(0, length - "min".Length));
+				dTime = dTime * 1000.0 * 60.0;
 			}
-			return num;
+			return dTime;
 		}
 		private double getSamplingTime()
 		{
