@@ -53,50 +53,22 @@ public partial class TrgAdaptor {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public bool IsRunningThread() {
-        byte flag;
-        if (NativeMethods.IsRunningThread() != 0) {
-            flag = 1;
-        } else {
-            flag = 0;
-        }
-        bool result = flag != 0;
-        return result;
+        return NativeMethods.IsRunningThread() != 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool GetadaptorNmaxValtoINV(int nAmpNo, ushort* wNmax) {
-        byte flag;
-        if (NativeMethods.TrgGetNmaxValtoINV(nAmpNo, wNmax) != 0) {
-            flag = 1;
-        } else {
-            flag = 0;
-        }
-        bool result = flag != 0;
-        return result;
+        return NativeMethods.TrgGetNmaxValtoINV(nAmpNo, wNmax) != 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool GetadaptorINVModel(int nAmpNo, sbyte* pszInverterType) {
-        byte flag;
-        if (NativeMethods.TrgGetINVModel(nAmpNo, pszInverterType) != 0) {
-            flag = 1;
-        } else {
-            flag = 0;
-        }
-        bool result = flag != 0;
-        return result;
+        return NativeMethods.TrgGetINVModel(nAmpNo, pszInverterType) != 0;
     }
     public int GetadaptorROMNo(int nAmpNo) {
-        int result = NativeMethods.TrgGetROMNo(nAmpNo);
-        return result;
+        return NativeMethods.TrgGetROMNo(nAmpNo);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool SendCommand(WrapTraceCommand traceCommand) {
-        bool result;
-        if (NativeMethods.MultiInvTraceCommand(traceCommand.GetReference()) == 0) {
-            result = false;
-        } else {
-            result = true;
-        }
-        return result;
+        return NativeMethods.MultiInvTraceCommand(traceCommand.GetReference()) != 0;
     }
     public void ResetOffRingBuffSts() {
         NativeMethods.ResetTriggerStatusBit(13);
@@ -106,50 +78,36 @@ public partial class TrgAdaptor {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public bool ExistTraceThread() {
-        int flag;
-        if (NativeMethods.ExistThread() != 0) {
-            flag = 1;
-        } else {
-            flag = 0;
-        }
-        bool result = flag != 0;
-        return result;
+        return NativeMethods.ExistThread() != 0;
     }
     public int GetTriggerStatus() {
-        int result = NativeMethods.GetTriggerStatus();
-        return result;
+        return NativeMethods.GetTriggerStatus();
     }
     public ushort GetRealTimeTraceStatus() {
-        ushort result = NativeMethods.getStatus();
-        return result;
+        return NativeMethods.getStatus();
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool IsTraceStart(WrapTraceCommand traceCommand) {
-        bool result = NativeMethods.IsTraceStart(traceCommand.GetReference());
-        return result;
+        return NativeMethods.IsTraceStart(traceCommand.GetReference());
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool GetHistricalSample(WrapTraceCommand traceCommand) {
-        bool result = NativeMethods.GetHistricalSample(traceCommand.GetReference());
-        return result;
+        return NativeMethods.GetHistricalSample(traceCommand.GetReference());
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool ReHistricalCommand(WrapTraceCommand traceCommand) {
-        bool result = NativeMethods.ReHistricalCommand(traceCommand.GetReference());
-        return result;
+        return NativeMethods.ReHistricalCommand(traceCommand.GetReference());
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool ReadTraceInfo(WrapTraceCommand traceCommand) {
-        bool result = NativeMethods.ReadTraceInfo(traceCommand.GetReference());
-        return result;
+        return NativeMethods.ReadTraceInfo(traceCommand.GetReference());
     }
     public unsafe void WriteSourceInf(short nATrgCh, short nDataType, float fTrgValue, short nATrgType, short nPreTrg, short* pnDTrgCh, short* pnDTrgType) {
         NativeMethods.WriteSourceInf(nATrgCh, 0, nDataType, 0, fTrgValue, nATrgType, nPreTrg, 9, pnDTrgCh, pnDTrgType);
     }
     public int Id {
         get {
-            int result = adaptorId;
-            return result;
+            return adaptorId;
         }
         set {
             adaptorId = value;
@@ -157,15 +115,13 @@ public partial class TrgAdaptor {
     }
     public int Code {
         get {
-            int result = code;
-            return result;
+            return code;
         }
     }
     public bool IsOpen {
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         get {
-            bool result = isOpen;
-            return result;
+            return isOpen;
         }
     }
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {

@@ -18,8 +18,7 @@ public class WrapLTRS : System.IDisposable {
         data = null;
     }
     public unsafe LTRSMEMTBL* GetReference() {
-        LTRSMEMTBL* result = data;
-        return result;
+        return data;
     }
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         if (disposing) {

@@ -18,8 +18,7 @@ public class WrapTraceBackBankReadInfo : System.IDisposable {
         data = null;
     }
     public unsafe stTRACE_BACK_BANK_READ_INFO* GetReference() {
-        stTRACE_BACK_BANK_READ_INFO* result = data;
-        return result;
+        return data;
     }
     public unsafe short BankNo {
         set {
@@ -38,8 +37,7 @@ public class WrapTraceBackBankReadInfo : System.IDisposable {
     }
     public unsafe int MaxItem {
         get {
-            int result = *(int*)((nint)data + 4);
-            return result;
+            return *(int*)((nint)data + 4);
         }
         set {
             *(int*)((nint)data + 4) = value;
@@ -47,8 +45,7 @@ public class WrapTraceBackBankReadInfo : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe byte get_FuncKind_Items(int i) {
-        byte result = *(byte*)((nint)data + 8 + i);
-        return result;
+        return *(byte*)((nint)data + 8 + i);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_FuncKind_Items(int i, byte value) {
@@ -56,8 +53,7 @@ public class WrapTraceBackBankReadInfo : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe byte get_FuncNo_Items(int i) {
-        byte result = *(byte*)((nint)data + 263 + i);
-        return result;
+        return *(byte*)((nint)data + 263 + i);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_FuncNo_Items(int i, byte value) {
@@ -69,8 +65,7 @@ public class WrapTraceBackBankReadInfo : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe byte get_Bank_Items(int i) {
-        byte result = *(byte*)((nint)data + 3072 + i);
-        return result;
+        return *(byte*)((nint)data + 3072 + i);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_Bank_Items(int i, byte value) {
@@ -79,14 +74,12 @@ public class WrapTraceBackBankReadInfo : System.IDisposable {
     [System.Runtime.CompilerServices.IndexerName("RecData")]
     public unsafe double this[int i] {
         get {
-            double result = *(double*)((nint)data + 1028 + i * 8);
-            return result;
+            return *(double*)((nint)data + 1028 + i * 8);
         }
     }
     public unsafe int K82Setting {
         get {
-            int result = *(int*)((nint)data + 3068);
-            return result;
+            return *(int*)((nint)data + 3068);
         }
     }
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {

@@ -39,12 +39,10 @@ public class WrapTraceCommand : System.IDisposable {
         }
     }
     public unsafe stTRACECOMMANDPRM* GetReference() {
-        stTRACECOMMANDPRM* result = data;
-        return result;
+        return data;
     }
     public unsafe LTRSMEMTBL* GetLTRSReference() {
-        LTRSMEMTBL* result = ltrs.GetReference();
-        return result;
+        return ltrs.GetReference();
     }
     public unsafe int CommandType {
         set {
@@ -53,8 +51,7 @@ public class WrapTraceCommand : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe int get_CommunicationID(int i) {
-        int result = *(int*)((nint)data + 4 + i * 4);
-        return result;
+        return *(int*)((nint)data + 4 + i * 4);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_CommunicationID(int i, int value) {
@@ -62,8 +59,7 @@ public class WrapTraceCommand : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe int get_RS485No(int i) {
-        int result = *(int*)((nint)data + 100 + i * 4);
-        return result;
+        return *(int*)((nint)data + 100 + i * 4);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_RS485No(int i, int value) {
@@ -71,14 +67,12 @@ public class WrapTraceCommand : System.IDisposable {
     }
     public unsafe int TargetInverterType {
         get {
-            int result = *(int*)((nint)data + 196);
-            return result;
+            return *(int*)((nint)data + 196);
         }
     }
     public unsafe uint MaxTraceBufferSize {
         get {
-            uint result = (uint)(*(int*)((nint)data + 200));
-            return result;
+            return (uint)(*(int*)((nint)data + 200));
         }
         set {
             *(int*)((nint)data + 200) = (int)value;
@@ -86,20 +80,17 @@ public class WrapTraceCommand : System.IDisposable {
     }
     public unsafe int HistricalTraceInverterIndex {
         get {
-            int result = *(int*)((nint)data + 204);
-            return result;
+            return *(int*)((nint)data + 204);
         }
     }
     public unsafe int HistricalTraceMaxSizePerCh {
         get {
-            int result = *(int*)((nint)data + 208);
-            return result;
+            return *(int*)((nint)data + 208);
         }
     }
     public unsafe int NumberOfAnalog {
         get {
-            int result = *(int*)((nint)data + 212);
-            return result;
+            return *(int*)((nint)data + 212);
         }
         set {
             *(int*)((nint)data + 212) = value;
@@ -107,8 +98,7 @@ public class WrapTraceCommand : System.IDisposable {
     }
     public unsafe int NumberOfDigital {
         get {
-            int result = *(int*)((nint)data + 216);
-            return result;
+            return *(int*)((nint)data + 216);
         }
         set {
             *(int*)((nint)data + 216) = value;
@@ -116,8 +106,7 @@ public class WrapTraceCommand : System.IDisposable {
     }
     public unsafe int NumberOfRS485No {
         get {
-            int result = *(int*)((nint)data + 220);
-            return result;
+            return *(int*)((nint)data + 220);
         }
         set {
             *(int*)((nint)data + 220) = value;
@@ -125,14 +114,12 @@ public class WrapTraceCommand : System.IDisposable {
     }
     public unsafe int RS485ReferenceIndex {
         get {
-            int result = *(int*)((nint)data + 224);
-            return result;
+            return *(int*)((nint)data + 224);
         }
     }
     public unsafe int TraceType {
         get {
-            int result = *(int*)((nint)data + 236);
-            return result;
+            return *(int*)((nint)data + 236);
         }
         set {
             *(int*)((nint)data + 236) = value;
@@ -140,72 +127,42 @@ public class WrapTraceCommand : System.IDisposable {
     }
     public WrapLTRS LTRS {
         get {
-            WrapLTRS result = ltrs;
-            return result;
+            return ltrs;
         }
     }
     public WrapTraceBackBankReadInfo TraceBackBankReadInfo {
         get {
-            WrapTraceBackBankReadInfo result = traceBackBankReadInfo;
-            return result;
+            return traceBackBankReadInfo;
         }
     }
     public unsafe bool IsAutoTrace {
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         get {
-            int flag;
-            if (*(int*)((nint)data + 248) == 1) {
-                flag = 1;
-            } else {
-                flag = 0;
-            }
-            bool result = flag != 0;
-            return result;
+            return *(int*)((nint)data + 248) == 1;
         }
         [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         set {
-            int flag;
-            if (value) {
-                flag = 1;
-            } else {
-                flag = 0;
-            }
-            *(int*)((nint)data + 248) = flag;
+            *(int*)((nint)data + 248) = value ? 1 : 0;
         }
     }
     public unsafe bool IsBufferFull {
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         get {
-            int flag;
-            if (*(int*)((nint)data + 252) == 1) {
-                flag = 1;
-            } else {
-                flag = 0;
-            }
-            bool result = flag != 0;
-            return result;
+            return *(int*)((nint)data + 252) == 1;
         }
         [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         set {
-            int flag;
-            if (value) {
-                flag = 1;
-            } else {
-                flag = 0;
-            }
-            *(int*)((nint)data + 252) = flag;
+            *(int*)((nint)data + 252) = value ? 1 : 0;
         }
     }
     public unsafe ushort STR {
         get {
-            ushort result = *(ushort*)((nint)data + 256);
-            return result;
+            return *(ushort*)((nint)data + 256);
         }
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe double get_ActualMaxFrequency(int i) {
-        double result = *(double*)((nint)data + 258 + i * 8);
-        return result;
+        return *(double*)((nint)data + 258 + i * 8);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_ActualMaxFrequency(int i, double value) {
@@ -213,31 +170,26 @@ public class WrapTraceCommand : System.IDisposable {
     }
     public unsafe ushort MaxFrequencyFormat {
         get {
-            ushort result = *(ushort*)((nint)data + 322);
-            return result;
+            return *(ushort*)((nint)data + 322);
         }
     }
     public unsafe byte MaxFrequencyCode {
         get {
-            byte result = *(byte*)((nint)data + 324);
-            return result;
+            return *(byte*)((nint)data + 324);
         }
     }
     public unsafe byte MaxFrequencyNo {
         get {
-            byte result = *(byte*)((nint)data + 325);
-            return result;
+            return *(byte*)((nint)data + 325);
         }
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe short get_DataFormats(int i) {
-        short result = *(short*)((nint)data + 326 + i * 2);
-        return result;
+        return *(short*)((nint)data + 326 + i * 2);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe short get_ChType(int i) {
-        short result = *(short*)((nint)data + 550 + i * 2);
-        return result;
+        return *(short*)((nint)data + 550 + i * 2);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_ChType(int i, short value) {
@@ -245,8 +197,7 @@ public class WrapTraceCommand : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe byte get_FuncCodeAddress(int i) {
-        byte result = *(byte*)((nint)data + 598 + i);
-        return result;
+        return *(byte*)((nint)data + 598 + i);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_FuncCodeAddress(int i, byte value) {
@@ -254,8 +205,7 @@ public class WrapTraceCommand : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe byte get_FuncCodeNumber(int i) {
-        byte result = *(byte*)((nint)data + 622 + i);
-        return result;
+        return *(byte*)((nint)data + 622 + i);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_FuncCodeNumber(int i, byte value) {
@@ -263,8 +213,7 @@ public class WrapTraceCommand : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe byte get_FuncCodeBitPosition(int i) {
-        byte result = *(byte*)((nint)data + 646 + i);
-        return result;
+        return *(byte*)((nint)data + 646 + i);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_FuncCodeBitPosition(int i, byte value) {
@@ -277,8 +226,7 @@ public class WrapTraceCommand : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe ushort get_BitMask(int i) {
-        ushort result = *(ushort*)((nint)data + 678 + i * 2);
-        return result;
+        return *(ushort*)((nint)data + 678 + i * 2);
     }
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe void set_BitMask(int i, ushort value) {
@@ -287,8 +235,7 @@ public class WrapTraceCommand : System.IDisposable {
     [System.Runtime.CompilerServices.IndexerName("BitShift")]
     public unsafe sbyte this[int i] {
         get {
-            sbyte result = *(sbyte*)((nint)data + 694 + i);
-            return result;
+            return *(sbyte*)((nint)data + 694 + i);
         }
         set {
             *(sbyte*)((nint)data + 694 + i) = value;

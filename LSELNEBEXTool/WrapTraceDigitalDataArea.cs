@@ -359,8 +359,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 10);
-			return result;
+			return *(int*)((byte*)data + 10);
 		}
 	}
 
@@ -368,8 +367,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			uint result = (uint)(*(int*)((byte*)data + 14));
-			return result;
+			return (uint)(*(int*)((byte*)data + 14));
 		}
 		set
 		{
@@ -381,8 +379,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 14);
-			return result;
+			return *(int*)((byte*)data + 14);
 		}
 	}
 
@@ -390,8 +387,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 18);
-			return result;
+			return *(int*)((byte*)data + 18);
 		}
 	}
 
@@ -399,8 +395,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 22);
-			return result;
+			return *(int*)((byte*)data + 22);
 		}
 	}
 
@@ -408,8 +403,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(26));
-			return result;
+			return Module1.Handle(Slot(26));
 		}
 	}
 
@@ -417,8 +411,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(30));
-			return result;
+			return Module1.Handle(Slot(30));
 		}
 	}
 
@@ -426,8 +419,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(34));
-			return result;
+			return Module1.Handle(Slot(34));
 		}
 	}
 
@@ -435,8 +427,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(38));
-			return result;
+			return Module1.Handle(Slot(38));
 		}
 	}
 
@@ -444,8 +435,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(42));
-			return result;
+			return Module1.Handle(Slot(42));
 		}
 	}
 
@@ -453,8 +443,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(46));
-			return result;
+			return Module1.Handle(Slot(46));
 		}
 	}
 
@@ -462,8 +451,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(50));
-			return result;
+			return Module1.Handle(Slot(50));
 		}
 	}
 
@@ -471,8 +459,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(54));
-			return result;
+			return Module1.Handle(Slot(54));
 		}
 	}
 
@@ -480,8 +467,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(58));
-			return result;
+			return Module1.Handle(Slot(58));
 		}
 	}
 
@@ -489,8 +475,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(62));
-			return result;
+			return Module1.Handle(Slot(62));
 		}
 	}
 
@@ -498,8 +483,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(66));
-			return result;
+			return Module1.Handle(Slot(66));
 		}
 	}
 
@@ -507,8 +491,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(70));
-			return result;
+			return Module1.Handle(Slot(70));
 		}
 	}
 
@@ -516,8 +499,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(74));
-			return result;
+			return Module1.Handle(Slot(74));
 		}
 	}
 
@@ -525,8 +507,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(78));
-			return result;
+			return Module1.Handle(Slot(78));
 		}
 	}
 
@@ -534,8 +515,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(82));
-			return result;
+			return Module1.Handle(Slot(82));
 		}
 	}
 
@@ -543,8 +523,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(86));
-			return result;
+			return Module1.Handle(Slot(86));
 		}
 	}
 
@@ -552,8 +531,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(90));
-			return result;
+			return Module1.Handle(Slot(90));
 		}
 	}
 
@@ -561,8 +539,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(94));
-			return result;
+			return Module1.Handle(Slot(94));
 		}
 	}
 
@@ -570,8 +547,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(98));
-			return result;
+			return Module1.Handle(Slot(98));
 		}
 	}
 
@@ -579,8 +555,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(102));
-			return result;
+			return Module1.Handle(Slot(102));
 		}
 	}
 
@@ -588,8 +563,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(106));
-			return result;
+			return Module1.Handle(Slot(106));
 		}
 	}
 
@@ -597,8 +571,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(110));
-			return result;
+			return Module1.Handle(Slot(110));
 		}
 	}
 
@@ -606,8 +579,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(114));
-			return result;
+			return Module1.Handle(Slot(114));
 		}
 	}
 
@@ -615,8 +587,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(118));
-			return result;
+			return Module1.Handle(Slot(118));
 		}
 	}
 
@@ -624,8 +595,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(122));
-			return result;
+			return Module1.Handle(Slot(122));
 		}
 	}
 
@@ -633,8 +603,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(126));
-			return result;
+			return Module1.Handle(Slot(126));
 		}
 	}
 
@@ -642,8 +611,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(130));
-			return result;
+			return Module1.Handle(Slot(130));
 		}
 	}
 
@@ -651,8 +619,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(134));
-			return result;
+			return Module1.Handle(Slot(134));
 		}
 	}
 
@@ -660,8 +627,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(138));
-			return result;
+			return Module1.Handle(Slot(138));
 		}
 	}
 
@@ -669,8 +635,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(142));
-			return result;
+			return Module1.Handle(Slot(142));
 		}
 	}
 
@@ -678,8 +643,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(146));
-			return result;
+			return Module1.Handle(Slot(146));
 		}
 	}
 
@@ -687,8 +651,7 @@ public class WrapTraceDigitalDataArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(150));
-			return result;
+			return Module1.Handle(Slot(150));
 		}
 	}
 

@@ -167,8 +167,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 10);
-			return result;
+			return *(int*)((byte*)data + 10);
 		}
 	}
 
@@ -176,8 +175,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 14);
-			return result;
+			return *(int*)((byte*)data + 14);
 		}
 	}
 
@@ -185,8 +183,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 14);
-			return result;
+			return *(int*)((byte*)data + 14);
 		}
 	}
 
@@ -194,8 +191,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 18);
-			return result;
+			return *(int*)((byte*)data + 18);
 		}
 	}
 
@@ -203,8 +199,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = *(int*)((byte*)data + 22);
-			return result;
+			return *(int*)((byte*)data + 22);
 		}
 	}
 
@@ -212,8 +207,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(26));
-			return result;
+			return Module1.Handle(Slot(26));
 		}
 	}
 
@@ -221,8 +215,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(30));
-			return result;
+			return Module1.Handle(Slot(30));
 		}
 	}
 
@@ -230,8 +223,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(34));
-			return result;
+			return Module1.Handle(Slot(34));
 		}
 	}
 
@@ -239,8 +231,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(38));
-			return result;
+			return Module1.Handle(Slot(38));
 		}
 	}
 
@@ -248,8 +239,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(42));
-			return result;
+			return Module1.Handle(Slot(42));
 		}
 	}
 
@@ -257,8 +247,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(46));
-			return result;
+			return Module1.Handle(Slot(46));
 		}
 	}
 
@@ -266,8 +255,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(50));
-			return result;
+			return Module1.Handle(Slot(50));
 		}
 	}
 
@@ -275,8 +263,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(54));
-			return result;
+			return Module1.Handle(Slot(54));
 		}
 	}
 
@@ -284,8 +271,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(58));
-			return result;
+			return Module1.Handle(Slot(58));
 		}
 	}
 
@@ -293,8 +279,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(62));
-			return result;
+			return Module1.Handle(Slot(62));
 		}
 	}
 
@@ -302,8 +287,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(66));
-			return result;
+			return Module1.Handle(Slot(66));
 		}
 	}
 
@@ -311,8 +295,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(70));
-			return result;
+			return Module1.Handle(Slot(70));
 		}
 	}
 
@@ -320,8 +303,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(74));
-			return result;
+			return Module1.Handle(Slot(74));
 		}
 	}
 
@@ -329,8 +311,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(78));
-			return result;
+			return Module1.Handle(Slot(78));
 		}
 	}
 
@@ -338,8 +319,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(82));
-			return result;
+			return Module1.Handle(Slot(82));
 		}
 	}
 
@@ -347,8 +327,7 @@ public class WrapTraceDigitalGritchArea : IDisposable
 	{
 		get
 		{
-			int result = Module1.Handle(Slot(86));
-			return result;
+			return Module1.Handle(Slot(86));
 		}
 	}
 
