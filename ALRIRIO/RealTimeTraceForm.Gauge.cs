@@ -28,7 +28,7 @@ namespace ALRIRIO
 			}
 			if (this.dest == RealTimeTraceForm.GRP_DEST.VERTICAL)
 			{
-				if (lXIndex < 0 || (long)((ulong)lXIndex) >= (long)((ulong)this.gstSTraceTbl.Count))
+				if (lXIndex < 0 || lXIndex >= this.gstSTraceTbl.Count)
 				{
 					return false;
 				}
@@ -74,7 +74,7 @@ namespace ALRIRIO
 				}
 				for (short nAnaCh = 0; nAnaCh < 4; nAnaCh += 1)
 				{
-					if (this.analog[(int)nAnaCh].bDispFlg != 0)
+					if (this.analog[nAnaCh].bDispFlg != 0)
 					{
 						string szValA = "";
 						string szValB = "";
@@ -83,31 +83,31 @@ namespace ALRIRIO
 						case RealTimeTraceForm.GRP_CURSOR.A:
 							if (this.getMonitorGageData(nAnaCh, lXIndex, out szValA) && bDsp)
 							{
-								this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = szValA;
+								this.A_ChMonSetting[nAnaCh].GraphDataA.Text = szValA;
 							}
 							if (this.getMonitorGageData(nAnaCh, this.axGrpVGLdr1.CursolXdatB, out szValB) && bDsp)
 							{
-								this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = szValB;
+								this.A_ChMonSetting[nAnaCh].GraphDataB.Text = szValB;
 							}
 							break;
 						case RealTimeTraceForm.GRP_CURSOR.B:
 							if (this.getMonitorGageData(nAnaCh, lXIndex, out szValB) && bDsp)
 							{
-								this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = szValB;
+								this.A_ChMonSetting[nAnaCh].GraphDataB.Text = szValB;
 							}
 							if (this.getMonitorGageData(nAnaCh, this.axGrpVGLdr1.CursolXdat, out szValA) && bDsp)
 							{
-								this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = szValA;
+								this.A_ChMonSetting[nAnaCh].GraphDataA.Text = szValA;
 							}
 							break;
 						case RealTimeTraceForm.GRP_CURSOR.AB:
 							if (this.getMonitorGageData(nAnaCh, this.axGrpVGLdr1.CursolXdat, out szValA) && bDsp)
 							{
-								this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = szValA;
+								this.A_ChMonSetting[nAnaCh].GraphDataA.Text = szValA;
 							}
 							if (this.getMonitorGageData(nAnaCh, this.axGrpVGLdr1.CursolXdatB, out szValB) && bDsp)
 							{
-								this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = szValB;
+								this.A_ChMonSetting[nAnaCh].GraphDataB.Text = szValB;
 							}
 							break;
 						}
@@ -118,13 +118,13 @@ namespace ALRIRIO
 						string szValAB = fValAB.ToString();
 						if (bParsed && bDsp)
 						{
-							this.A_ChMonSetting[(int)nAnaCh].GraphDataAB.Text = szValAB;
+							this.A_ChMonSetting[nAnaCh].GraphDataAB.Text = szValAB;
 						}
 					}
 				}
 				for (short nDigCh = 0; nDigCh < 8; nDigCh += 1)
 				{
-					if (this.digital[(int)nDigCh].bDispFlg != 0)
+					if (this.digital[nDigCh].bDispFlg != 0)
 					{
 						switch (this.cursl)
 						{
@@ -133,11 +133,11 @@ namespace ALRIRIO
 							string szVal;
 							if (this.getDigitalDataStrings(nDigCh, lXIndex, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)nDigCh].GraphDataA.Text = szVal;
+								this.D_ChMonSetting[nDigCh].GraphDataA.Text = szVal;
 							}
 							if (this.getDigitalDataStrings(nDigCh, this.axGrpVGLdr1.CursolXdatB, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)nDigCh].GraphDataB.Text = szVal;
+								this.D_ChMonSetting[nDigCh].GraphDataB.Text = szVal;
 							}
 							break;
 						}
@@ -146,11 +146,11 @@ namespace ALRIRIO
 							string szVal;
 							if (this.getDigitalDataStrings(nDigCh, lXIndex, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)nDigCh].GraphDataB.Text = szVal;
+								this.D_ChMonSetting[nDigCh].GraphDataB.Text = szVal;
 							}
 							if (this.getDigitalDataStrings(nDigCh, this.axGrpVGLdr1.CursolXdat, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)nDigCh].GraphDataA.Text = szVal;
+								this.D_ChMonSetting[nDigCh].GraphDataA.Text = szVal;
 							}
 							break;
 						}
@@ -159,11 +159,11 @@ namespace ALRIRIO
 							string szVal;
 							if (this.getDigitalDataStrings(nDigCh, this.axGrpVGLdr1.CursolXdat, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)nDigCh].GraphDataA.Text = szVal;
+								this.D_ChMonSetting[nDigCh].GraphDataA.Text = szVal;
 							}
 							if (this.getDigitalDataStrings(nDigCh, this.axGrpVGLdr1.CursolXdatB, out szVal) && bDsp)
 							{
-								this.D_ChMonSetting[(int)nDigCh].GraphDataB.Text = szVal;
+								this.D_ChMonSetting[nDigCh].GraphDataB.Text = szVal;
 							}
 							break;
 						}
@@ -183,7 +183,7 @@ namespace ALRIRIO
 				this.textBox_Time_AB.Text = "";
 				for (short nAnaCh = 0; nAnaCh < 4; nAnaCh += 1)
 				{
-					if (this.analog[(int)nAnaCh].bDispFlg != 0)
+					if (this.analog[nAnaCh].bDispFlg != 0)
 					{
 						float fCursorA;
 						float fCursorB;
@@ -249,44 +249,44 @@ namespace ALRIRIO
 						string szVal;
 						if (this.getYMonitorGageData(nAnaCh, fCursorA, out szVal))
 						{
-							if ((double)fDataMin <= (double)fCursorA && (double)fCursorA <= (double)fDataMax)
+							if (fDataMin <= fCursorA && fCursorA <= fDataMax)
 							{
 								if (bDsp)
 								{
-									this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = szVal;
+									this.A_ChMonSetting[nAnaCh].GraphDataA.Text = szVal;
 								}
 							}
 							else if (bDsp)
 							{
-								this.A_ChMonSetting[(int)nAnaCh].GraphDataA.Text = "over";
+								this.A_ChMonSetting[nAnaCh].GraphDataA.Text = "over";
 							}
 						}
 						if (this.getYMonitorGageData(nAnaCh, fCursorB, out szVal))
 						{
-							if ((double)fDataMin <= (double)fCursorB && (double)fCursorB <= (double)fDataMax)
+							if (fDataMin <= fCursorB && fCursorB <= fDataMax)
 							{
 								if (bDsp)
 								{
-									this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = szVal;
+									this.A_ChMonSetting[nAnaCh].GraphDataB.Text = szVal;
 								}
 							}
 							else if (bDsp)
 							{
-								this.A_ChMonSetting[(int)nAnaCh].GraphDataB.Text = "over";
+								this.A_ChMonSetting[nAnaCh].GraphDataB.Text = "over";
 							}
 						}
 						if (this.getYMonitorGageData(nAnaCh, fCursorB - fCursorA, out szVal))
 						{
-							if ((double)fDataMin <= (double)fCursorA && (double)fCursorA <= (double)fDataMax && (double)fDataMin <= (double)fCursorB && (double)fCursorB <= (double)fDataMax)
+							if (fDataMin <= fCursorA && fCursorA <= fDataMax && fDataMin <= fCursorB && fCursorB <= fDataMax)
 							{
 								if (bDsp)
 								{
-									this.A_ChMonSetting[(int)nAnaCh].GraphDataAB.Text = szVal;
+									this.A_ChMonSetting[nAnaCh].GraphDataAB.Text = szVal;
 								}
 							}
 							else if (bDsp)
 							{
-								this.A_ChMonSetting[(int)nAnaCh].GraphDataAB.Text = "over";
+								this.A_ChMonSetting[nAnaCh].GraphDataAB.Text = "over";
 							}
 						}
 					}
