@@ -1133,8 +1133,8 @@ namespace ALRIRIO
         private HolidaySettingRow[] m_HolidaySetting = new HolidaySettingRow[HOLIDAYS];
 
         //インバーター通信用
-        private ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite.InverterWritingForm m_InvWritingForm;
-        private ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite.InverterWritingForm m_InvReadingForm;
+        private ALRIRIO.FormSource.CustomizedLogic.InverterWrite.InverterWritingForm m_InvWritingForm;
+        private ALRIRIO.FormSource.CustomizedLogic.InverterWrite.InverterWritingForm m_InvReadingForm;
         private bool m_bINVWriteStopReq;
         private bool m_bINVReadStopReq;
         private bool m_bReadConvert;

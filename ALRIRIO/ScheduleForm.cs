@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ALRIRIO.Class.CINIread;
-using ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite;
+using ALRIRIO.FormSource.CustomizedLogic.InverterWrite;
 using System.Drawing;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Threading;
@@ -1613,7 +1613,7 @@ namespace ALRIRIO
                 if (m_InvWritingForm == null)
                 {
                     m_bINVWriteStopReq = false;
-                    m_InvWritingForm = new FormSource.CustomizedLogic.IncwerweWrite.InverterWritingForm();
+                    m_InvWritingForm = new FormSource.CustomizedLogic.InverterWrite.InverterWritingForm();
                     m_InvWritingForm.StopButtonClicked += new INVWriteStpButtonClickedHandler(m_InvWritingForm_StopButtonClicked);
                 }
 
@@ -1679,7 +1679,7 @@ namespace ALRIRIO
                 if (m_InvReadingForm == null)
                 {
                     m_bINVReadStopReq = false;
-                    m_InvReadingForm = new FormSource.CustomizedLogic.IncwerweWrite.InverterWritingForm();
+                    m_InvReadingForm = new FormSource.CustomizedLogic.InverterWrite.InverterWritingForm();
                     m_InvReadingForm.StopButtonClicked += new INVWriteStpButtonClickedHandler(m_InvReadingForm_StopButtonClicked);
                 }
                 m_InvReadingForm.Text = ALRIRIO.Properties.Resources.Schedule_ReadDlgText;

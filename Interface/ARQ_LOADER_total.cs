@@ -106,7 +106,7 @@ namespace ALRIRIO
 
 }
 
-namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
+namespace ALRIRIO.FormSource.CustomizedLogic.InverterWrite
 {
 	public delegate void INVWriteStpButtonClickedHandler(object sender, EventArgs e);
 }

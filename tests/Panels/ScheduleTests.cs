@@ -4,7 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using ALRIRIO;
-using ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite;
+using ALRIRIO.FormSource.CustomizedLogic.InverterWrite;
 using Xunit;
 
 public class ScheduleTests

@@ -6,7 +6,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
+namespace ALRIRIO.FormSource.CustomizedLogic.InverterWrite
 {
     public partial class InverterWritingForm : Form
     {

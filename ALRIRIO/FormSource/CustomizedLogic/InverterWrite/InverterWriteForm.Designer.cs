@@ -1,4 +1,4 @@
-namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
+namespace ALRIRIO.FormSource.CustomizedLogic.InverterWrite
 {
     /// <summary>
     /// 書込み確認

@@ -1,4 +1,4 @@
-namespace ALRIRIO.FormSource.CustomizedLogic.IncwerweWrite
+namespace ALRIRIO.FormSource.CustomizedLogic.InverterWrite
 {
     /// <summary>
     /// Write progress
