@@ -363,7 +363,7 @@ namespace ALRIRIO {
                int nSelectedRight = int.MinValue;
                int nSelectedBottom = int.MinValue;
                CustomizableLogicDraggableSymbol draggable = null;
-               ISelectableContol selectableControl = null;
+               ISelectableControl selectableControl = null;
                foreach (Control control in this.Controls) {
                   if (control is CustomizableLogicSymbolControl) {
                      (control as CustomizableLogicSymbolControl).SetScale(m_nDisplayScale);
@@ -375,7 +375,7 @@ namespace ALRIRIO {
                      // Repositions the item from its stored 100% values at the new scale. The
                      // values compared below are still in 100% units.
                      draggable.ScaleChange();
-                     selectableControl = control as ISelectableContol;
+                     selectableControl = control as ISelectableControl;
                      if (selectableControl != null && selectableControl.Selected) {
                         if (nSelectedTop > draggable.Scale100Top) {
                            nSelectedTop = draggable.Scale100Top;
@@ -1921,7 +1921,7 @@ namespace ALRIRIO {
 
       private void layoutObject_MouseDown(object sender, MouseEventArgs e) {
          // Only selectable parts react. Focus still returns to the canvas for any press.
-         ISelectableContol selectableControl = sender as ISelectableContol;
+         ISelectableControl selectableControl = sender as ISelectableControl;
          if (selectableControl != null) {
             if (e.Button == MouseButtons.Left) {
                // Left ボタンが押されて移動状態

@@ -85,7 +85,7 @@ namespace ALRIRIO
         public CustomizableLogicConnectInfo.Types ResumeConnectType { get { return m_eResumeConnectType; } }
         public int ResumeConnectIndex { get { return m_nResumeConnectIndex; } }
 
-        #region ISelectableContol メンバ
+        #region ISelectableControl メンバ
 
         public Control Instance
         {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace ALRIRIO
 {
-    public class CustomizableLogicStraightLine : ControlDesigner.StraightLine, ICustomizableLogicLinePartsControl, Interface.ISelectableContol, Interface.ISelectable, Interface.IControl, ICustomizableLogicKeyInputControl
+    public class CustomizableLogicStraightLine : ControlDesigner.StraightLine, ICustomizableLogicLinePartsControl, Interface.ISelectableControl, Interface.ISelectable, Interface.IControl, ICustomizableLogicKeyInputControl
     {
         public enum Kinds
         {
@@ -39,7 +39,7 @@ namespace ALRIRIO
             Location = new Point(Location.X + nMoveLengthX, Location.Y + nMoveLengthY);
         }
 
-        #region ISelectableContol メンバ
+        #region ISelectableControl メンバ
 
         public Control Instance
         {

@@ -10,7 +10,7 @@ using Interface;
 
 namespace ALRIRIO
 {
-    public abstract class CustomizableLogicSymbolControl : PictureBox, ICustomizableLogicLayoutControl, ISelectableContol, ICustomizableLogicKeyInputControl, IToolTipSupportedControl,
+    public abstract class CustomizableLogicSymbolControl : PictureBox, ICustomizableLogicLayoutControl, ISelectableControl, ICustomizableLogicKeyInputControl, IToolTipSupportedControl,
         ICustomizableLogicUndoTarget
     {
         #region 定数定義

@@ -44,7 +44,7 @@ namespace ALRIRIO
 		void SendKeyEvent(System.Windows.Forms.KeyEventArgs e);
 	}
 
-	internal interface ICustomizableLogicLayoutControl : Interface.ISelectableContol, Interface.ISelectable, Interface.IControl
+	internal interface ICustomizableLogicLayoutControl : Interface.ISelectableControl, Interface.ISelectable, Interface.IControl
 	{
 		void WriteXml(System.Xml.XmlWriter xmlWriter);
 

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace ALRIRIO
 {
-	public interface ICustomizableLogicLinePartsControl : Interface.ISelectableContol, Interface.ISelectable, Interface.IControl
+	public interface ICustomizableLogicLinePartsControl : Interface.ISelectableControl, Interface.ISelectable, Interface.IControl
 	{
 		bool IsFocused { get; }
 

@@ -3,7 +3,7 @@
  */
 namespace Interface
 {
-	public interface ISelectableContol : IControl, ISelectable
+	public interface ISelectableControl : IControl, ISelectable
 	{
 	}
 }
