@@ -282,28 +282,28 @@ namespace ALRIRIO
 
 		private void FinalizeForm()
 		{
-			for (int i = 0; i < 4; i++)
+			for (int i = 0; i < ANALOG_CH_MAX; i++)
 			{
 				panel_MonTab.Controls.Remove(A_ChMonSetting[i]);
 				A_ChMonSetting[i].Dispose();
 				A_ChMonSetting[i] = null;
 			}
 			A_ChMonSetting = null;
-			for (int j = 0; j < 8; j++)
+			for (int j = 0; j < DIGITAL_CH_MAX; j++)
 			{
 				panel_MonTab.Controls.Remove(D_ChMonSetting[j]);
 				D_ChMonSetting[j].Dispose();
 				D_ChMonSetting[j] = null;
 			}
 			D_ChMonSetting = null;
-			for (int k = 0; k < 4; k++)
+			for (int k = 0; k < ANALOG_CH_MAX; k++)
 			{
 				panel_GraphTab.Controls.Remove(A_ChSetting[k]);
 				A_ChSetting[k].Dispose();
 				A_ChSetting[k] = null;
 			}
 			A_ChSetting = null;
-			for (int l = 0; l < 8; l++)
+			for (int l = 0; l < DIGITAL_CH_MAX; l++)
 			{
 				panel_GraphTab.Controls.Remove(D_ChSetting[l]);
 				D_ChSetting[l].Dispose();

@@ -552,14 +552,14 @@ namespace ALRIRIO
         private void Cursor_ChangeEnabled(bool flg_A, bool flg_B, bool flg_AB)
         {
             int i;
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < ANALOG_CH_MAX; i++)
             {
                 this.A_ChMonSetting[i].GraphDataA.Enabled = flg_A;
                 this.A_ChMonSetting[i].GraphDataB.Enabled = flg_B;
                 this.A_ChMonSetting[i].GraphDataAB.Enabled = flg_AB;
             }
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < DIGITAL_CH_MAX; i++)
             {
                 this.D_ChMonSetting[i].GraphDataA.Enabled = flg_A;
                 this.D_ChMonSetting[i].GraphDataB.Enabled = flg_B;
@@ -651,7 +651,7 @@ namespace ALRIRIO
         {
             // 印刷対象チャンネル
             this._validAnalogCh = new List<int>();
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < ANALOG_CH_MAX; i++)
             {
                 if (rtm.getAnalogWaveInf(i).bDispFlg != 0)
                 {
@@ -659,7 +659,7 @@ namespace ALRIRIO
                 }
             }
             this._validDigitalCh = new List<int>();
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < DIGITAL_CH_MAX; i++)
             {
                 if (rtm.getDigitalWaveInf(i).bDispFlg != 0)
                 {

@@ -14,13 +14,13 @@ namespace ALRIRIO
 				this.dspGagePositionEdit(0.0);
 				return false;
 			}
-			for (int j = 0; j < 4; j++)
+			for (int j = 0; j < ANALOG_CH_MAX; j++)
 			{
 				this.A_ChMonSetting[j].GraphDataA.Text = "";
 				this.A_ChMonSetting[j].GraphDataB.Text = "";
 				this.A_ChMonSetting[j].GraphDataAB.Text = "";
 			}
-			for (int k = 0; k < 8; k++)
+			for (int k = 0; k < DIGITAL_CH_MAX; k++)
 			{
 				this.D_ChMonSetting[k].GraphDataA.Text = "";
 				this.D_ChMonSetting[k].GraphDataB.Text = "";
@@ -72,7 +72,7 @@ namespace ALRIRIO
 					this.textBox_Time_AB.Text = this.ToRoundDown((double)this.axGrpVGLdr1.CursolXdatB * this.getSamplingTime() - (double)this.axGrpVGLdr1.CursolXdat * this.getSamplingTime(), 3).ToString();
 					break;
 				}
-				for (short nAnaCh = 0; nAnaCh < 4; nAnaCh += 1)
+				for (short nAnaCh = 0; nAnaCh < ANALOG_CH_MAX; nAnaCh += 1)
 				{
 					if (this.analog[nAnaCh].bDispFlg != 0)
 					{
@@ -122,7 +122,7 @@ namespace ALRIRIO
 						}
 					}
 				}
-				for (short nDigCh = 0; nDigCh < 8; nDigCh += 1)
+				for (short nDigCh = 0; nDigCh < DIGITAL_CH_MAX; nDigCh += 1)
 				{
 					if (this.digital[nDigCh].bDispFlg != 0)
 					{
@@ -181,7 +181,7 @@ namespace ALRIRIO
 				this.textBox_Time_A.Text = "";
 				this.textBox_Time_B.Text = "";
 				this.textBox_Time_AB.Text = "";
-				for (short nAnaCh = 0; nAnaCh < 4; nAnaCh += 1)
+				for (short nAnaCh = 0; nAnaCh < ANALOG_CH_MAX; nAnaCh += 1)
 				{
 					if (this.analog[nAnaCh].bDispFlg != 0)
 					{

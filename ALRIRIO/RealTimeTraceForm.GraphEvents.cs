@@ -628,7 +628,7 @@ namespace ALRIRIO
                 //////////////////////////////////////
                 this.initGraphLineStatus(this.axGrpVGLdr2);     // グラフ情報初期化
                 ANALOG_WAVEINF[] wAnalog = new ANALOG_WAVEINF[4];
-                for (int ch = 0; ch < 4; ch++)
+                for (int ch = 0; ch < ANALOG_CH_MAX; ch++)
                 {
                     wAnalog[ch] = this.rtm2.getAnalogWaveInf(ch);
                     if (wAnalog[ch].bDispFlg != 0)
@@ -718,7 +718,7 @@ namespace ALRIRIO
                 // デジタルwave情報取得
                 //////////////////////////////////////
                 DIGITAL_WAVEINF[] wDigital = new DIGITAL_WAVEINF[8];
-                for (int ch = 0; ch < 8; ch++)
+                for (int ch = 0; ch < DIGITAL_CH_MAX; ch++)
                 {
                     wDigital[ch] = this.rtm2.getDigitalWaveInf(ch);
                     if (wDigital[ch].bDispFlg != 0)

@@ -22,7 +22,7 @@ namespace ALRIRIO
 
             bool isAnaCheck = false;
             int anaIndex = 0;
-            for (int index = 0; index < 4; index++) {
+            for (int index = 0; index < ANALOG_CH_MAX; index++) {
                 if (analog[index].bDispFlg != 0) {
                     radioCh[index].Text = ANA_CH_TEXT + (index + 1).ToString();
                     radioCh[index].Visible = true;
@@ -37,7 +37,7 @@ namespace ALRIRIO
 
             bool isDigCheck = false;
             int digIndex = 0;
-            for (int index = 0; index < 8; index++) {
+            for (int index = 0; index < DIGITAL_CH_MAX; index++) {
                 if (digital[index].bDispFlg != 0) {
                     radioCh[index + 8].Text = DIG_CH_TEXT + (index + 1).ToString();
                     radioCh[index + 8].Visible = true;
@@ -507,7 +507,7 @@ namespace ALRIRIO
                 return;
             }
 
-            for (int index = 0; index < 4; index++) {
+            for (int index = 0; index < ANALOG_CH_MAX; index++) {
                 float setMax = 0;
                 float setMin = 0;
                 GetTrgValue(ana, analog[index].byFuncCodeKind,

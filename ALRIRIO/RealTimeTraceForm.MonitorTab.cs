@@ -6,20 +6,20 @@ namespace ALRIRIO
 		private void OnUpdateMonitorTub()
 		{
 			this.SuspendLayout();
-			for (int i = 0; i < 4; i++)
+			for (int i = 0; i < ANALOG_CH_MAX; i++)
 			{
 				this.A_ChMonSetting[i].CHName.Text = "";
 				this.A_ChMonSetting[i].LineName.Text = "";
 				this.A_ChMonSetting[i].UnitName.Text = "";
 			}
-			for (int i = 0; i < 8; i++)
+			for (int i = 0; i < DIGITAL_CH_MAX; i++)
 			{
 				this.D_ChMonSetting[i].CHName.Text = "";
 				this.D_ChMonSetting[i].LineName.Text = "";
 				this.D_ChMonSetting[i].UnitName.Text = "";
 			}
 			this.initGraphLineStatus(this.axGrpVGLdr1);
-			for (int i = 0; i < 4; i++)
+			for (int i = 0; i < ANALOG_CH_MAX; i++)
 			{
 				if (this.analog[i].bDispFlg != 0)
 				{
@@ -136,7 +136,7 @@ namespace ALRIRIO
 					break;
 				}
 			}
-			for (int i = 0; i < 8; i++)
+			for (int i = 0; i < DIGITAL_CH_MAX; i++)
 			{
 				if (this.digital[i].bDispFlg != 0)
 				{

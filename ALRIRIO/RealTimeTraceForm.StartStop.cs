@@ -287,14 +287,14 @@ namespace ALRIRIO
 
             // アナログ表示情報
             analog = new ANALOG_WAVEINF[4];
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < ANALOG_CH_MAX; i++)
             {
                 analog[i] = rtm.getAnalogWaveInf(i);
             }
 
             // デジタル表示情報
             digital = new DIGITAL_WAVEINF[8];
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < DIGITAL_CH_MAX; i++)
             {
                 digital[i] = rtm.getDigitalWaveInf(i);
             }

@@ -21,7 +21,7 @@ namespace ALRIRIO
         private int checkTrigger()
         {
             short r = -1;
-            for (short i = 0; i < 4; i++)
+            for (short i = 0; i < ANALOG_CH_MAX; i++)
             {
                 if (rtm.m_stRtmWaveInf.astAnalogCh[i].bTrgFlg == (short)RtmWaveInfo.TRG_FLG.ON)
                 {
@@ -29,7 +29,7 @@ namespace ALRIRIO
 
                 }
             }
-            for (short i = 0; i < 8; i++)
+            for (short i = 0; i < DIGITAL_CH_MAX; i++)
             {
                 if (rtm.m_stRtmWaveInf.astDigitalCh[i].bTrgFlg == (short)RtmWaveInfo.TRG_FLG.ON)
                 {
@@ -672,7 +672,7 @@ namespace ALRIRIO
 
             // アナログチャネル
             A_ChSetting = new ChViewSetting[4];
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < ANALOG_CH_MAX; i++)
             {
 				A_ChSetting[i] = new ChViewSetting(i);
                 panel_GraphTab.Controls.Add(A_ChSetting[i]);
@@ -695,7 +695,7 @@ namespace ALRIRIO
 
             // デジタルチャネル
             D_ChSetting = new ChViewSetting[8];
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < DIGITAL_CH_MAX; i++)
             {
                 D_ChSetting[i] = new ChViewSetting(i);
                 panel_GraphTab.Controls.Add(D_ChSetting[i]);
@@ -739,7 +739,7 @@ namespace ALRIRIO
             this.SuspendLayout();
 
             // アナログチャネル
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < ANALOG_CH_MAX; i++)
 			{
 				if (i < analogCh)
 				{
@@ -768,7 +768,7 @@ namespace ALRIRIO
             OnUpdateAnalogVisible(null, null);
 
             // デジタルチャネル
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < DIGITAL_CH_MAX; i++)
 			{
 				if (i < digitalCh)
 				{
@@ -822,7 +822,7 @@ namespace ALRIRIO
 
             // 表示状態を判定
             int visibleCnt = 0;
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < ANALOG_CH_MAX; i++)
             {
                 if (A_ChSetting[i].isVisible() == true)
                 {
@@ -831,7 +831,7 @@ namespace ALRIRIO
             }
 
             // ４つ以上グラフが表示されていると、Visibleを次に進ませない、さらにEnbaleにも制約をかける
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < ANALOG_CH_MAX; i++)
             {
                 if (visibleCnt >= 4)
                 {
@@ -877,7 +877,7 @@ namespace ALRIRIO
 
             // 表示状態を判定
             int visibleCnt = 0;
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < DIGITAL_CH_MAX; i++)
             {
                 if (D_ChSetting[i].isVisible() == true)
                 {
@@ -886,7 +886,7 @@ namespace ALRIRIO
             }
 
             // ８つ以上グラフが表示されていると、Visibleを次に進ませない、さらにEnbaleにも制約をかける
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < DIGITAL_CH_MAX; i++)
             {
                 if (visibleCnt >= 8)
                 {
@@ -916,7 +916,7 @@ namespace ALRIRIO
         {
             // アナログチャネル
             A_ChMonSetting = new ChMonSetting[4];
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < ANALOG_CH_MAX; i++)
             {
                 A_ChMonSetting[i] = new ChMonSetting();
                 panel_MonTab.Controls.Add(A_ChMonSetting[i]);
@@ -931,7 +931,7 @@ namespace ALRIRIO
 
             // デジタルチャネル
             D_ChMonSetting = new ChMonSetting[8];
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < DIGITAL_CH_MAX; i++)
             {
                 D_ChMonSetting[i] = new ChMonSetting();
                 panel_MonTab.Controls.Add(D_ChMonSetting[i]);
@@ -1046,14 +1046,14 @@ namespace ALRIRIO
         /// </summary>
         private void ClearMonitorData()
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < ANALOG_CH_MAX; i++)
             {
                 // アナログチャネル
                 A_ChMonSetting[i].GraphDataA.Text = "";
                 A_ChMonSetting[i].GraphDataB.Text = "";
                 A_ChMonSetting[i].GraphDataAB.Text = "";
             }
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < DIGITAL_CH_MAX; i++)
             {
                 // デジタルチャネル
                 D_ChMonSetting[i].GraphDataA.Text = "";
