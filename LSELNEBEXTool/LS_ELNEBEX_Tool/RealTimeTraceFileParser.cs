@@ -607,9 +607,7 @@ namespace LS_ELNEBEX_Tool
         /// <param name="line"></param>
         private string[] ReadBankInfo(string line)
         {
-            string[] values = null;
-            values = line.Split(',');
-            return values;
+            return line.Split(',');
         }
 
         /// <summary>
@@ -1180,8 +1178,7 @@ namespace LS_ELNEBEX_Tool
             {
                 values.Add(triggertime);
             }
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
         private string ECreateHeader(string starttime, string triggertime)
         {
@@ -1199,8 +1196,7 @@ namespace LS_ELNEBEX_Tool
             {
                 values.Add(triggertime);
             }
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
         private string CCreateHeader(string starttime, string triggertime)
         {
@@ -1218,8 +1214,7 @@ namespace LS_ELNEBEX_Tool
             {
                 values.Add(triggertime);
             }
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -1248,8 +1243,7 @@ namespace LS_ELNEBEX_Tool
             values.Clear();
             values.Add(AutoSave);
             values.Add(targetObj.bySaveKind.ToString());
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
 
         }
 
@@ -1279,8 +1273,7 @@ namespace LS_ELNEBEX_Tool
             values.Clear();
             values.Add(EAutoSave);
             values.Add(targetObj.bySaveKind.ToString());
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
 
         }
 
@@ -1310,8 +1303,7 @@ namespace LS_ELNEBEX_Tool
             values.Clear();
             values.Add(CAutoSave);
             values.Add(targetObj.bySaveKind.ToString());
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
 
         }
 
@@ -1332,8 +1324,7 @@ namespace LS_ELNEBEX_Tool
             values.Clear();
             values.Add(DigitalNum);
             values.Add(targetObj.nNumOfDigitalCh.ToString());
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -1353,8 +1344,7 @@ namespace LS_ELNEBEX_Tool
             values.Clear();
             values.Add(EDigitalNum);
             values.Add(targetObj.nNumOfDigitalCh.ToString());
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -1374,8 +1364,7 @@ namespace LS_ELNEBEX_Tool
             values.Clear();
             values.Add(CDigitalNum);
             values.Add(targetObj.nNumOfDigitalCh.ToString());
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -1650,8 +1639,7 @@ namespace LS_ELNEBEX_Tool
                     values.Add("");
                 }
             }
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -1926,8 +1914,7 @@ namespace LS_ELNEBEX_Tool
                     values.Add("");
                 }
             }
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -2202,8 +2189,7 @@ namespace LS_ELNEBEX_Tool
                     values.Add("");
                 }
             }
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
         /// <summary>
         /// 波形表示情報部作成
@@ -2223,8 +2209,7 @@ namespace LS_ELNEBEX_Tool
             //Count
             values.Add(Div);
             values.Add(targetObj.byGraphTime.ToString());
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -2245,8 +2230,7 @@ namespace LS_ELNEBEX_Tool
             //Count
             values.Add(EDiv);
             values.Add(targetObj.byGraphTime.ToString());
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -2267,8 +2251,7 @@ namespace LS_ELNEBEX_Tool
             //Count
             values.Add(CDiv);
             values.Add(targetObj.byGraphTime.ToString());
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
         /// <summary>
         /// 波形表示情報部作成
@@ -2391,8 +2374,7 @@ namespace LS_ELNEBEX_Tool
             Contents.Add(string.Join(",", values4.ToArray()));
             Contents.Add(string.Join(",", values6.ToArray()));
             Contents.Add(string.Join(",", values7.ToArray()));
-            string retval = string.Join(Environment.NewLine, Contents.ToArray());
-            return retval;
+            return string.Join(Environment.NewLine, Contents.ToArray());
         }
         /// <summary>
         /// 波形表示情報部作成
@@ -2516,8 +2498,7 @@ namespace LS_ELNEBEX_Tool
             Contents.Add(string.Join(",", values4.ToArray()));
             Contents.Add(string.Join(",", values6.ToArray()));
             Contents.Add(string.Join(",", values7.ToArray()));
-            string retval = string.Join(Environment.NewLine, Contents.ToArray());
-            return retval;
+            return string.Join(Environment.NewLine, Contents.ToArray());
         }
         /// <summary>
         /// 波形表示情報部作成
@@ -2641,8 +2622,7 @@ namespace LS_ELNEBEX_Tool
             Contents.Add(string.Join(",", values4.ToArray()));
             Contents.Add(string.Join(",", values6.ToArray()));
             Contents.Add(string.Join(",", values7.ToArray()));
-            string retval = string.Join(Environment.NewLine, Contents.ToArray());
-            return retval;
+            return string.Join(Environment.NewLine, Contents.ToArray());
         }
         /// <summary>
         /// 波形情報部作成
@@ -2752,8 +2732,7 @@ namespace LS_ELNEBEX_Tool
                 //時刻
                 ++index;
             }
-            string retval = string.Join(Environment.NewLine, values2.ToArray());
-            return retval;
+            return string.Join(Environment.NewLine, values2.ToArray());
         }
 
         /// <summary>
@@ -2765,8 +2744,7 @@ namespace LS_ELNEBEX_Tool
             List<string> values = null;
             values = new List<string>();
             values.Add("コメント");
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
         /// <summary>
         /// ファイル情報部作成
@@ -2777,8 +2755,7 @@ namespace LS_ELNEBEX_Tool
             List<string> values = null;
             values = new List<string>();
             values.Add("Comments");
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -2790,8 +2767,7 @@ namespace LS_ELNEBEX_Tool
             List<string> values = null;
             values = new List<string>();
             values.Add("注释");
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -2803,8 +2779,7 @@ namespace LS_ELNEBEX_Tool
             List<string> values = null;
             values = new List<string>();
             values.Add(fileinfo);
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
         /// <summary>
         /// ファイル情報部作成
@@ -2815,8 +2790,7 @@ namespace LS_ELNEBEX_Tool
             List<string> values = null;
             values = new List<string>();
             values.Add(fileinfo);
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
 
         /// <summary>
@@ -2828,8 +2802,7 @@ namespace LS_ELNEBEX_Tool
             List<string> values = null;
             values = new List<string>();
             values.Add(fileinfo);
-            string retval = string.Join(",", values.ToArray());
-            return retval;
+            return string.Join(",", values.ToArray());
         }
         private string CreateBankInfo(string[] data)
         {
@@ -2839,8 +2812,7 @@ namespace LS_ELNEBEX_Tool
             {
                 Contents.Add(data[i]);
             }
-            string retval = string.Join(",", Contents.ToArray());
-            return retval;
+            return string.Join(",", Contents.ToArray());
         }
 
         private string CreateDigitalChannelInfo()
@@ -2862,8 +2834,7 @@ namespace LS_ELNEBEX_Tool
                 Contents.Add(target.byTrgEdge.ToString());
                 TempValues[i] = string.Join(",", Contents.ToArray());
             }
-            string retval = string.Join(Environment.NewLine, TempValues);
-            return retval;
+            return string.Join(Environment.NewLine, TempValues);
         }
 
         private string ECreateDigitalChannelInfo()
@@ -2885,8 +2856,7 @@ namespace LS_ELNEBEX_Tool
                 Contents.Add(target.byTrgEdge.ToString());
                 TempValues[i] = string.Join(",", Contents.ToArray());
             }
-            string retval = string.Join(Environment.NewLine, TempValues);
-            return retval;
+            return string.Join(Environment.NewLine, TempValues);
         }
 
         private string CCreateDigitalChannelInfo()
@@ -2908,8 +2878,7 @@ namespace LS_ELNEBEX_Tool
                 Contents.Add(target.byTrgEdge.ToString());
                 TempValues[i] = string.Join(",", Contents.ToArray());
             }
-            string retval = string.Join(Environment.NewLine, TempValues);
-            return retval;
+            return string.Join(Environment.NewLine, TempValues);
         }
 
         /// <summary>
@@ -2919,8 +2888,7 @@ namespace LS_ELNEBEX_Tool
         /// <returns></returns>
         private string ToTag(string tagName)
         {
-            string tag = "<#" + tagName + ">";
-            return tag;
+            return "<#" + tagName + ">";
         }
 
         /// <summary>
