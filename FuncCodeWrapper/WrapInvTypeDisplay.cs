@@ -11,8 +11,7 @@ public class WrapInvTypeDisplay
     {
         unsafe
         {
-            string strFuncCode = new string( WrapCSharpAPI.getInvTypeModelFuncCode() );
-            return strFuncCode;
+            return new string( WrapCSharpAPI.getInvTypeModelFuncCode() );
         }
     }
 
@@ -24,8 +23,7 @@ public class WrapInvTypeDisplay
     {
         unsafe
         {
-            string strFuncCode = new string( WrapCSharpAPI.getInvTypeCapacityFuncCode() );
-            return strFuncCode;
+            return new string( WrapCSharpAPI.getInvTypeCapacityFuncCode() );
         }
     }
 
@@ -37,8 +35,7 @@ public class WrapInvTypeDisplay
     {
         unsafe
         {
-            string strFuncCode = new string( WrapCSharpAPI.getInvTypeInitSetValFuncCode() );
-            return strFuncCode;
+            return new string( WrapCSharpAPI.getInvTypeInitSetValFuncCode() );
         }
     }
 
@@ -50,8 +47,7 @@ public class WrapInvTypeDisplay
     {
         unsafe
         {
-            string strFuncCode = new string( WrapCSharpAPI.getInvTypeModelFuncCode_EEPROM() );
-            return strFuncCode;
+            return new string( WrapCSharpAPI.getInvTypeModelFuncCode_EEPROM() );
         }
     }
 }
