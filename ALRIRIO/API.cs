@@ -1044,8 +1044,7 @@ namespace ALRIRIO
                     throw new ArgumentException();
                 }
 
-                var region = Common.ToUnicode(regionStrList);
-                return region;
+                return Common.ToUnicode(regionStrList);
             }
         }
 
@@ -1090,8 +1089,7 @@ namespace ALRIRIO
                     throw new ArgumentException();
                 }
 
-                var voltStr = Common.ToUnicode(stringList);
-                return voltStr;
+                return Common.ToUnicode(stringList);
             }
         }
 
@@ -1182,8 +1180,7 @@ namespace ALRIRIO
                     throw new ArgumentException();
                 }
 
-                var capaStr = Common.ToUnicode(stringList);
-                return capaStr;
+                return Common.ToUnicode(stringList);
             }
         }
 

@@ -42,18 +42,16 @@ namespace ALRIRIO
 
         public static DialogResult dispInfoOKCancel(string infomation)
         {
-            DialogResult _result = MessageBox.Show(infomation, "FRENIC Loader",
+            return MessageBox.Show(infomation, "FRENIC Loader",
                  MessageBoxButtons.OKCancel,
                  MessageBoxIcon.Information);
-            return _result;
         }
 
         public static DialogResult dispInfoYesNoCancel(string infomation)
         {
-            DialogResult _result = MessageBox.Show(infomation, "FRENIC Loader",
+            return MessageBox.Show(infomation, "FRENIC Loader",
                  MessageBoxButtons.YesNoCancel,
                  MessageBoxIcon.Information);
-            return _result;
         }
 
         /// <summary>

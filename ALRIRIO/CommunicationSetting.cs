@@ -85,8 +85,7 @@ namespace ALRIRIO
         // 通信設定のタイプを設定
         public Int32 setType(Int32 type)
         {
-            Int32 result = API.Loader_Com_TypeSet(type);
-            return result;
+            return API.Loader_Com_TypeSet(type);
         }
 
         // 設定を取得
@@ -94,8 +93,7 @@ namespace ALRIRIO
         {
             API.Loader_Com_SettingGet(type, ref stTable);
 
-            CommunicationViewData communicationView = new CommunicationViewData(stTable);
-            return communicationView;
+            return new CommunicationViewData(stTable);
         }
 
         // 設定を設定

@@ -79,8 +79,7 @@ namespace ALRIRIO
         {
             // The clone carries only the branch type; its size, connection points and image come
             // from Initialize.
-            CustomizableLogicBranchControl clone = new CustomizableLogicBranchControl(this.m_eBranchType);
-            return clone;
+            return new CustomizableLogicBranchControl(this.m_eBranchType);
         }
 
         /// <summary>

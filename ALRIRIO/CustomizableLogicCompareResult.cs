@@ -197,8 +197,7 @@ namespace ALRIRIO
         {
             get
             {
-                bool bIsDifferent = ((IsMatchInverterKisyu == false) || (GetDifferenceList().Count >= 1));
-                return bIsDifferent;
+                return ((IsMatchInverterKisyu == false) || (GetDifferenceList().Count >= 1));
             }
         }
         /// <summary>

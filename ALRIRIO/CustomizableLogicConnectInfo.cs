@@ -111,8 +111,7 @@ namespace ALRIRIO
                     return Point.Empty;
                 }
                 Point p = m_parent.Location;
-                Point connectPoint = new Point(p.X + m_distance.X, m_parent.Location.Y + m_distance.Y);
-                return connectPoint;
+                return new Point(p.X + m_distance.X, m_parent.Location.Y + m_distance.Y);
             }
         }      
 

@@ -108,8 +108,7 @@ namespace ALRIRIO
         {
             get
             {
-                string strToolTipText = string.Empty;
-                return strToolTipText;
+                return string.Empty;
             }
         }
 

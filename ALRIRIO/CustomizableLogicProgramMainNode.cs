@@ -152,9 +152,7 @@ namespace ALRIRIO
         /// <returns>作成したプログラムのツリーノード</returns>
         public CustomizableLogicProgramNode CreateProgram(string strProgramName)
         {
-            CustomizableLogicProgramNode tvnProgram = CustomizableLogicProgramNode.Create(this, strProgramName);
-
-            return tvnProgram;
+            return CustomizableLogicProgramNode.Create(this, strProgramName);
         }
 
         /// <summary>

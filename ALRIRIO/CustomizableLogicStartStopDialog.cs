@@ -180,9 +180,7 @@ namespace ALRIRIO
             {
                 CustomizableLogicOnline online = new CustomizableLogicOnline(this.comboBox_INV_Target.getSelectedKyoku());
 
-                bool bRet =  CustomizableLogicInverterAccess.StarStopCustomizableLogic(online, bStart);
-
-                return bRet;
+                return CustomizableLogicInverterAccess.StarStopCustomizableLogic(online, bStart);
             }
         }
 

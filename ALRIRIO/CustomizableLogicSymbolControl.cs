@@ -480,8 +480,7 @@ namespace ALRIRIO
         {
             get
             {
-                var toolTipText = CommonFunc.Join("\n", GetToolTipTextList());
-                return toolTipText;
+                return CommonFunc.Join("\n", GetToolTipTextList());
             }
         }
 

@@ -24,9 +24,7 @@ namespace ALRIRIO
 
         public override CustomizableLogicSymbolControl CreateLayoutControl(CustomizableLogicCanvasControl canvasControl)
         {
-            CustomizableLogicBranchControl symbol = new CustomizableLogicBranchControl(m_eBranchType);
-
-            return symbol;
+            return new CustomizableLogicBranchControl(m_eBranchType);
         }
 
         protected override void LoadImage()

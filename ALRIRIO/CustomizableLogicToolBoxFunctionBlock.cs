@@ -47,8 +47,7 @@ namespace ALRIRIO
         {
             get
             {
-                string tooltip = m_fbInfo.ToolTipText;
-                return tooltip;
+                return m_fbInfo.ToolTipText;
             }
         }
 

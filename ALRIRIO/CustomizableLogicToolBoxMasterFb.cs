@@ -17,8 +17,7 @@ namespace ALRIRIO
         {
             get
             {
-                string strRet = base.ToolTipText;
-                return strRet;
+                return base.ToolTipText;
             }
         }
 

@@ -744,8 +744,7 @@ namespace ALRIRIO
 					return this.rtm.m_stRtmWaveInf.nHighSamplingTime;
 				}
 			}
-			double nSamplingTime = this.rtm.m_stRtmWaveInf.nSamplingTime;
-			return nSamplingTime;
+			return this.rtm.m_stRtmWaveInf.nSamplingTime;
 		}
 		private void InitGraphTub()
 		{

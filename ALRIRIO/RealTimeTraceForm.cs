@@ -122,8 +122,7 @@ namespace ALRIRIO
             {
                 nMagX = (Math.Abs(logfont.lfHeight)) / 2;
             }
-            int nGrpXLine = (nMagX * 25) + 5;
-            return nGrpXLine;
+            return (nMagX * 25) + 5;
         }
         /// <summary>
         /// グラフ右端位置の取得
@@ -135,8 +134,7 @@ namespace ALRIRIO
             float fWorkWidth = ((Control)this.axGrpVGLdr1).Width - nGrpXLine;
             float fWorkGrid = fWorkWidth / GRID_SIZE;
             float fWorkTime = fWorkGrid * getViewGraphTime();	//4画面＝1000ms/4 = 250ms
-            double fWorkPos = fWorkTime / getSamplingTime();
-            return fWorkPos;
+            return fWorkTime / getSamplingTime();
         }
         /// <summary>
         /// [縦軸]グラフエリア内にカーソルが存在するかを判定処理

@@ -306,8 +306,7 @@ namespace ALRIRIO.FormSource.DriveMonitor
         private static string AnlysisAlarmFactor(ushort sauce)
         {
             int alarmCode = (sauce & 0XFF);
-            string ret = string.Format("{0:X4}", alarmCode);
-            return ret;
+            return string.Format("{0:X4}", alarmCode);
         }
         /// <summary>
         /// △アラームコードを変更する (2013/05/17ユーザ要求対応)
@@ -562,8 +561,7 @@ namespace ALRIRIO.FormSource.DriveMonitor
             if (UNDEFINED_TXT == capacity) return UNDEFINED_TXT;
 
 
-            string ret = string.Format("FRN{0}{1}{2}{3}{4}", capacity, seriese, generation, voltage, target);
-            return ret;
+            return string.Format("FRN{0}{1}{2}{3}{4}", capacity, seriese, generation, voltage, target);
         }
 
         public static string FormatInverterType(string data1, string data2, string data3)
@@ -589,8 +587,7 @@ namespace ALRIRIO.FormSource.DriveMonitor
             string structure = AnlysisInverterTypeStructure(data3Ushort);
             if (UNDEFINED_TXT == structure) return UNDEFINED_TXT;
 
-            string ret = string.Format("FRN{0}{1}{2}{3}{4}{5}", capacity, seriese, generation, structure, voltage, target);
-            return ret;
+            return string.Format("FRN{0}{1}{2}{3}{4}{5}", capacity, seriese, generation, structure, voltage, target);
         }
 
         /// <summary>
@@ -831,8 +828,7 @@ namespace ALRIRIO.FormSource.DriveMonitor
         private static string AnlysisSpeed(ushort sauce1, ushort sauce2)
         {
             double speed = (((double)sauce2 / 20000) * sauce1);
-            string ret = Math.Round(speed, 0, MidpointRounding.AwayFromZero).ToString();
-            return ret;
+            return Math.Round(speed, 0, MidpointRounding.AwayFromZero).ToString();
         }
         private static string AnlysisMotorOut(ushort sauce)
         {
