@@ -505,9 +505,7 @@ namespace ALRIRIO {
 		/// False：生アサインNG
 		/// </returns>
 		public override bool AssignFunctionCode (CustomizableLogicKisyuIni kisyuIni) {
-			bool bRet = false;
-			bRet = SetWriteFunctionCode () && SetMonitorFunctionCode ();
-			return bRet;
+			return SetWriteFunctionCode () && SetMonitorFunctionCode ();
 		}
 		/// <summary>
 		/// Write用機能コードに入出力値を設定します。

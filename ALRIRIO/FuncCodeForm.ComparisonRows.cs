@@ -226,10 +226,8 @@ namespace ALRIRIO
 		///<return>1 number of change in the number of rows</return>
 		private int FilterRetrieval()
 		{
-			int n_cnt = 0;
 			FilterAllInvisible();
-			n_cnt = Retrieval_FuncCodeForm();
-			return n_cnt;
+			return Retrieval_FuncCodeForm();
 		}
 
 

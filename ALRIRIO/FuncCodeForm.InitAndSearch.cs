@@ -921,8 +921,7 @@ namespace ALRIRIO
                 {
                     if (tmpStr1[i] == tmpStr2[j])
                     {
-                        ret = i;
-                        return ret;
+                        return i;
                     }
                 }
             }

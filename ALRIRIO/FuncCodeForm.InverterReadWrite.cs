@@ -104,8 +104,7 @@ namespace ALRIRIO
             ret = API.Loader_Func_TP_Connect_check( &connectFlg );
             if ( ret != 0 )
             {
-                ret = -1;
-                return ret;
+                return -1;
             }
 
             return connectFlg;
@@ -979,8 +978,6 @@ namespace ALRIRIO
         /// </summary>
         public int FuncSafe_Initialize_Inverter( int nIndex, string sText, int process )
         {
-            int ret = 0;
-            
             // 念のため機種コードのチェック
             try
             {
@@ -998,9 +995,7 @@ namespace ALRIRIO
 
             // 初期化リスト番号　＋　0：初期化実行，1：待機後に実行，2：初期化中止
             TouchPanel_Connect_Check();
-            ret = funcCodeCollection.FuncSafeInit( nIndex, NKisyu, NAmpNo, process, sText );
-
-            return ret;
+            return funcCodeCollection.FuncSafeInit( nIndex, NKisyu, NAmpNo, process, sText );
         }
 
 

@@ -699,13 +699,11 @@ namespace ALRIRIO
 		}
 		private int getXTime()
 		{
-			int result = 0;
 			double dEndTime = 0.0;
 			double dStartTime = 0.0;
 			dEndTime = this.GetDoubleTime(this.axGrpVGLdr1.DispEndTime);
 			dStartTime = this.GetDoubleTime(this.axGrpVGLdr1.DispStartTime);
-			result = (int)(dEndTime - dStartTime);
-			return result;
+			return (int)(dEndTime - dStartTime);
 		}
 		private double GetDoubleTime(string sTime)
 		{
