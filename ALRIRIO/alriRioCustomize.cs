@@ -156,9 +156,40 @@ namespace ALRIRIO
             switch (format)
             {
                 case 0x01:
+                case 0x09:
+                case 0x0A:
                     try
                     {
                         temp = Convert.ToUInt16(value);
+                    }
+                    catch
+                    {
+                        result = false;
+                    }
+
+                    break;
+
+                case 0x03:
+                case 0x07:
+                    try
+                    {
+                        temp = Convert.ToUInt16(value * (format == 0x03 ? 10 : 1000));
+                    }
+                    catch
+                    {
+                        result = false;
+                    }
+
+                    break;
+
+                case 0x02:
+                case 0x04:
+                case 0x06:
+                case 0x08:
+                    // signed formats keep the value as a two's complement short
+                    try
+                    {
+                        temp = unchecked((UInt16)Convert.ToInt16(value * (format == 0x02 ? 1 : format == 0x04 ? 10 : format == 0x06 ? 100 : 1000)));
                     }
                     catch
                     {

@@ -180,4 +180,18 @@ public class LogicDataTests
 		written.SetDestinationInfo(5);
 		Assert.False(written.IsDifference);
 	}
+
+	// A value encoded for a data format decodes back to itself, signed formats included.
+	[Theory]
+	[InlineData(0x02, -5, "-5")]
+	[InlineData(0x03, 12.3, "12.3")]
+	[InlineData(0x06, -2.25, "-2.25")]
+	[InlineData(0x07, 1.234, "1.234")]
+	[InlineData(0x09, 7, "7")]
+	public void EncodedValuesDecodeToThemselves(int format, double value, string text)
+	{
+		ushort raw;
+		Assert.True(CustomConvert.ConvertFormatTypeValue((ushort)format, 0, value, out raw));
+		Assert.Equal(text, CustomConvert.ConvertFormatTypeString((ushort)format, raw));
+	}
 }
