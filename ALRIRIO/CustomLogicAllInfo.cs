@@ -333,8 +333,7 @@ namespace ALRIRIO
 
                                     // 色を変える
                                     var colArr = BitConverter.GetBytes(CustomizableLogicForm.m_RGBMonitoring);
-                                    ((CustomizedLogicStep)((CustomLogicInfo.StepInfo)logic.m_TargetInfo).m_TargetControl).BackColor = Color.FromArgb(255, colArr[2], colArr[1], colArr[0]);
-                                    ((CustomizedLogicStep)((CustomLogicInfo.StepInfo)logic.m_TargetInfo).m_TargetControl).ImageIndex = 1;
+                                    ((CustomizedLogicOutput)((CustomLogicInfo.OutPutInfo)logic.m_TargetInfo).m_TargetControl).BackColor = Color.FromArgb(255, colArr[2], colArr[1], colArr[0]);
 
                                     m_iNowActiveMonitorStep = stepno;
                                     m_iNowActivePage = i;
@@ -346,8 +345,7 @@ namespace ALRIRIO
 
                                     // 色を変える
                                     var colArr = BitConverter.GetBytes(CustomizableLogicForm.m_RGBStopping);
-                                    ((CustomizedLogicStep)((CustomLogicInfo.StepInfo)logic.m_TargetInfo).m_TargetControl).BackColor = Color.FromArgb(255, colArr[2], colArr[1], colArr[0]);
-                                    ((CustomizedLogicStep)((CustomLogicInfo.StepInfo)logic.m_TargetInfo).m_TargetControl).ImageIndex = 0;
+                                    ((CustomizedLogicOutput)((CustomLogicInfo.OutPutInfo)logic.m_TargetInfo).m_TargetControl).BackColor = Color.FromArgb(255, colArr[2], colArr[1], colArr[0]);
 
                                 }
                             }
@@ -403,8 +401,7 @@ namespace ALRIRIO
 
                     // 色を変える
                     var colArr = BitConverter.GetBytes(CustomizableLogicForm.m_RGBStopping);
-                    ((CustomizedLogicStep)((CustomLogicInfo.OutPutInfo)logic.m_TargetInfo).m_TargetControl).BackColor = Color.FromArgb(255, colArr[2], colArr[1], colArr[0]);
-                    ((CustomizedLogicStep)((CustomLogicInfo.OutPutInfo)logic.m_TargetInfo).m_TargetControl).ImageIndex = 0;
+                    ((CustomizedLogicOutput)((CustomLogicInfo.OutPutInfo)logic.m_TargetInfo).m_TargetControl).BackColor = Color.FromArgb(255, colArr[2], colArr[1], colArr[0]);
                 }
             }
         }

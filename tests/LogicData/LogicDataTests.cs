@@ -194,4 +194,16 @@ public class LogicDataTests
 		Assert.True(CustomConvert.ConvertFormatTypeValue((ushort)format, 0, value, out raw));
 		Assert.Equal(text, CustomConvert.ConvertFormatTypeString((ushort)format, raw));
 	}
+
+	[Fact]
+	public void OldLogicMonitorRecolorsAnOutputSelector()
+	{
+		CustomLogicAllInfo all = new CustomLogicAllInfo(1);
+		CustomizedLogicOutput tile = new CustomizedLogicOutput(2);
+		all.RegistControl(0, new CustomLogicInfo.OutPutInfo { m_iStepNo = 2, m_TargetControl = tile });
+		Assert.Equal(2, all.ActiveMonitor(0, 2, CustomLogicInfo.LogicControlType.LT_OUTSELECT));
+		Assert.Equal(unchecked((int)0xFF90EE90), tile.BackColor.ToArgb());
+		all.StopMonitor(0);
+		Assert.Equal(-1, tile.BackColor.ToArgb());
+	}
 }
