@@ -152,9 +152,6 @@ namespace ALRIRIO
 			if(this.comboBox_FunctionNo.SelectedItem == null ||
 				this.comboBox_FunctionNo.SelectedItem.ToString() == string.Empty)
 			{
-				// A missing number resets Parameter2 to 0 on the control even though the dialog
-				// stays open.
-				m_control.Parameter2 = 0;
 				Common.dispWarning(CustomizableLogicResources.Parameter_FuncCodeNumberNotChosen);
 				return false;
 			}

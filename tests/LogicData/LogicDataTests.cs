@@ -196,6 +196,23 @@ public class LogicDataTests
 	}
 
 	[Fact]
+	public void FunctionCodeDialogLeftWithoutANumberKeepsTheParameters()
+	{
+		ReadSettings();
+		Assert.True(CustomizableLogicGlobal.LoadSetting());
+		CustomizableLogicLogicControl logic = new CustomizableLogicLogicControl(CustomizableLogicGlobal.GetStepFunctionChildBlock("2001"));
+		Assert.True(logic.FunctionCodePropertyList.AddInfo("F07", "Acceleration time", 0, 100, 0));
+		logic.Parameter2 = 7;
+		using (CustomizableLogicFunctionCodeProrertyDialog dialog = new CustomizableLogicFunctionCodeProrertyDialog(logic))
+		{
+			dialog.Show();
+			((ComboBox)Field(dialog, "comboBox_FunctionCodeType")).SelectedIndex = 0;   // a type, no number
+			Assert.Equal(1, Click(dialog, "button_OK_Click"));
+		}   // then Cancel
+		Assert.Equal(7, logic.Parameter2);
+	}
+
+	[Fact]
 	public void OldLogicMonitorRecolorsAnOutputSelector()
 	{
 		CustomLogicAllInfo all = new CustomLogicAllInfo(1);
