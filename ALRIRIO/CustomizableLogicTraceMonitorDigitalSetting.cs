@@ -45,9 +45,9 @@ namespace ALRIRIO
         /// </param>
         internal void ReadFromFile(CIniReadCustom reader, string strSection)
         {
-            m_input1.ReadFromFile(reader, strSection, "WA01");
-            m_input2.ReadFromFile(reader, strSection, "WA02");
-            m_output.ReadFromFile(reader, strSection, "WA03");
+            m_input1.ReadFromFile(reader, strSection, "DI1");
+            m_input2.ReadFromFile(reader, strSection, "DI2");
+            m_output.ReadFromFile(reader, strSection, "DO");
         }
 
         private CustomizableLogicTraceMonitorDigitalInfo m_input1 = new CustomizableLogicTraceMonitorDigitalInfo();

@@ -213,6 +213,18 @@ public class LogicDataTests
 	}
 
 	[Fact]
+	public void TraceMonitorReadsTheDigitalInputsAndOutput()
+	{
+		string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".ini");
+		File.WriteAllText(path, "[TRACEMONITOR]\r\nDigital_DI1_FileNo=1\r\nDigital_DI1_DI1BitPosi=2\r\nDigital_DI2_FileNo=3\r\nDigital_DO_DOBitPosi=4\r\n");
+		CustomizableLogicKisyuIni ini = new CustomizableLogicKisyuIni();
+		ini.ReadFromFile(path);
+		File.Delete(path);
+		CustomizableLogicTraceMonitorDigitalSetting digital = ini.TraceMonitorSeting.Digital;
+		Assert.Equal(new byte[] { 1, 2, 3, 4 }, new[] { digital.Input1.FileNo, digital.Input1.BitPosi, digital.Input2.FileNo, digital.Output.BitPosi });
+	}
+
+	[Fact]
 	public void OldLogicMonitorRecolorsAnOutputSelector()
 	{
 		CustomLogicAllInfo all = new CustomLogicAllInfo(1);
