@@ -2669,22 +2669,22 @@ namespace ALRIRIO.FormSource.DriveMonitor
             for (int i = 0; i < this.ioMonitorData.InputCount; i++)
             {
                 int itemID = getID(ini.GetIniString(KEY_IO_FILE, string.Format("DispX{0}", i)));
-                this.ioMonitorData[0] = this.ioMonitorData.GetInputData(itemID);
+                this.ioMonitorData[i] = this.ioMonitorData.GetInputData(itemID);
             }
             for (int i = 0; i < this.ioMonitorData.OutputCount; i++)
             {
                 int itemID = getID(ini.GetIniString(KEY_IO_FILE, string.Format("DispY{0}", i)));
-                this.ioMonitorData[0] = this.ioMonitorData.GetOutputData(itemID);
+                this.ioMonitorData[this.ioMonitorData.InputCount + i] = this.ioMonitorData.GetOutputData(itemID);
             }
             for (int i = 0; i < this.ioMonitorData.InputAnalogCount; i++)
             {
                 int itemID = getID(ini.GetIniString(KEY_IO_FILE, string.Format("DispAX{0}", i)));
-                this.ioMonitorData[0] = this.ioMonitorData.GetInputAnalogData(itemID);
+                this.ioMonitorData[this.ioMonitorData.InputCount + this.ioMonitorData.OutputCount + i] = this.ioMonitorData.GetInputAnalogData(itemID);
             }
             for (int i = 0; i < this.ioMonitorData.OutputAnalogCount; i++)
             {
                 int itemID = getID(ini.GetIniString(KEY_IO_FILE, string.Format("DispAY{0}", i)));
-                this.ioMonitorData[0] = this.ioMonitorData.GetOutputAnalogData(itemID);
+                this.ioMonitorData[this.ioMonitorData.InputCount + this.ioMonitorData.OutputCount + this.ioMonitorData.InputAnalogCount + i] = this.ioMonitorData.GetOutputAnalogData(itemID);
             }
 
         }
