@@ -1647,6 +1647,8 @@ namespace ALRIRIO.FormSource.DriveMonitor
             int nAmp = -1;
             int* np_Amp = &nAmp;
             Loader_Func_ConnectionNo_Get(np_Amp);
+            // Counts as selected, so the change handler does not check the link before the retry count is read
+            invSelectedIndex = nAmp;
             comboBox_INV_Target.SelectedIndex = nAmp;
 
             kyoku = PrdAdaptor.ReadKyoku();
