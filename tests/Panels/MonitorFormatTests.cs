@@ -63,5 +63,25 @@ public class MonitorSettingsTests
 		Assert.Equal("X71", alarm[1, 2].FunctionCode);
 		Assert.Equal("Output current", alarm.GetItemName(2));
 		Assert.Equal("A", alarm.GetUnit(2));
+
+		// Code{n} is the display row of column n: Code0=1, Code1=2, Code2=0 show column 2 first.
+		string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".ini");
+		System.IO.File.Copy(Ini(), path);
+		try
+		{
+			ALRIRIO.Class.CINIread.cIni ini = new ALRIRIO.Class.CINIread.cIni(path);
+			ini.SetIniString("AlarmDisp", "Code0", "1");
+			ini.SetIniString("AlarmDisp", "Code1", "2");
+			ini.SetIniString("AlarmDisp", "Code2", "0");
+			alarm = new AlarmMonitorDataCollection(path);
+			Assert.Equal("Output current", alarm.GetItemName(0));
+			Assert.Equal("A", alarm.GetUnit(0));
+			Assert.Equal("Alarm code", alarm.GetItemName(1));
+			Assert.Equal("X71", alarm[1, 0].FunctionCode);
+		}
+		finally
+		{
+			System.IO.File.Delete(path);
+		}
 	}
 }

@@ -326,16 +326,17 @@ namespace ALRIRIO.FormSource.DriveMonitor
             this.DisplayCount = Convert.ToInt32(ini.GetIniString(SECTION_DISP, KEY_ROW_NUM));
             string key;
 
-            // Entry i of dispList is the data column shown on display row i. For example, Code0=1,
-            // Code1=2 and Code2=0 give dispList [1,2,0], so row 0 shows column 1 and row 2 shows
-            // column 0.
+            // Code{n} is the display row of data column n, and entry i of dispList is the data column
+            // shown on display row i. For example, Code0=1, Code1=2 and Code2=0 give dispList
+            // [2,0,1], so row 0 shows column 2 and row 2 shows column 1.
+            this.dispList.AddRange(new int[this.DisplayCount]);
             for (int counter = 0; counter < (this.DisplayCount); counter++)
             {
                 key = string.Format(KEY_DISP_POS, counter);
-                // Each value is used later as an index into itemList, unitList and each dataList
-                // row, so it must be below DataCount for those lookups to succeed.
+                // Each value is a display row, so it must be below RowNumber; the column stored there
+                // is used later as an index into itemList, unitList and each dataList row.
                 int pos = Convert.ToInt32(ini.GetIniString(SECTION_DISP, key));
-                this.dispList.Add(pos);
+                this.dispList[pos] = counter;
             }
 
             // タイトル行を[AlarmDisp]から読み込み
