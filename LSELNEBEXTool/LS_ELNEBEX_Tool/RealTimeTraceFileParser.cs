@@ -934,7 +934,8 @@ namespace LS_ELNEBEX_Tool
                     target.byBlock = Convert.ToByte(btype_values[i + 1]);
                     target.byItem = Convert.ToByte(bitem_values[i + 1]);
                     target.bDispFlg = Convert.ToByte(bdisp_values[i + 1]);
-                    target.bTrgFlg = Convert.ToByte(bpichi_values[i + 1]);
+                    target.bTrgFlg = Convert.ToByte(bltrig_values[i + 1]);
+                    target.byTrgEdge = Convert.ToByte(bpichi_values[i + 1]);
                 }
                 else
                 {

@@ -130,9 +130,14 @@ public class TraceLibTests
 				data.set_ChdData(i, 0x21);
 			}
 			data.Count = 5;
+			// D-CH2 triggers on its falling edge
+			wave.astDigitalCh[1].bTrgFlg = 1;
+			wave.astDigitalCh[1].byTrgEdge = 2;
 			Assert.Equal(1, doc.SaveFile(path, TraceMode.RTM, 0, 5, 0, 0, null, 0, 0, "ja", 0, "2026/12/18 10:00:00", "2026/12/18 10:00:01", "csv"));
 
 			data.Count = 0;
+			wave.astDigitalCh[1].bTrgFlg = 0;
+			wave.astDigitalCh[1].byTrgEdge = 0;
 			doc.OpenFile(path, TraceMode.RTM);
 			doc.Access.MakeVisibleWaveData();
 			Assert.Equal(5u, data.Count);
@@ -142,6 +147,8 @@ public class TraceLibTests
 			Assert.Equal(1, doc.Access.DigitalData.get_Ch6ViewBitData(2));
 			Assert.Equal(0, doc.Access.DigitalData.get_Ch2ViewBitData(2));
 			Assert.Equal("2026/12/18 10:00:01", wave.Triggertime);
+			Assert.Equal(1, wave.astDigitalCh[1].bTrgFlg);
+			Assert.Equal(2, wave.astDigitalCh[1].byTrgEdge);
 		}
 		File.Delete(path);
 	}
