@@ -653,7 +653,9 @@ namespace LS_ELNEBEX_Tool
                 targetObj.byBlock = Convert.ToByte(values[(int)DigitalChannelInfomation.SelectBlock]);
                 targetObj.byItem = Convert.ToByte(values[(int)DigitalChannelInfomation.SelectSignal]);
                 targetObj.bDispFlg = Convert.ToByte(values[(int)DigitalChannelInfomation.Visible]);
-                targetObj.bTrgFlg = Convert.ToByte(values[(int)DigitalChannelInfomation.TriggerFlg]);
+                // the trigger setting column holds the edge (0: not used), as the writer puts it
+                targetObj.byTrgEdge = Convert.ToByte(values[(int)DigitalChannelInfomation.TriggerFlg]);
+                targetObj.bTrgFlg = (targetObj.byTrgEdge != 0) ? 1 : 0;
             }
         }
 

@@ -62,12 +62,17 @@ public class TraceLibTests
 				data.set_ChdData(i, i & 3);
 			}
 			data.Count = 10;
+			// D-CH2 triggers on its low level
+			wave.astDigitalCh[1].bTrgFlg = 1;
+			wave.astDigitalCh[1].byTrgEdge = 3;
 			string[] bank = { "1", "2026/12/18", "10:30:00", "IPE", "50", "1ms", "Own", "3", "4", "5", "6" };
 			int written = doc.SaveFile(path, TraceMode.RTM, 2, 10, 0, 0, bank, 0, 1 << 20, "ja", 0, "2026/12/18 10:00:00", "0001/01/01 00:00:00", "note");
 			Assert.Equal(new FileInfo(path).Length, written);
 			Assert.True(RealTimeTraceFileParser.EqualTraceFile(path, TraceMode.RTM));
 
 			data.Count = 0;
+			wave.astDigitalCh[1].bTrgFlg = 0;
+			wave.astDigitalCh[1].byTrgEdge = 0;
 			data.set_Ch1Data(0, 0);
 			string[] read = doc.OpenFile(path, TraceMode.RTM);
 			Assert.Equal(bank, read);
@@ -79,6 +84,8 @@ public class TraceLibTests
 			Assert.Equal(0, doc.Access.DigitalData.get_Ch1ViewBitData(0));
 			Assert.Equal("note", wave.Fileinfo);
 			Assert.Equal("0001/01/01 00:00:00", wave.Triggertime);
+			Assert.Equal(1, wave.astDigitalCh[1].bTrgFlg);
+			Assert.Equal(3, wave.astDigitalCh[1].byTrgEdge);
 
 			// a file of another mode is refused
 			string other = CopyAs(path, RealTimeTraceFileParser.ExtentionHTX);
