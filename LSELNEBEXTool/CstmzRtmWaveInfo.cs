@@ -157,8 +157,8 @@ public partial class CstmzRtmWaveInfo
     /// </summary>
     public void Sort()
     {
-        m_analogList.RenumberIndex();
         m_analogList.Sort();
+        m_analogList.RenumberIndex();
         m_digitalBlockList.Sort();
     }
 

@@ -160,6 +160,26 @@ public class TraceLibTests
 		File.Delete(path);
 	}
 
+	[Fact]
+	public void CustomLogicTraceItemsSortedThenNumberedPerStep()
+	{
+		// a step's items apart in the list: sorted by step and index, then numbered within each step
+		CstmzRtmWaveInfo info = new CstmzRtmWaveInfo();
+		int[][] items = { new[] { 1, 0, 10 }, new[] { 2, 0, 2 }, new[] { 1, 3, 1 } };
+		foreach (int[] item in items)
+		{
+			CstmzRtmWaveAnalog analog = new CstmzRtmWaveAnalog();
+			analog.StepNo = item[0];
+			analog.Index = item[1];
+			analog.SetFncCode("F" + item[2].ToString("00"));
+			analog.Name = string.Join("/", item);
+			info.AnalogList.Add(analog);
+		}
+		info.Sort();
+		Assert.Equal(new[] { "1/0/10", "1/3/1", "2/0/2" }, info.AnalogList.ConvertAll(a => a.Name).ToArray());
+		Assert.Equal(new[] { 0, 1, 0 }, info.AnalogList.ConvertAll(a => a.Index).ToArray());
+	}
+
 	private static bool WaitFor(Func<bool> condition)
 	{
 		for (int i = 0; i < 3000 && !condition(); i++)
