@@ -43,7 +43,11 @@ using System.Reflection;
         // XML読み込みのエントリメソッド
         public void ReadXml(XmlReader xmlReader)
         {
-            CstmzXmlLoopReader.ReadXmlGroup(xmlReader, this.ChildXmlTag, this.ReadChildXml);
+            using (XmlReader subtreeReader = xmlReader.ReadSubtree())
+            {
+                subtreeReader.Read();
+                CstmzXmlLoopReader.ReadXmlElement(subtreeReader, this.ReadListXml);
+            }
         }
 
         //
@@ -57,6 +61,21 @@ using System.Reflection;
         // XML各要素の読み込み(デフォルトは何もしない)
         protected virtual void ReadXmlElement(XmlReader xmlReader)
         {
+        }
+
+        // Reads a child element as an item and any other element as the list's own setting
+        private void ReadListXml(XmlReader xmlReader)
+        {
+            if (xmlReader.Name != this.ChildXmlTag)
+            {
+                this.ReadXmlElement(xmlReader);
+                return;
+            }
+            using (XmlReader childReader = xmlReader.ReadSubtree())
+            {
+                childReader.Read();
+                this.ReadChildXml(childReader);
+            }
         }
 
         // 子クラスのXML要素部分の読み込み

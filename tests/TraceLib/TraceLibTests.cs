@@ -2,6 +2,7 @@ using TraceMode = ALRIRIO.RealTimeTraceForm.TRACE_MODE;
 using System;
 using System.IO;
 using System.Threading;
+using System.Xml;
 using LS_ELNEBEX_Tool;
 using WaveMonitoring;
 using Xunit;
@@ -160,8 +161,18 @@ public class TraceLibTests
 		File.Delete(path);
 	}
 
+	// a list that keeps a setting of its own beside its items
+	private class TitledAnalogList : CstmzRtmWaveItemList<CstmzRtmWaveAnalog>
+	{
+		public string Title = "";
+		protected override string XmlTag { get { return "Analogs"; } }
+		protected override string ChildXmlTag { get { return "Analog"; } }
+		protected override void WriteXmlElement(XmlWriter xmlWriter) { xmlWriter.WriteElementString("Title", Title); }
+		protected override void ReadXmlElement(XmlReader xmlReader) { if (xmlReader.Name == "Title") Title = xmlReader.ReadElementString(); }
+	}
+
 	[Fact]
-	public void CustomLogicTraceItemsSortedThenNumberedPerStep()
+	public void CustomLogicTraceItemsSortedAndReadBack()
 	{
 		// a step's items apart in the list: sorted by step and index, then numbered within each step
 		CstmzRtmWaveInfo info = new CstmzRtmWaveInfo();
@@ -178,6 +189,23 @@ public class TraceLibTests
 		info.Sort();
 		Assert.Equal(new[] { "1/0/10", "1/3/1", "2/0/2" }, info.AnalogList.ConvertAll(a => a.Name).ToArray());
 		Assert.Equal(new[] { 0, 1, 0 }, info.AnalogList.ConvertAll(a => a.Index).ToArray());
+
+		// the list's own setting comes back with its items
+		TitledAnalogList list = new TitledAnalogList { Title = "Step 1" };
+		list.Add(info.AnalogList[0]);
+		StringWriter text = new StringWriter();
+		using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { Indent = true }))
+		{
+			list.WriteXml(writer);
+		}
+		TitledAnalogList read = new TitledAnalogList();
+		using (XmlReader reader = XmlReader.Create(new StringReader(text.ToString())))
+		{
+			reader.MoveToContent();
+			read.ReadXml(reader);
+		}
+		Assert.Equal("Step 1", read.Title);
+		Assert.Equal("1/0/10", Assert.Single(read).Name);
 	}
 
 	private static bool WaitFor(Func<bool> condition)
