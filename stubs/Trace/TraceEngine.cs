@@ -206,7 +206,7 @@ public static unsafe class NativeMethods
         return true;
     }
 
-    /// <summary>Trigger settings: analog channel (-1 none), edge type (2 falling, else rising: the detail settings' 1 rising, 2 falling), level, pre-trigger; digital channels/edges.</summary>
+    /// <summary>Trigger settings: analog channel (-1 none), edge type (2 falling, else rising: the detail settings' 1 rising, 2 falling), level, pre-trigger; digital channels/edges (1 rising, 2 falling, 3 L level, 4 H level).</summary>
     public static void WriteSourceInf(short nATrgCh, short nReserve1, short nDataType, short nReserve2, float fTrgValue, short nATrgType, short nPreTrg, short nDigitalCount, short* pnDTrgCh, short* pnDTrgType)
     {
         lock (sync)
@@ -437,7 +437,8 @@ public static unsafe class NativeMethods
                     continue;
                 }
                 int x = (before.Digital >> ch) & 1, y = (now.Digital >> ch) & 1;
-                if (dTrgType[ch] == 0 ? (x == 0 && y == 1) : (x == 1 && y == 0))
+                // edge types as the detail settings set them: 1 rising, 2 falling, 3 L level, 4 H level
+                if (dTrgType[ch] == 1 ? (x == 0 && y == 1) : dTrgType[ch] == 2 ? (x == 1 && y == 0) : y == (dTrgType[ch] == 4 ? 1 : 0))
                 {
                     return true;
                 }
